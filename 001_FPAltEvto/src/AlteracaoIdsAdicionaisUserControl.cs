@@ -1,0 +1,205 @@
+namespace FPAltEvto
+{
+	using System;
+	using System.Collections;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using ELDETEC.Windows.Forms;
+
+	using ELDETEC.Radar.Folha.Biz;
+    using ELDETEC.Radar.Folha.Windows;
+    using ELDETEC.Radar.Folha.Objetos;
+
+	/// <summary>
+	/// Panel for several bonus ids; the dialog's selection is what Recupera returns, the text box
+	/// only displays it.
+	/// </summary>
+	public class AlteracaoIdsAdicionaisUserControl : AlteracaoUserControl
+	{
+		private System.Windows.Forms.Label label14;
+		private ELDETEC.Windows.Forms.WKToolTipLabel dscAdicionaisLabel;
+		private ELDETEC.Radar.Folha.Windows.AdicionalTextBox adicionalTextBox;
+		private System.ComponentModel.IContainer components = null;
+		private ushort[] idsAdicionais = new ushort[0];
+		private AdicionaisBotaoEstendidoForm adicionaisBotaoEstendidoForm = null;
+
+
+		public AlteracaoIdsAdicionaisUserControl()
+		{
+			// This call is required by the Windows Form Designer.
+			InitializeComponent();
+
+			// Adiciona o tratador de eventos para o botão estendido
+			if (this.adicionalTextBox.BotaoEstendido != null)
+				this.adicionalTextBox.BotaoEstendido.Click +=new EventHandler(this.adicionalTextBox_BotaoEstendido_Click);
+		}
+
+		private AdicionaisBotaoEstendidoForm AdicionaisBotaoEstendidoForm
+        {
+            get
+            {
+				if (this.adicionaisBotaoEstendidoForm == null)
+					this.adicionaisBotaoEstendidoForm = new AdicionaisBotaoEstendidoForm();
+
+				return this.adicionaisBotaoEstendidoForm;
+            }
+        }
+
+		#region Métodos da classe abstrata AlteracaoUserControl
+
+		public override void Mostra(ref AlteracaoEvento alteracao)
+		{
+			// Null and empty lists take the same path, so both end up as an empty selection.
+			if (alteracao is AlteracaoEventoIdsAdicionais &&
+				((AlteracaoEventoIdsAdicionais)alteracao).IdsAdicionais != null &&
+				((AlteracaoEventoIdsAdicionais)alteracao).IdsAdicionais.Length > 0)
+			{
+				// Each id is read through the text box's business object, one read per id.
+				ArrayList adicionaisSelecionados = GetListaAdicionais(((AlteracaoEventoIdsAdicionais)alteracao).IdsAdicionais);
+				this.adicionalTextBox.ObjetosSelecionados = adicionaisSelecionados;
+				// The dialog must hold the same ids as the text box, since Recupera reads from the
+				// dialog.
+				this.AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados = ((AlteracaoEventoIdsAdicionais)alteracao).IdsAdicionais;
+			}
+			else
+			{
+				this.adicionalTextBox.ObjetosSelecionados = null;
+				this.AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados = new ushort[0];
+			}
+		}
+
+		/// <summary>
+		/// Casts without checking; the caller must pass an AlteracaoEventoIdsAdicionais. Returns
+		/// the dialog's array, never null after Mostra or OnLimpaCampos.
+		/// </summary>
+		public override void Recupera(ref AlteracaoEvento alteracao)
+		{
+			((AlteracaoEventoIdsAdicionais)alteracao).IdsAdicionais = this.AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados;
+		}
+
+		protected override bool OnControleValido()
+		{
+			return true;
+		}
+
+		protected override bool OnLimpaCampos()
+		{
+			this.adicionalTextBox.IdAdicional = 0;
+			this.adicionalTextBox.ObjetosSelecionados = null;
+			this.AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados = new ushort[0];
+			return true;
+		}
+
+		/// <summary>
+		/// Keeps the order of the given ids, one entry per id including duplicates.
+		/// </summary>
+		private ArrayList GetListaAdicionais(ushort[] idsAdics)
+		{
+			ArrayList lista = new ArrayList();
+			foreach (ushort idAdic in idsAdics)
+				lista.Add(this.adicionalTextBox.AdicionalBiz.Le(idAdic));
+
+			return lista;
+		}
+
+		#endregion
+
+		#region Tratadores de Eventos
+
+
+		private void adicionalTextBox_BotaoEstendido_Click(object sender, System.EventArgs e)
+		{
+			// The filter is copied before the dialog opens so only bonuses of the text box's
+			// current type are offered.
+			this.AdicionaisBotaoEstendidoForm.TipoAdicionalFiltro = this.adicionalTextBox.TipoAdicional;
+			// The result is not checked, so the display is refreshed from the dialog's selection
+			// even after Cancel.
+			this.AdicionaisBotaoEstendidoForm.ShowDialog(this);
+
+			ushort[] idsAdicSelecionados = this.AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados;
+			
+			// -- Atualiza a exibição dos adicionais com base nos adicionais selecionados no formulário
+			if (idsAdicSelecionados != null && idsAdicSelecionados.Length > 0)
+			{
+				this.adicionalTextBox.ObjetosSelecionados = this.GetListaAdicionais(AdicionaisBotaoEstendidoForm.IdsAdicionaisSelecionados);
+			}
+			else
+			{
+				this.adicionalTextBox.ObjetosSelecionados = null;
+			}
+		}
+
+
+		#endregion
+
+		#region Código gerado pelo Designer de Windows Forms
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Code generated by the Windows Form Designer
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+        private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.adicionalTextBox = new ELDETEC.Radar.Folha.Windows.AdicionalTextBox();
+			this.dscAdicionaisLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.label14 = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// adicionalTextBox
+			// 
+			this.adicionalTextBox.DescricaoLabel = this.dscAdicionaisLabel;
+			this.adicionalTextBox.GeneroMasculino = true;
+			this.adicionalTextBox.Location = new System.Drawing.Point(80, 7);
+			this.adicionalTextBox.Name = "adicionalTextBox";
+			this.adicionalTextBox.ObjetosSelecionados = null;
+			this.adicionalTextBox.Size = new System.Drawing.Size(60, 20);
+			this.adicionalTextBox.TabIndex = 35;
+			// 
+			// dscAdicionaisLabel
+			// 
+			this.dscAdicionaisLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+						| System.Windows.Forms.AnchorStyles.Right)));
+			this.dscAdicionaisLabel.Location = new System.Drawing.Point(159, 14);
+			this.dscAdicionaisLabel.Name = "dscAdicionaisLabel";
+			this.dscAdicionaisLabel.Size = new System.Drawing.Size(281, 18);
+			this.dscAdicionaisLabel.TabIndex = 37;
+			// 
+			// label14
+			// 
+			this.label14.AutoSize = true;
+			this.label14.Location = new System.Drawing.Point(3, 14);
+			this.label14.Name = "label14";
+			this.label14.Size = new System.Drawing.Size(75, 13);
+			this.label14.TabIndex = 36;
+			this.label14.Text = "Ids Adicionais:";
+			// 
+			// AlteracaoIdsAdicionaisUserControl
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.dscAdicionaisLabel);
+			this.Controls.Add(this.label14);
+			this.Controls.Add(this.adicionalTextBox);
+			this.Name = "AlteracaoIdsAdicionaisUserControl";
+			this.Size = new System.Drawing.Size(443, 150);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+		#endregion
+
+		#endregion
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using WK.Radar.Windows;
+using WK.Radar;
+
+namespace FPCmpINSS
+{
+    public sealed class EntryPoint
+    {
+        [STAThread]
+        public static void Main()
+        {
+            RadarWinApp appliction = new RadarWinApp();
+
+            appliction.Nome = "Cadastro de Compensações de INSS";
+            // Name and module are set before Run opens the main form.
+            RadarInstance.Modulo = WK.Radar.Modulo.CompensaçãoINSS;
+            
+            appliction.Run(typeof(MainForm));
+        }
+    }
+}
