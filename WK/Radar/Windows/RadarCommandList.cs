@@ -1,0 +1,163 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using WK.Windows;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>The commands shared by the payroll programs, run on the form's Editor and the open company.</summary>
+	public class RadarCommandList : CommandList
+	{
+		private StatusBar statusBar;
+		private RadarToolBar toolBar;
+		private WKGrid grid;
+
+		private Command abreEmpresaCommand = new Command();
+		private Command fechaEmpresaCommand = new Command();
+		private Command atualizarCommand = new Command();
+		private Command alteracaoConsultaCommand = new Command();
+		private Command incluirCommand = new Command();
+		private Command excluirCommand = new Command();
+		private Command limparCommand = new Command();
+		private Command exibirBarraStatusCommand = new Command();
+		private Command exibirBarraFerramentasCommand = new Command();
+		private Command sobreCommand = new Command();
+		private Command ajudaDoRadarCommand = new Command();
+		private Command conteudoEIndiceCommand = new Command();
+		private Command sairCommand = new Command();
+		private Command copiarCommand = new Command();
+		private Command colarCommand = new Command();
+		private Command recortarCommand = new Command();
+
+		public RadarCommandList()
+		{
+			abreEmpresaCommand.CommandExecute += delegate { RadarWinApp.Current.AbreEmpresa(); };
+			fechaEmpresaCommand.CommandExecute += delegate { RadarInstance.FechaEmpresa(); };
+			fechaEmpresaCommand.CommandUpdate += new CommandUpdateEventHandler(ComEmpresa);
+			atualizarCommand.CommandExecute += delegate { RadarInstance.Atualiza(); };
+			atualizarCommand.CommandUpdate += new CommandUpdateEventHandler(ComEmpresa);
+			alteracaoConsultaCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e)
+			{
+				alteracaoConsultaCommand.Text = Editor == null || !RadarInstance.TemEmpresaAberta ? string.Empty : Editor.EmInclusao ? "Inclusão" : "Alteração";
+			};
+			incluirCommand.CommandExecute += delegate { Editor.OnInclusao(); };
+			incluirCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
+			excluirCommand.CommandExecute += delegate { Editor.Exclui(); };
+			excluirCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e)
+			{
+				ComEditor(s, e);
+				e.Enabled = e.Enabled && !Editor.EmInclusao;
+			};
+			limparCommand.CommandExecute += delegate { Editor.OnInclusao(); };
+			limparCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
+			exibirBarraStatusCommand.CommandExecute += delegate { if (statusBar != null) statusBar.Visible = !statusBar.Visible; };
+			exibirBarraStatusCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Checked = statusBar != null && statusBar.Visible; };
+			exibirBarraFerramentasCommand.CommandExecute += delegate { if (toolBar != null) toolBar.Visible = !toolBar.Visible; };
+			exibirBarraFerramentasCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Checked = toolBar != null && toolBar.Visible; };
+			sobreCommand.CommandExecute += delegate
+			{
+				Mensagem.Mostra(Form, WinApp.Current.Titulo + "\nMódulo: " + RadarInstance.Modulo, MessageBoxButtons.OK);
+			};
+			ajudaDoRadarCommand.CommandExecute += new EventHandler(OnAjuda);
+			conteudoEIndiceCommand.CommandExecute += new EventHandler(OnAjuda);
+			sairCommand.CommandExecute += delegate { Application.Exit(); };
+			copiarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Copy(); };
+			colarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Paste(); };
+			recortarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Cut(); };
+		}
+
+		public RadarCommandList(IContainer container) : this()
+		{
+			if (container != null) container.Add(this);
+		}
+
+		public StatusBar StatusBar
+		{
+			get { return statusBar; }
+			set { statusBar = value; }
+		}
+
+		public RadarToolBar ToolBar
+		{
+			get { return toolBar; }
+			set { toolBar = value; }
+		}
+
+		/// <summary>The grid of the form's records; its Editor is the one the commands act on.</summary>
+		public WKGrid Grid
+		{
+			get { return grid; }
+			set { grid = value; }
+		}
+
+		public Command AbreEmpresaCommand { get { return abreEmpresaCommand; } }
+		public Command FechaEmpresaCommand { get { return fechaEmpresaCommand; } }
+		public Command AtualizarCommand { get { return atualizarCommand; } }
+		public Command AlteracaoConsultaCommand { get { return alteracaoConsultaCommand; } }
+		public Command IncluirCommand { get { return incluirCommand; } }
+		public Command ExcluirCommand { get { return excluirCommand; } }
+		public Command LimparCommand { get { return limparCommand; } }
+		public Command ExibirBarraStatusCommand { get { return exibirBarraStatusCommand; } }
+		public Command ExibirBarraFerramentasCommand { get { return exibirBarraFerramentasCommand; } }
+		public Command SobreCommand { get { return sobreCommand; } }
+		public Command AjudaDoRadarCommand { get { return ajudaDoRadarCommand; } }
+		public Command ConteudoEIndiceCommand { get { return conteudoEIndiceCommand; } }
+		public Command SairCommand { get { return sairCommand; } }
+		public Command CopiarCommand { get { return copiarCommand; } }
+		public Command ColarCommand { get { return colarCommand; } }
+		public Command RecortarCommand { get { return recortarCommand; } }
+
+		/// <summary>The menu items of the grid's configuration take input only while a company is open.</summary>
+		public void SetCommandsGrid(Menu.MenuItemCollection items)
+		{
+			foreach (MenuItem item in items) item.Enabled = RadarInstance.TemEmpresaAberta;
+		}
+
+		private Form Form
+		{
+			get
+			{
+				Control control = grid != null ? (Control)grid : toolBar != null ? (Control)toolBar : statusBar;
+				return control != null ? control.FindForm() : null;
+			}
+		}
+
+		private RegistroEditor Editor
+		{
+			get
+			{
+				if (grid != null && grid.Editor != null) return grid.Editor;
+				DataForm form = Form as DataForm;
+				return form != null ? form.Editor : null;
+			}
+		}
+
+		private TextBoxBase TextoAtivo
+		{
+			get
+			{
+				Form form = Form;
+				Control ativo = form != null ? form.ActiveControl : null;
+				while (ativo is ContainerControl && ((ContainerControl)ativo).ActiveControl != null)
+					ativo = ((ContainerControl)ativo).ActiveControl;
+				return ativo as TextBoxBase;
+			}
+		}
+
+		private void ComEmpresa(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = RadarInstance.TemEmpresaAberta;
+		}
+
+		private void ComEditor(object sender, CommandUpdateEventArgs e)
+		{
+			e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null;
+		}
+
+		private void OnAjuda(object sender, EventArgs e)
+		{
+			Mensagem.Mostra(Form, "A ajuda do Radar não está instalada neste computador.", MessageBoxButtons.OK);
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>The status bar of the payroll programs: messages on the left, the open company on the right.</summary>
+	public class RadarStatusBar : StatusBar
+	{
+		private StatusBarPanel mensagemPanel = new StatusBarPanel();
+		private StatusBarPanel empresaPanel = new StatusBarPanel();
+
+		public RadarStatusBar()
+		{
+			mensagemPanel.AutoSize = StatusBarPanelAutoSize.Spring;
+			empresaPanel.AutoSize = StatusBarPanelAutoSize.Contents;
+			Panels.AddRange(new StatusBarPanel[] { mensagemPanel, empresaPanel });
+			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
+			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+			OnEmpresa(this, null);
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			empresaPanel.Text = RadarInstance.TemEmpresaAberta ? "Empresa: " + RadarInstance.EmpresaAtual.Empresa : "Nenhuma empresa aberta";
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using System.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>The tool bar of the payroll programs: its buttons run the commands of its RadarCommandList.</summary>
+	public class RadarToolBar : ToolBar
+	{
+		private RadarCommandList radarCommandList;
+		private ToolBarButton abreEmpresaToolBarButton = Botao("Abrir", "Abrir Empresa");
+		private ToolBarButton fechaEmpresaToolBarButton = Botao("Fechar", "Fechar Empresa");
+		private ToolBarButton separatorToolBarButton = Separador();
+		private ToolBarButton incluirToolBarButton = Botao("Incluir", "Incluir");
+		private ToolBarButton excluirToolBarButton = Botao("Excluir", "Excluir");
+		private ToolBarButton filtroToolBarButton = Botao("Filtro", "Filtro");
+		private ToolBarButton localizarToolBarButton = Botao("Localizar", "Localizar");
+		private ToolBarButton imprimirToolBarButton = Botao("Imprimir", "Imprimir");
+		private ToolBarButton acoesSeparatorToolBarButton = Separador();
+		private ToolBarButton sobreToolBarButton = Botao("Sobre", "Sobre");
+
+		public RadarToolBar()
+		{
+			TextAlign = ToolBarTextAlign.Right;
+			Buttons.AddRange(new ToolBarButton[] {
+				abreEmpresaToolBarButton, fechaEmpresaToolBarButton, separatorToolBarButton,
+				incluirToolBarButton, excluirToolBarButton, filtroToolBarButton, localizarToolBarButton,
+				imprimirToolBarButton, acoesSeparatorToolBarButton, sobreToolBarButton });
+		}
+
+		private static ToolBarButton Botao(string texto, string dica)
+		{
+			ToolBarButton botao = new ToolBarButton(texto);
+			botao.ToolTipText = dica;
+			return botao;
+		}
+
+		private static ToolBarButton Separador()
+		{
+			ToolBarButton botao = new ToolBarButton();
+			botao.Style = ToolBarButtonStyle.Separator;
+			return botao;
+		}
+
+		/// <summary>The command list whose commands the buttons run.</summary>
+		public RadarCommandList RadarCommandList
+		{
+			get { return radarCommandList; }
+			set
+			{
+				radarCommandList = value;
+				if (radarCommandList == null) return;
+				radarCommandList.SetCommand(abreEmpresaToolBarButton, radarCommandList.AbreEmpresaCommand);
+				radarCommandList.SetCommand(fechaEmpresaToolBarButton, radarCommandList.FechaEmpresaCommand);
+				radarCommandList.SetCommand(incluirToolBarButton, radarCommandList.IncluirCommand);
+				radarCommandList.SetCommand(excluirToolBarButton, radarCommandList.ExcluirCommand);
+				radarCommandList.SetCommand(sobreToolBarButton, radarCommandList.SobreCommand);
+			}
+		}
+
+		public ToolBarButton AbreEmpresaToolBarButton { get { return abreEmpresaToolBarButton; } }
+		public ToolBarButton FechaEmpresaToolBarButton { get { return fechaEmpresaToolBarButton; } }
+		public ToolBarButton IncluirToolBarButton { get { return incluirToolBarButton; } }
+		public ToolBarButton ExcluirToolBarButton { get { return excluirToolBarButton; } }
+		public ToolBarButton FiltroToolBarButton { get { return filtroToolBarButton; } }
+		public ToolBarButton LocalizarToolBarButton { get { return localizarToolBarButton; } }
+		public ToolBarButton ImprimirToolBarButton { get { return imprimirToolBarButton; } }
+		public ToolBarButton AcoesSeparatorToolBarButton { get { return acoesSeparatorToolBarButton; } }
+		public ToolBarButton SobreToolBarButton { get { return sobreToolBarButton; } }
+
+		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
+		{
+			base.OnButtonClick(e);
+			if (radarCommandList != null) radarCommandList.Executa(e.Button);
+		}
+	}
+}

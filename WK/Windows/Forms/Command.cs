@@ -1,0 +1,60 @@
+using System;
+using System.ComponentModel;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>An action of the program, run from the menu items, buttons and controls bound to it.
+	/// CommandUpdate decides, while the program is idle, whether it can run.</summary>
+	public class Command : Component
+	{
+		private bool enabled = true;
+		private bool isChecked;
+		private string text;
+
+		public event EventHandler CommandExecute;
+		public event CommandUpdateEventHandler CommandUpdate;
+
+		public Command()
+		{
+		}
+
+		public Command(IContainer container)
+		{
+			if (container != null) container.Add(this);
+		}
+
+		public bool Enabled
+		{
+			get { return enabled; }
+			set { enabled = value; }
+		}
+
+		public bool Checked
+		{
+			get { return isChecked; }
+			set { isChecked = value; }
+		}
+
+		/// <summary>When not null, the text that the bound controls show.</summary>
+		public string Text
+		{
+			get { return text; }
+			set { text = value; }
+		}
+
+		public void Execute()
+		{
+			Atualiza();
+			if (enabled && CommandExecute != null) CommandExecute(this, EventArgs.Empty);
+		}
+
+		/// <summary>Asks CommandUpdate whether the command can run now.</summary>
+		public void Atualiza()
+		{
+			CommandUpdateEventArgs e = new CommandUpdateEventArgs(true, isChecked);
+			if (CommandUpdate != null) CommandUpdate(this, e);
+			enabled = e.Enabled;
+			isChecked = e.Checked;
+		}
+	}
+}

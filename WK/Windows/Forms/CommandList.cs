@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Binds menu items, tool bar buttons and controls to commands: using one runs its command, and
+	/// while the program is idle each shows whether its command can run.
+	/// </summary>
+	public class CommandList : Component, ISupportInitialize
+	{
+		private Dictionary<object, Command> ligacoes = new Dictionary<object, Command>();
+
+		public CommandList()
+		{
+			Application.Idle += new EventHandler(OnIdle);
+		}
+
+		public CommandList(IContainer container) : this()
+		{
+			if (container != null) container.Add(this);
+		}
+
+		/// <summary>Binds the component to the command; a null command unbinds it.</summary>
+		public void SetCommand(object componente, Command command)
+		{
+			if (componente == null) return;
+			bool novo = !ligacoes.ContainsKey(componente);
+			if (command == null)
+			{
+				ligacoes.Remove(componente);
+				return;
+			}
+			ligacoes[componente] = command;
+			if (!novo) return;
+			if (componente is MenuItem) ((MenuItem)componente).Click += new EventHandler(OnClick);
+			else if (componente is ButtonBase) ((ButtonBase)componente).Click += new EventHandler(OnClick);
+		}
+
+		public Command GetCommand(object componente)
+		{
+			Command command;
+			return componente != null && ligacoes.TryGetValue(componente, out command) ? command : null;
+		}
+
+		/// <summary>Runs the command of a component (a tool bar button reports its clicks here).</summary>
+		public void Executa(object componente)
+		{
+			Command command = GetCommand(componente);
+			if (command != null) command.Execute();
+		}
+
+		private void OnClick(object sender, EventArgs e)
+		{
+			Executa(sender);
+		}
+
+		/// <summary>Brings every bound component up to date with its command.</summary>
+		public void Atualiza()
+		{
+			foreach (KeyValuePair<object, Command> par in new List<KeyValuePair<object, Command>>(ligacoes))
+			{
+				Command c = par.Value;
+				c.Atualiza();
+				if (par.Key is MenuItem)
+				{
+					((MenuItem)par.Key).Enabled = c.Enabled;
+					((MenuItem)par.Key).Checked = c.Checked;
+				}
+				else if (par.Key is ToolBarButton)
+				{
+					((ToolBarButton)par.Key).Enabled = c.Enabled;
+					((ToolBarButton)par.Key).Pushed = c.Checked;
+				}
+				else if (par.Key is Label)
+				{
+					if (c.Text != null) ((Label)par.Key).Text = c.Text;
+				}
+				else if (par.Key is Control)
+				{
+					((Control)par.Key).Enabled = c.Enabled;
+				}
+			}
+		}
+
+		private void OnIdle(object sender, EventArgs e)
+		{
+			Atualiza();
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) Application.Idle -= new EventHandler(OnIdle);
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System.Collections;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace WK.Windows.Forms.Grid
+{
+	/// <summary>The grid inside a WKGrid: rows map to the records of the WKGrid's data source.</summary>
+	public class WKGridControl : GridControl
+	{
+		private WKGrid owner;
+
+		internal WKGridControl(WKGrid owner)
+		{
+			this.owner = owner;
+		}
+
+		/// <summary>The record shown in a row (row 1 is the first record).</summary>
+		public object GetDataSourceFromRow(int rowIndex)
+		{
+			IList lista = owner.Lista;
+			return rowIndex >= 1 && rowIndex <= lista.Count ? lista[rowIndex - 1] : null;
+		}
+
+		public int[] GetSelectedRows()
+		{
+			return Selections.GetSelectedRows();
+		}
+	}
+}

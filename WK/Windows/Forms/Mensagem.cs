@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>Every message that the framework shows to the user passes here.</summary>
+	internal static class Mensagem
+	{
+		/// <summary>When set (by the tests), answers in place of the message box.</summary>
+		internal static Func<string, MessageBoxButtons, DialogResult> Resposta;
+
+		internal static DialogResult Mostra(IWin32Window owner, string texto, MessageBoxButtons botoes)
+		{
+			if (Resposta != null) return Resposta(texto, botoes);
+			string titulo = WinApp.Current != null ? WinApp.Current.Nome : string.Empty;
+			MessageBoxIcon icone = botoes == MessageBoxButtons.OK ? MessageBoxIcon.Information : MessageBoxIcon.Question;
+			return System.Windows.Forms.MessageBox.Show(owner, texto, titulo, botoes, icone);
+		}
+	}
+}

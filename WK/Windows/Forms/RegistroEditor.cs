@@ -1,0 +1,125 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Holds the records under edit and raises the events through which the form shows and reads
+	/// them (MostraRegistros, RecuperaRegistros) and the editor saves and deletes them
+	/// (GravaRegistros, RegistrosGravados, ExcluiRegistros, RegistrosExcluidos).
+	/// </summary>
+	public class RegistroEditor : Component
+	{
+		private RegistroCollection selecionados = new RegistroCollection();
+		private bool emInclusao;
+		private StatusBar statusBar;
+
+		public event RegistroEventHandler MostraRegistros;
+		public event RegistroEventHandler RecuperaRegistros;
+		public event RegistroEventHandler GravaRegistros;
+		public event RegistroEventHandler RegistrosGravados;
+		public event RegistroEventHandler ExcluiRegistros;
+		public event RegistroEventHandler RegistrosExcluidos;
+
+		/// <summary>Raised when the records shown should be selected in the grid that lists them.</summary>
+		internal event EventHandler SincronizaGrid;
+
+		public RegistroCollection Selecionados
+		{
+			get { return selecionados; }
+		}
+
+		public bool EmInclusao
+		{
+			get { return emInclusao; }
+		}
+
+		public StatusBar StatusBar
+		{
+			get { return statusBar; }
+			set { statusBar = value; }
+		}
+
+		/// <summary>The records that the grid lists.</summary>
+		public virtual object DataSource
+		{
+			get { return null; }
+		}
+
+		public Type RegistroType
+		{
+			get
+			{
+				object[] atributos = GetType().GetCustomAttributes(typeof(RegistroTypeAttribute), true);
+				return atributos.Length > 0 ? ((RegistroTypeAttribute)atributos[0]).Tipo : null;
+			}
+		}
+
+		/// <summary>Starts the inclusion of a new record.</summary>
+		public virtual void OnInclusao()
+		{
+			RegistroCollection registros = new RegistroCollection();
+			registros.Add(new Registro(Activator.CreateInstance(RegistroType, true), Activator.CreateInstance(RegistroType, true)));
+			Edita(registros, true);
+		}
+
+		/// <summary>Edits the given records; sincronizaGrid selects them in the grid.</summary>
+		public void EditaRegistros(object[] registros, bool sincronizaGrid)
+		{
+			RegistroCollection colecao = new RegistroCollection();
+			foreach (object r in registros) colecao.Add(new Registro(r));
+			Edita(colecao, false);
+			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
+		}
+
+		private void Edita(RegistroCollection registros, bool inclusao)
+		{
+			selecionados = registros;
+			emInclusao = inclusao;
+			Mostra();
+		}
+
+		/// <summary>Shows the records under edit in the form.</summary>
+		public void Mostra()
+		{
+			if (MostraRegistros != null) MostraRegistros(this, new RegistroEventArgs(selecionados));
+		}
+
+		/// <summary>Copies what the form holds into the records under edit.</summary>
+		public void Recupera()
+		{
+			if (RecuperaRegistros != null) RecuperaRegistros(this, new RegistroEventArgs(selecionados));
+		}
+
+		/// <summary>Saves the records under edit; they are then what was saved.</summary>
+		public void Grava()
+		{
+			RegistroEventArgs e = new RegistroEventArgs(selecionados);
+			if (GravaRegistros != null) GravaRegistros(this, e);
+			selecionados = e.Registros;
+			emInclusao = false;
+			if (RegistrosGravados != null) RegistrosGravados(this, e);
+			EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
+		}
+
+		/// <summary>Deletes the records under edit, once the user confirms.</summary>
+		public virtual void Exclui()
+		{
+			if (emInclusao || selecionados.Count == 0) return;
+			if (Mensagem.Mostra(null, "Confirma a exclusão?", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+			RegistroEventArgs e = new RegistroEventArgs(selecionados);
+			if (ExcluiRegistros != null) ExcluiRegistros(this, e);
+			if (RegistrosExcluidos != null) RegistrosExcluidos(this, e);
+			EscreveStatus("Registro excluído.");
+			OnInclusao();
+		}
+
+		private void EscreveStatus(string texto)
+		{
+			if (statusBar == null) return;
+			if (statusBar.ShowPanels && statusBar.Panels.Count > 0) statusBar.Panels[0].Text = texto;
+			else statusBar.Text = texto;
+		}
+	}
+}

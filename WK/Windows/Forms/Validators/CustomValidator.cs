@@ -1,0 +1,15 @@
+namespace WK.Windows.Forms.Validators
+{
+	/// <summary>The rule is the CustomValidation handler's answer.</summary>
+	public class CustomValidator : BaseValidator
+	{
+		public event CustomValidationEventHandler CustomValidation;
+
+		public override bool Valida()
+		{
+			CustomValidationEventArgs e = new CustomValidationEventArgs();
+			if (CustomValidation != null) CustomValidation(this, e);
+			return e.IsValid;
+		}
+	}
+}

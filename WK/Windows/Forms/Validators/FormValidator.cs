@@ -1,0 +1,38 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms.Validators
+{
+	/// <summary>Checks its validators in order; the first broken rule is told to the user and its control takes the focus.</summary>
+	public class FormValidator : Component
+	{
+		private ValidatorCollection validators = new ValidatorCollection();
+
+		public ValidatorCollection Validators
+		{
+			get { return validators; }
+		}
+
+		public bool IsValid
+		{
+			get
+			{
+				foreach (BaseValidator v in validators)
+				{
+					if (!v.Enabled || v.Valida()) continue;
+					Control control = v.ControlToValidate;
+					if (!v.CustomMessage)
+						Mensagem.Mostra(control != null ? control.FindForm() : null, v.ErrorMessage, MessageBoxButtons.OK);
+					if (control != null)
+					{
+						DataForm form = control.FindForm() as DataForm;
+						if (form != null) form.SetFocusIn(control);
+						else control.Focus();
+					}
+					return false;
+				}
+				return true;
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace WK.Windows.Forms.Validators
+{
+	public enum NumericDataType
+	{
+		LongInteger
+	}
+}

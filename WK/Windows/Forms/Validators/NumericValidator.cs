@@ -1,0 +1,42 @@
+using System.Globalization;
+
+namespace WK.Windows.Forms.Validators
+{
+	/// <summary>A value typed in the control must be a number of NumericDataType within MinValue..MaxValue
+	/// (a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
+	public class NumericValidator : BaseValidator
+	{
+		private string minValue;
+		private string maxValue;
+		private NumericDataType numericDataType = NumericDataType.LongInteger;
+
+		public string MinValue
+		{
+			get { return minValue; }
+			set { minValue = value; }
+		}
+
+		public string MaxValue
+		{
+			get { return maxValue; }
+			set { maxValue = value; }
+		}
+
+		public NumericDataType NumericDataType
+		{
+			get { return numericDataType; }
+			set { numericDataType = value; }
+		}
+
+		public override bool Valida()
+		{
+			string texto = Texto.Trim();
+			if (texto.Length == 0) return true;
+			decimal valor;
+			if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor)) return false;
+			if (numericDataType == NumericDataType.LongInteger && valor != decimal.Truncate(valor)) return false;
+			return (minValue == null || valor >= decimal.Parse(minValue, CultureInfo.CurrentCulture))
+				&& (maxValue == null || valor <= decimal.Parse(maxValue, CultureInfo.CurrentCulture));
+		}
+	}
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid;
+using WK.Radar;
+using WK.Windows.Forms.Grid;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// A list of records in a grid, one row a record and one column a WKGridColumn. Its records are its
+	/// DataSource, or, when it has an Editor, the editor's DataSource: clicking a row then edits that
+	/// record. Row 0 is the header row.
+	/// </summary>
+	public class WKGrid : UserControl, ISupportInitialize
+	{
+		private WKGridControl gridControl;
+		private WKGridColumnCollection columns = new WKGridColumnCollection();
+		private List<WKGridColumn> visiveis = new List<WKGridColumn>();
+		private object dataSource;
+		private RegistroEditor editor;
+		private IList lista = new object[0];
+
+		public event LoadCellStyleEventHandler LoadCellStyle;
+		public event EventHandler RowSelectionChanged;
+
+		public WKGrid()
+		{
+			gridControl = new WKGridControl(this);
+			gridControl.Dock = DockStyle.Fill;
+			gridControl.QueryCellInfo += new GridQueryCellInfoEventHandler(OnQueryCellInfo);
+			gridControl.CellClick += new GridCellClickEventHandler(OnCellClick);
+			gridControl.SelectionChanged += delegate { if (RowSelectionChanged != null) RowSelectionChanged(this, EventArgs.Empty); };
+			Controls.Add(gridControl);
+		}
+
+		public WKGridColumnCollection Columns
+		{
+			get { return columns; }
+		}
+
+		public WKGridControl GridControl
+		{
+			get { return gridControl; }
+		}
+
+		public GridSelections Selections
+		{
+			get { return gridControl.Selections; }
+		}
+
+		public int RowCount
+		{
+			get { return gridControl.RowCount; }
+		}
+
+		public object DataSource
+		{
+			get { return editor != null ? editor.DataSource : dataSource; }
+			set { dataSource = value; }
+		}
+
+		/// <summary>The editor whose records the grid lists and edits when a row is clicked.</summary>
+		public RegistroEditor Editor
+		{
+			get { return editor; }
+			set
+			{
+				if (editor != null)
+				{
+					editor.RegistrosGravados -= new RegistroEventHandler(OnRegistrosAlterados);
+					editor.RegistrosExcluidos -= new RegistroEventHandler(OnRegistrosAlterados);
+					editor.SincronizaGrid -= new EventHandler(OnSincronizaGrid);
+					RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(OnEmpresa);
+					RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				}
+				editor = value;
+				if (editor != null)
+				{
+					editor.RegistrosGravados += new RegistroEventHandler(OnRegistrosAlterados);
+					editor.RegistrosExcluidos += new RegistroEventHandler(OnRegistrosAlterados);
+					editor.SincronizaGrid += new EventHandler(OnSincronizaGrid);
+					RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
+					RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+				}
+			}
+		}
+
+		internal IList Lista
+		{
+			get { return lista; }
+		}
+
+		/// <summary>Reads the records again and shows them.</summary>
+		public void Reload()
+		{
+			IList atual = editor != null && !RadarInstance.TemEmpresaAberta ? null : DataSource as IList;
+			lista = atual != null ? (IList)new ArrayList(atual) : new object[0];
+			visiveis.Clear();
+			foreach (WKGridColumn c in columns)
+				if (c.Visible) visiveis.Add(c);
+			gridControl.ColCount = visiveis.Count;
+			gridControl.RowCount = lista.Count;
+			gridControl.Refresh();
+			for (int i = 0; i < visiveis.Count; i++) gridControl.SetColWidth(i + 1, visiveis[i].DefaultWidth);
+		}
+
+		public int[] GetSelectedRows()
+		{
+			return gridControl.GetSelectedRows();
+		}
+
+		/// <summary>Fills the style of a cell: the MappingName property of the record, then LoadCellStyle.</summary>
+		protected virtual void GetCellStyle(WKGridColumn column, object source, int rowIndex, GridStyleInfo style)
+		{
+			if (!string.IsNullOrEmpty(column.MappingName) && source != null)
+			{
+				PropertyInfo propriedade = source.GetType().GetProperty(column.MappingName);
+				object valor = propriedade != null ? propriedade.GetValue(source, null) : null;
+				if (valor != null) style.Text = valor is Enum ? EnumHelper.GetDescricao((Enum)valor) : valor.ToString();
+			}
+			if (LoadCellStyle != null) LoadCellStyle(this, new LoadCellStyleEventArgs(column, source, rowIndex, style));
+		}
+
+		/// <summary>Adds to the menu one item per column, checked while the column is shown.</summary>
+		public void AdicionaMenuConfiguracao(MenuItem menu)
+		{
+			foreach (WKGridColumn c in columns)
+			{
+				WKGridColumn coluna = c;
+				MenuItem item = new MenuItem(coluna.Text);
+				item.Checked = coluna.Visible;
+				item.Click += delegate
+				{
+					coluna.Visible = !coluna.Visible;
+					Reload();
+				};
+				menu.MenuItems.Add(item);
+			}
+		}
+
+		private void OnQueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+		{
+			if (e.ColIndex < 1 || e.ColIndex > visiveis.Count) return;
+			WKGridColumn coluna = visiveis[e.ColIndex - 1];
+			e.Style.HorizontalAlignment = coluna.HorizontalAlignment;
+			if (e.RowIndex == 0)
+				e.Style.Text = coluna.Text;
+			else if (e.RowIndex <= lista.Count)
+				GetCellStyle(coluna, lista[e.RowIndex - 1], e.RowIndex, e.Style);
+		}
+
+		private void OnCellClick(object sender, GridCellClickEventArgs e)
+		{
+			if (editor != null && e.RowIndex >= 1 && e.RowIndex <= lista.Count)
+				editor.EditaRegistros(new object[] { lista[e.RowIndex - 1] }, false);
+		}
+
+		private void OnSincronizaGrid(object sender, EventArgs e)
+		{
+			if (editor.Selecionados.Count == 0) return;
+			int indice = lista.IndexOf(editor.Selecionados[0].Inicial);
+			if (indice < 0) return;
+			Selections.SelectRow(indice + 1);
+			gridControl.ScrollCellInView(indice + 1, 1);
+		}
+
+		private void OnRegistrosAlterados(object sender, RegistroEventArgs e)
+		{
+			Reload();
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			Reload();
+		}
+
+		void ISupportInitialize.BeginInit()
+		{
+		}
+
+		void ISupportInitialize.EndInit()
+		{
+			Reload();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) Editor = null;
+			base.Dispose(disposing);
+		}
+	}
+}

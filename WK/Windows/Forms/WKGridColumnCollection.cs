@@ -1,0 +1,27 @@
+using System.Collections;
+
+namespace WK.Windows.Forms
+{
+	public class WKGridColumnCollection : CollectionBase
+	{
+		public WKGridColumn this[int index]
+		{
+			get { return (WKGridColumn)List[index]; }
+		}
+
+		public int Add(WKGridColumn column)
+		{
+			return List.Add(column);
+		}
+
+		public void AddRange(WKGridColumn[] columns)
+		{
+			foreach (WKGridColumn c in columns) List.Add(c);
+		}
+
+		public int IndexOf(WKGridColumn column)
+		{
+			return List.IndexOf(column);
+		}
+	}
+}

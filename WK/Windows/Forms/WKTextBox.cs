@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>A text box that, when Numerico, takes digits only.</summary>
+	public class WKTextBox : TextBox
+	{
+		private bool numerico;
+
+		public bool Numerico
+		{
+			get { return numerico; }
+			set { numerico = value; }
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true;
+			base.OnKeyPress(e);
+		}
+	}
+}
