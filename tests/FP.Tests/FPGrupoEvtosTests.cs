@@ -138,6 +138,7 @@ namespace FP.Tests
 				Assert.Equal(8, grupos[0].Codigo);
 				Assert.Equal("Novo", grupos[0].Descricao);
 				Assert.Equal(TipoOperacao.Subtrai, Assert.Single(grupos[0].GetItemsComposicao()).TipoOperacao);
+				Assert.Equal(8, ((GrupoEventos)Assert.Single((System.Collections.IList)form.Editor.DataSource)).Codigo);
 			}
 		}
 

@@ -105,5 +105,17 @@ namespace WK.Radar.Folha.Objetos
 		{
 			itensExcluidos.AddRange(itens);
 		}
+
+		/// <summary>A saved group is the same group as another read of it: same Id, of the system or not.</summary>
+		public override bool Equals(object obj)
+		{
+			GrupoEventos outro = obj as GrupoEventos;
+			return ReferenceEquals(this, obj) || (outro != null && id != 0 && outro.id == id && outro.grupoSistema == grupoSistema);
+		}
+
+		public override int GetHashCode()
+		{
+			return id.GetHashCode();
+		}
 	}
 }
