@@ -1,8 +1,28 @@
 namespace WK.Radar
 {
-	/// <summary>The program (module) that is running.</summary>
+	/// <summary>The program (module) of the payroll that is running, or that a screen belongs to.</summary>
 	public enum Modulo
 	{
-		Frequencia
+		Frequencia,
+		AutoImp,
+		Compensa,
+		ControleDeReajusteSalarial,
+		FOL,
+		FPCMaoObra,
+		FPCOMVAL,
+		FatProtheus,
+		Folha,
+		FolhaDePagamento,
+		FolhaPag,
+		FolhaPagamento,
+		FolhaPagamentoCalculo,
+		Funcionarios,
+		HScreen,
+		Integracao_Financeiro,
+		MenuFolhaPagamento,
+		RadarFolha,
+		Rateio,
+		TabGov,
+		Terceiros
 	}
 }

@@ -24,6 +24,15 @@ namespace WK.Windows.Forms
 
 		public event ItensEditorEventHandler Acao;
 
+		public ItensEditor()
+		{
+		}
+
+		public ItensEditor(Type tipoDadoEdicao)
+		{
+			this.tipoDadoEdicao = tipoDadoEdicao;
+		}
+
 		public Button AdicionarButton
 		{
 			get { return adicionarButton; }
@@ -96,7 +105,9 @@ namespace WK.Windows.Forms
 
 		private void Dispara(TipoAcaoItensEditor acao, Control controle)
 		{
-			if (Acao != null) Acao(this, new ItensEditorEventArgs(acao, objetoEmEdicao, itemIndex, controle));
+			ItensEditorEventArgs e = new ItensEditorEventArgs(acao, objetoEmEdicao, itemIndex, controle);
+			if (Acao != null) Acao(this, e);
+			objetoEmEdicao = e.ObjetoEmEdicao;
 		}
 
 		private void OnCellClick(object sender, GridCellClickEventArgs e)

@@ -21,7 +21,12 @@ namespace WK.Windows.Forms
 		}
 
 		public TipoAcaoItensEditor Acao { get { return acao; } }
-		public object ObjetoEmEdicao { get { return objetoEmEdicao; } }
+		/// <summary>The object in edit; the form may put another in its place when asked to fill it.</summary>
+		public object ObjetoEmEdicao
+		{
+			get { return objetoEmEdicao; }
+			set { objetoEmEdicao = value; }
+		}
 		/// <summary>Index in the list of the item in edit; -1 for a new item.</summary>
 		public int ItemIndex { get { return itemIndex; } }
 		/// <summary>The control (button or grid) that started the step, or null.</summary>
