@@ -10,6 +10,7 @@ namespace WK.Radar.Windows
 
 		public RadarStatusBar()
 		{
+			ShowPanels = true;
 			mensagemPanel.AutoSize = StatusBarPanelAutoSize.Spring;
 			empresaPanel.AutoSize = StatusBarPanelAutoSize.Contents;
 			Panels.AddRange(new StatusBarPanel[] { mensagemPanel, empresaPanel });

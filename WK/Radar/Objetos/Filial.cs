@@ -1,0 +1,22 @@
+namespace WK.Radar.Objetos
+{
+	/// <summary>A branch of the company.</summary>
+	public class Filial
+	{
+		private ushort id;
+		private string identificacao = string.Empty;
+
+		public ushort Id
+		{
+			get { return id; }
+			set { id = value; }
+		}
+
+		/// <summary>How the branch is named on screen.</summary>
+		public string Identificacao
+		{
+			get { return identificacao; }
+			set { identificacao = value; }
+		}
+	}
+}

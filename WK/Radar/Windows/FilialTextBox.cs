@@ -1,0 +1,51 @@
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>A box for the code of a branch of the open company.</summary>
+	public class FilialTextBox : RegistroTextBox
+	{
+		public FilialTextBox()
+		{
+			GeneroMasculino = false;
+		}
+
+		public FilialBiz FilialBiz
+		{
+			get { return new FilialBiz(RadarInstance.EmpresaAtual); }
+		}
+
+		public Filial FilialSelecionada
+		{
+			get { return (Filial)Registro; }
+		}
+
+		/// <summary>The Id of the branch in the box; 0 when none.</summary>
+		public ushort IdFilial
+		{
+			get { return Registro != null ? ((Filial)Registro).Id : (ushort)0; }
+			set { Registro = value == 0 || !RadarInstance.TemEmpresaAberta ? null : FilialBiz.Le(value); }
+		}
+
+		protected override string NomeRegistro
+		{
+			get { return "Filial"; }
+		}
+
+		protected override object BuscaPorCodigo(string codigo)
+		{
+			return FilialBiz.Le(Conversao.ParaUshort(codigo));
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Filial)registro).Id.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Filial)registro).Identificacao;
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	/// <summary>A box for a decimal value, shown with CasasDecimais decimals and at most MaximoInteiros
+	/// digits before them.</summary>
+	public class WKValorTextBox : TextBox
+	{
+		private int casasDecimais = 2;
+		private int maximoInteiros = 13;
+
+		public WKValorTextBox()
+		{
+			TextAlign = HorizontalAlignment.Right;
+		}
+
+		public int CasasDecimais
+		{
+			get { return casasDecimais; }
+			set { casasDecimais = value; }
+		}
+
+		public int MaximoInteiros
+		{
+			get { return maximoInteiros; }
+			set { maximoInteiros = value; }
+		}
+
+		/// <summary>The value typed; 0 when blank or not a number.</summary>
+		public decimal Valor
+		{
+			get
+			{
+				decimal valor;
+				return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out valor) ? Math.Round(valor, casasDecimais) : 0m;
+			}
+			set { Text = value.ToString("N" + casasDecimais, CultureInfo.CurrentCulture); }
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			string separador = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToString() != separador && e.KeyChar != '-')
+				e.Handled = true;
+			base.OnKeyPress(e);
+		}
+
+		/// <summary>On leaving, the value is written again in its format, or refused past MaximoInteiros digits.</summary>
+		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+		{
+			base.OnValidating(e);
+			if (Text.Trim().Length == 0) return;
+			if (Math.Abs(decimal.Truncate(Valor)).ToString(CultureInfo.InvariantCulture).Length > maximoInteiros)
+			{
+				Mensagem.Mostra(FindForm(), "Valor deve ter no máximo " + maximoInteiros + " dígitos inteiros.", MessageBoxButtons.OK);
+				e.Cancel = true;
+				return;
+			}
+			Valor = Valor;
+		}
+	}
+}
