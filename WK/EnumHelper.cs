@@ -6,13 +6,16 @@ namespace WK
 {
 	public static class EnumHelper
 	{
-		/// <summary>The text of the value's [Description], else its name.</summary>
+		/// <summary>The text of the value's [Description] (of whichever of its names has one), else its name.</summary>
 		public static string GetDescricao(Enum valor)
 		{
-			FieldInfo campo = valor.GetType().GetField(valor.ToString());
-			if (campo == null) return valor.ToString();
-			DescriptionAttribute[] atributos = (DescriptionAttribute[])campo.GetCustomAttributes(typeof(DescriptionAttribute), false);
-			return atributos.Length > 0 ? atributos[0].Description : valor.ToString();
+			foreach (FieldInfo campo in valor.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				if (!campo.GetValue(null).Equals(valor)) continue;
+				DescriptionAttribute[] atributos = (DescriptionAttribute[])campo.GetCustomAttributes(typeof(DescriptionAttribute), false);
+				if (atributos.Length > 0) return atributos[0].Description;
+			}
+			return valor.ToString();
 		}
 	}
 }

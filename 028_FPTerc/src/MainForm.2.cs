@@ -3,20 +3,17 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Objetos;
-using ELDETEC.Windows;
-using ELDETEC.Function;
-using ELDETEC.Resources;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.OpConfigs;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Reflection;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Objetos;
+using WK.Windows;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Objetos;
 
 namespace FPTerc
 {
@@ -96,7 +93,7 @@ namespace FPTerc
 			}
 			// The account filter accepts only analytic current-liability accounts, whatever the
 			// type.
-			contaTextBox.Filtro.CaracteristicaConta = ELDETEC.Radar.Objetos.TipoCaracteristicaConta.PassivoCirculante | ELDETEC.Radar.Objetos.TipoCaracteristicaConta.Analitica;
+			contaTextBox.Filtro.CaracteristicaConta = WK.Radar.Objetos.TipoCaracteristicaConta.PassivoCirculante | WK.Radar.Objetos.TipoCaracteristicaConta.Analitica;
 			valorTabPage.Controls.Clear();
 			// The assignment inside the condition shows the value tab only when a page was built
 			// for this type.
@@ -134,7 +131,7 @@ namespace FPTerc
 		{
 			// se o código for inválido, não tenta procurar pois o validator exibirá a mensagem
 			string sCodigo = Editor.EmInclusao ? this.codigoTextBox.Text : this.novoCodigoTextBox.Text;
-			uint codigo = ELDETEC.Conversao.ParaUint(sCodigo);
+			uint codigo = WK.Conversao.ParaUint(sCodigo);
 			// Codes of 0 or above 65535 are left to the code validator, so no lookup is tried for
 			// them.
 			if (codigo == 0 || codigo > ushort.MaxValue)
@@ -145,7 +142,7 @@ namespace FPTerc
 			// the existing record.
 			if (Editor.EmInclusao)
 			{
-				codigo = ELDETEC.Conversao.ParaUint(codigoTextBox.Text);
+				codigo = WK.Conversao.ParaUint(codigoTextBox.Text);
 				if (codigo > 0 && codigo <= ushort.MaxValue)
 				{
 					TerceiroBase terceiro = editor.Biz.Existe((ushort)codigo);
@@ -216,7 +213,7 @@ namespace FPTerc
 			fatorTempoServicoTextBox.Enabled = carne; 
 		}
 
-		private void treeView_AfterSelect(object sender, ELDETEC.Radar.Folha.Windows.TerceiroTreeViewEventArgs e)
+		private void treeView_AfterSelect(object sender, WK.Radar.Folha.Windows.TerceiroTreeViewEventArgs e)
 		{
 			// Every selected node is wrapped as a Registro so that several records can be edited
 			// at once.
@@ -281,7 +278,7 @@ namespace FPTerc
 			}
 		}
 		
-		private void tipoInscricaoValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void tipoInscricaoValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// A group needs no registration type, so it passes with Nenhum.
 			e.IsValid = 
@@ -324,7 +321,7 @@ namespace FPTerc
 			}
 		}
 
-		private void classificacaoValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void classificacaoValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			TerceiroBase terceiro = ((TerceiroBaseRegistroEditor)Editor).RegistroAtual as TerceiroBase;
 			e.ErrorMessage = "Esta classificação já existe.";
@@ -356,7 +353,7 @@ namespace FPTerc
 			}
 		}
 				
-		private void novoCodigoValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void novoCodigoValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			if (novoCodigoTextBox.Text == String.Empty)
 			{
@@ -394,7 +391,7 @@ namespace FPTerc
 			e.IsValid |= !novoCodigoTextBox.Enabled;
 		}
 
-		private void caracteristicaValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void caracteristicaValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// A group needs no type, so only a record must have something other than Nenhum.
 			e.IsValid = 
@@ -402,7 +399,7 @@ namespace FPTerc
 				((TipoTerceiro)this.caracteristicaComboBox.SelectedEnumValue != TipoTerceiro.Nenhum);
 		}
 
-		private void classificacaoFormatacaoValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void classificacaoFormatacaoValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// An empty classification is not checked here.
 			if (classificacaoTextBox.Text.Length > 0)
@@ -468,7 +465,7 @@ namespace FPTerc
 			return 0;
 		}
 
-		private void classificacaoFilhosValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void classificacaoFilhosValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// se for terceiro ou estiver em inclusão deixa exibir mensagem
 			if (!this.terceiroRadioButton.Checked && !Editor.EmInclusao)

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WK.Core;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using WK.Windows;
 using WK.Windows.Forms;
@@ -26,6 +29,7 @@ namespace WK.Radar.Windows
 		private Command ajudaDoRadarCommand = new Command();
 		private Command conteudoEIndiceCommand = new Command();
 		private Command sairCommand = new Command();
+		private Command imprimirCommand = new Command();
 		private Command copiarCommand = new Command();
 		private Command colarCommand = new Command();
 		private Command recortarCommand = new Command();
@@ -62,6 +66,8 @@ namespace WK.Radar.Windows
 			ajudaDoRadarCommand.CommandExecute += new EventHandler(OnAjuda);
 			conteudoEIndiceCommand.CommandExecute += new EventHandler(OnAjuda);
 			sairCommand.CommandExecute += delegate { Application.Exit(); };
+			imprimirCommand.CommandExecute += new EventHandler(OnImprimir);
+			imprimirCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Enabled = grid != null && grid.RowCount > 0; };
 			copiarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Copy(); };
 			colarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Paste(); };
 			recortarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Cut(); };
@@ -104,6 +110,7 @@ namespace WK.Radar.Windows
 		public Command AjudaDoRadarCommand { get { return ajudaDoRadarCommand; } }
 		public Command ConteudoEIndiceCommand { get { return conteudoEIndiceCommand; } }
 		public Command SairCommand { get { return sairCommand; } }
+		public Command ImprimirCommand { get { return imprimirCommand; } }
 		public Command CopiarCommand { get { return copiarCommand; } }
 		public Command ColarCommand { get { return colarCommand; } }
 		public Command RecortarCommand { get { return recortarCommand; } }
@@ -112,6 +119,13 @@ namespace WK.Radar.Windows
 		public void SetCommandsGrid(Menu.MenuItemCollection items)
 		{
 			foreach (MenuItem item in items) item.Enabled = RadarInstance.TemEmpresaAberta;
+		}
+
+		protected override void MostraDescricao(string descricao)
+		{
+			if (statusBar == null) return;
+			if (statusBar.ShowPanels && statusBar.Panels.Count > 0) statusBar.Panels[0].Text = descricao;
+			else statusBar.Text = descricao;
 		}
 
 		private Form Form
@@ -153,6 +167,41 @@ namespace WK.Radar.Windows
 		private void ComEditor(object sender, CommandUpdateEventArgs e)
 		{
 			e.Enabled = RadarInstance.TemEmpresaAberta && Editor != null;
+		}
+
+		/// <summary>Prints the grid's list, page after page, after showing it on screen.</summary>
+		private void OnImprimir(object sender, EventArgs e)
+		{
+			List<string[]> linhas = grid.Textos();
+			int proxima = 1;
+			PrintDocument documento = new PrintDocument();
+			documento.DocumentName = WinApp.Current.Titulo;
+			documento.PrintPage += delegate(object s, PrintPageEventArgs p)
+			{
+				using (Font fonte = new Font("Arial", 8))
+				{
+					float altura = fonte.GetHeight(p.Graphics) + 2, y = p.MarginBounds.Top;
+					float largura = p.MarginBounds.Width / (float)Math.Max(1, linhas[0].Length);
+					p.Graphics.DrawString(WinApp.Current.Titulo, fonte, Brushes.Black, p.MarginBounds.Left, y);
+					y += altura * 2;
+					for (int i = 0; i <= linhas.Count; i++)
+					{
+						if (i > 0 && proxima >= linhas.Count) break;
+						string[] linha = i == 0 ? linhas[0] : linhas[proxima++];
+						for (int c = 0; c < linha.Length; c++)
+							p.Graphics.DrawString(linha[c], fonte, Brushes.Black, new RectangleF(p.MarginBounds.Left + c * largura, y, largura, altura));
+						y += altura;
+						if (y + altura > p.MarginBounds.Bottom) break;
+					}
+				}
+				p.HasMorePages = proxima < linhas.Count;
+				if (!p.HasMorePages) proxima = 1;
+			};
+			using (PrintPreviewDialog previa = new PrintPreviewDialog())
+			{
+				previa.Document = documento;
+				previa.ShowDialog(Form);
+			}
 		}
 
 		private void OnAjuda(object sender, EventArgs e)

@@ -1,3 +1,6 @@
+using System;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
@@ -5,5 +8,14 @@ namespace WK.Radar.Windows
 	/// <summary>A RegistroEditor of a payroll program: its records are those of the open company.</summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
+		/// <summary>Saves the records, then the values of the extra fields of the one saved (none when null).</summary>
+		public void Grava(VinculoIEx dados)
+		{
+			Grava();
+			if (dados == null || Selecionados.Count == 0) return;
+			object registro = Selecionados[0].Editado;
+			dados.IdRegistro = Convert.ToUInt32(registro.GetType().GetProperty("Id").GetValue(registro, null));
+			new IExBiz().GravaVinculo(dados);
+		}
 	}
 }

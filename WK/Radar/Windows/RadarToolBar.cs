@@ -52,6 +52,7 @@ namespace WK.Radar.Windows
 				radarCommandList.SetCommand(fechaEmpresaToolBarButton, radarCommandList.FechaEmpresaCommand);
 				radarCommandList.SetCommand(incluirToolBarButton, radarCommandList.IncluirCommand);
 				radarCommandList.SetCommand(excluirToolBarButton, radarCommandList.ExcluirCommand);
+				radarCommandList.SetCommand(imprimirToolBarButton, radarCommandList.ImprimirCommand);
 				radarCommandList.SetCommand(sobreToolBarButton, radarCommandList.SobreCommand);
 			}
 		}

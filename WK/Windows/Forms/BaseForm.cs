@@ -4,6 +4,15 @@ namespace WK.Windows.Forms
 {
 	public class BaseForm : Form
 	{
+		/// <summary>The forms are laid out for the font they were drawn with: Mono would otherwise scale
+		/// them to its own font's size, past the bounds their panels allow.</summary>
+		public BaseForm()
+		{
+#pragma warning disable 618
+			AutoScale = false;
+#pragma warning restore 618
+		}
+
 		/// <summary>Shows a message to the user, titled with the program's name.</summary>
 		public DialogResult MessageBox(string texto)
 		{

@@ -10,6 +10,8 @@ namespace WK.Windows.Forms
 		private bool enabled = true;
 		private bool isChecked;
 		private string text;
+		private string description;
+		private bool updateOnly;
 
 		public event EventHandler CommandExecute;
 		public event CommandUpdateEventHandler CommandUpdate;
@@ -42,10 +44,24 @@ namespace WK.Windows.Forms
 			set { text = value; }
 		}
 
+		/// <summary>What the command does, shown in the status bar while its menu item is selected.</summary>
+		public string Description
+		{
+			get { return description; }
+			set { description = value; }
+		}
+
+		/// <summary>When true, the command only keeps its controls up to date and is not run by them.</summary>
+		public bool UpdateOnly
+		{
+			get { return updateOnly; }
+			set { updateOnly = value; }
+		}
+
 		public void Execute()
 		{
 			Atualiza();
-			if (enabled && CommandExecute != null) CommandExecute(this, EventArgs.Empty);
+			if (enabled && !updateOnly && CommandExecute != null) CommandExecute(this, EventArgs.Empty);
 		}
 
 		/// <summary>Asks CommandUpdate whether the command can run now.</summary>

@@ -12,6 +12,13 @@ namespace WK.Windows.Forms
 	public class CommandList : Component, ISupportInitialize
 	{
 		private Dictionary<object, Command> ligacoes = new Dictionary<object, Command>();
+		private List<Command> commands = new List<Command>();
+
+		/// <summary>The form's own commands, brought up to date with the bound ones.</summary>
+		public List<Command> Commands
+		{
+			get { return commands; }
+		}
 
 		public CommandList()
 		{
@@ -35,7 +42,15 @@ namespace WK.Windows.Forms
 			}
 			ligacoes[componente] = command;
 			if (!novo) return;
-			if (componente is MenuItem) ((MenuItem)componente).Click += new EventHandler(OnClick);
+			if (componente is MenuItem)
+			{
+				((MenuItem)componente).Click += new EventHandler(OnClick);
+				((MenuItem)componente).Select += delegate(object s, EventArgs e)
+				{
+					Command c = GetCommand(s);
+					if (c != null && c.Description != null) MostraDescricao(c.Description);
+				};
+			}
 			else if (componente is ButtonBase) ((ButtonBase)componente).Click += new EventHandler(OnClick);
 		}
 
@@ -52,6 +67,11 @@ namespace WK.Windows.Forms
 			if (command != null) command.Execute();
 		}
 
+		/// <summary>Shows what a command does (in the status bar, where there is one).</summary>
+		protected virtual void MostraDescricao(string descricao)
+		{
+		}
+
 		private void OnClick(object sender, EventArgs e)
 		{
 			Executa(sender);
@@ -60,6 +80,7 @@ namespace WK.Windows.Forms
 		/// <summary>Brings every bound component up to date with its command.</summary>
 		public void Atualiza()
 		{
+			foreach (Command c in commands) c.Atualiza();
 			foreach (KeyValuePair<object, Command> par in new List<KeyValuePair<object, Command>>(ligacoes))
 			{
 				Command c = par.Value;

@@ -14,6 +14,7 @@ namespace WK.Windows.Forms
 		private RegistroCollection selecionados = new RegistroCollection();
 		private bool emInclusao;
 		private StatusBar statusBar;
+		private Type registroType;
 
 		public event RegistroEventHandler MostraRegistros;
 		public event RegistroEventHandler RecuperaRegistros;
@@ -47,13 +48,16 @@ namespace WK.Windows.Forms
 			get { return null; }
 		}
 
+		/// <summary>The type of a new record: the one of [RegistroType], unless the editor sets another.</summary>
 		public Type RegistroType
 		{
 			get
 			{
+				if (registroType != null) return registroType;
 				object[] atributos = GetType().GetCustomAttributes(typeof(RegistroTypeAttribute), true);
 				return atributos.Length > 0 ? ((RegistroTypeAttribute)atributos[0]).Tipo : null;
 			}
+			set { registroType = value; }
 		}
 
 		/// <summary>Starts the inclusion of a new record.</summary>
@@ -70,6 +74,19 @@ namespace WK.Windows.Forms
 			RegistroCollection colecao = new RegistroCollection();
 			foreach (object r in registros) colecao.Add(new Registro(r));
 			Edita(colecao, false);
+			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
+		}
+
+		/// <summary>Edits one record.</summary>
+		public void EditaRegistros(object registro)
+		{
+			EditaRegistros(new object[] { registro }, false);
+		}
+
+		/// <summary>Edits the records of the collection; sincronizaGrid selects them in the grid.</summary>
+		public void EditaRegistros(RegistroCollection registros, bool sincronizaGrid)
+		{
+			Edita(registros, false);
 			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
 		}
 

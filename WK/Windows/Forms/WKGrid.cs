@@ -59,11 +59,11 @@ namespace WK.Windows.Forms
 
 		public object DataSource
 		{
-			get { return editor != null ? editor.DataSource : dataSource; }
+			get { return dataSource != null || editor == null ? dataSource : editor.DataSource; }
 			set { dataSource = value; }
 		}
 
-		/// <summary>The editor whose records the grid lists and edits when a row is clicked.</summary>
+		/// <summary>The editor whose records the grid lists (unless DataSource is given) and edits when a row is clicked.</summary>
 		public RegistroEditor Editor
 		{
 			get { return editor; }
@@ -106,6 +106,24 @@ namespace WK.Windows.Forms
 			gridControl.RowCount = lista.Count;
 			gridControl.Refresh();
 			for (int i = 0; i < visiveis.Count; i++) gridControl.SetColWidth(i + 1, visiveis[i].DefaultWidth);
+		}
+
+		/// <summary>The texts the grid shows: the header row, then each record's row.</summary>
+		internal List<string[]> Textos()
+		{
+			List<string[]> linhas = new List<string[]>();
+			for (int r = 0; r <= lista.Count; r++)
+			{
+				string[] linha = new string[visiveis.Count];
+				for (int c = 0; c < visiveis.Count; c++)
+				{
+					GridStyleInfo style = new GridStyleInfo();
+					OnQueryCellInfo(this, new GridQueryCellInfoEventArgs(r, c + 1, style));
+					linha[c] = style.Text;
+				}
+				linhas.Add(linha);
+			}
+			return linhas;
 		}
 
 		public int[] GetSelectedRows()

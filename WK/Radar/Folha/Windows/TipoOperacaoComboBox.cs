@@ -3,7 +3,7 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
 {
-	public class TipoOperacaoComboBox : EnumComboBox
+	public class TipoOperacaoComboBox : BaseEnumComboBox
 	{
 		public TipoOperacaoComboBox() : base(typeof(TipoOperacao))
 		{
@@ -11,8 +11,8 @@ namespace WK.Radar.Folha.Windows
 
 		public TipoOperacao TipoOperacaoSelecionado
 		{
-			get { return Selecionado != null ? (TipoOperacao)Selecionado : TipoOperacao.Nenhuma; }
-			set { Selecionado = value; }
+			get { return SelectedEnumValue != null ? (TipoOperacao)SelectedEnumValue : TipoOperacao.Nenhuma; }
+			set { SelectedEnumValue = value; }
 		}
 	}
 }

@@ -3,7 +3,7 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
 {
-	public class TipoValorEventoComboBox : EnumComboBox
+	public class TipoValorEventoComboBox : BaseEnumComboBox
 	{
 		public TipoValorEventoComboBox() : base(typeof(TipoValorEvento))
 		{
@@ -11,8 +11,8 @@ namespace WK.Radar.Folha.Windows
 
 		public TipoValorEvento TipoValorEventoSelecionado
 		{
-			get { return Selecionado != null ? (TipoValorEvento)Selecionado : TipoValorEvento.Nenhum; }
-			set { Selecionado = value; }
+			get { return SelectedEnumValue != null ? (TipoValorEvento)SelectedEnumValue : TipoValorEvento.Nenhum; }
+			set { SelectedEnumValue = value; }
 		}
 	}
 }

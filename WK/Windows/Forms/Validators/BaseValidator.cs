@@ -42,6 +42,12 @@ namespace WK.Windows.Forms.Validators
 			get { return controlToValidate != null ? controlToValidate.Text : string.Empty; }
 		}
 
+		/// <summary>The message of the last broken rule.</summary>
+		public virtual string Mensagem
+		{
+			get { return errorMessage; }
+		}
+
 		/// <summary>Whether the control's value keeps the rule.</summary>
 		public abstract bool Valida();
 	}

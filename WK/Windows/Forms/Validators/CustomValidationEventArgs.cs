@@ -7,5 +7,7 @@ namespace WK.Windows.Forms.Validators
 	public class CustomValidationEventArgs : EventArgs
 	{
 		public bool IsValid = true;
+		/// <summary>When set, the message shown in place of the validator's ErrorMessage.</summary>
+		public string ErrorMessage;
 	}
 }

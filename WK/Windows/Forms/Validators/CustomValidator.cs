@@ -9,7 +9,15 @@ namespace WK.Windows.Forms.Validators
 		{
 			CustomValidationEventArgs e = new CustomValidationEventArgs();
 			if (CustomValidation != null) CustomValidation(this, e);
+			mensagem = e.ErrorMessage;
 			return e.IsValid;
+		}
+
+		private string mensagem;
+
+		public override string Mensagem
+		{
+			get { return mensagem != null ? mensagem : ErrorMessage; }
 		}
 	}
 }

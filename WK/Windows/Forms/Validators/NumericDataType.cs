@@ -2,6 +2,8 @@ namespace WK.Windows.Forms.Validators
 {
 	public enum NumericDataType
 	{
-		LongInteger
+		LongInteger,
+		Integer,
+		Decimal
 	}
 }

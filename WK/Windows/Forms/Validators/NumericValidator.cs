@@ -3,7 +3,7 @@ using System.Globalization;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>A value typed in the control must be a number of NumericDataType within MinValue..MaxValue
-	/// (a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
+	/// (bounds in invariant notation, such as "0.01"; a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
 	public class NumericValidator : BaseValidator
 	{
 		private string minValue;
@@ -34,9 +34,9 @@ namespace WK.Windows.Forms.Validators
 			if (texto.Length == 0) return true;
 			decimal valor;
 			if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor)) return false;
-			if (numericDataType == NumericDataType.LongInteger && valor != decimal.Truncate(valor)) return false;
-			return (minValue == null || valor >= decimal.Parse(minValue, CultureInfo.CurrentCulture))
-				&& (maxValue == null || valor <= decimal.Parse(maxValue, CultureInfo.CurrentCulture));
+			if (numericDataType != NumericDataType.Decimal && valor != decimal.Truncate(valor)) return false;
+			return (minValue == null || valor >= decimal.Parse(minValue, CultureInfo.InvariantCulture))
+				&& (maxValue == null || valor <= decimal.Parse(maxValue, CultureInfo.InvariantCulture));
 		}
 	}
 }

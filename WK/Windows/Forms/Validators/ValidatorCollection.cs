@@ -18,5 +18,10 @@ namespace WK.Windows.Forms.Validators
 		{
 			foreach (BaseValidator v in validators) List.Add(v);
 		}
+
+		public void AddRange(ValidatorCollection validators)
+		{
+			foreach (BaseValidator v in validators) List.Add(v);
+		}
 	}
 }

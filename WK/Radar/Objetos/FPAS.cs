@@ -1,0 +1,7 @@
+namespace WK.Radar.Objetos
+{
+	/// <summary>A code of the INSS's FPAS table (activity of the company).</summary>
+	public class FPAS : TabelaCodigo
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.Objetos
+{
+	public enum TipoFormaAcesso
+	{
+		Classificacao,
+		CodigoProprio,
+		CPFCNPJ
+	}
+}

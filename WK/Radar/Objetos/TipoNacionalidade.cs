@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace WK.Radar.Objetos
+{
+	public enum TipoNacionalidade
+	{
+		[Description("(Nenhuma)")] None,
+		[Description("Brasileira")] Brasileira,
+		[Description("Naturalizada")] Naturalizada,
+		[Description("Estrangeira")] Estrangeira
+	}
+}

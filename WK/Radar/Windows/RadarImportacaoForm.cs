@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using WK.Importacao;
+using WK.Radar.Importacao;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>Imports a text file of the function's layout into the open company.</summary>
+	public class RadarImportacaoForm : LeiauteForm
+	{
+		private bool importouRegistros;
+
+		public RadarImportacaoForm() : base("Importar")
+		{
+			Text = "Importação";
+		}
+
+		/// <summary>Whether the last import saved any record.</summary>
+		public bool ImportouRegistros
+		{
+			get { return importouRegistros; }
+		}
+
+		protected override void EscolheArquivo(TextBox arquivo)
+		{
+			using (OpenFileDialog dialogo = new OpenFileDialog())
+			{
+				dialogo.Filter = "Arquivos texto (*.txt)|*.txt|Todos os arquivos (*.*)|*.*";
+				if (dialogo.ShowDialog(this) == DialogResult.OK) arquivo.Text = dialogo.FileName;
+			}
+		}
+
+		protected override string Executa(Leiaute leiaute, string arquivo)
+		{
+			if (!System.IO.File.Exists(arquivo)) return "Arquivo " + arquivo + " não encontrado.";
+			CampoDisponivelReflection[] campos = leiaute.Campos.ToArray();
+			RadarImportacaoReflection importacao = leiaute.TipoImportacao == null
+				? new RadarImportacaoReflection(campos, leiaute.TipoObjeto, leiaute.TipoBiz)
+				: (RadarImportacaoReflection)Activator.CreateInstance(Type.GetType(leiaute.TipoImportacao, true), campos, leiaute.TipoObjeto, leiaute.TipoBiz);
+			importacao.Separador = leiaute.Separador;
+			int gravados = importacao.Importa(arquivo);
+			importouRegistros = gravados > 0;
+			string mensagem = gravados + " registro(s) importado(s).";
+			if (importacao.Erros.Length > 0)
+				mensagem += Environment.NewLine + string.Join(Environment.NewLine, importacao.Erros);
+			return mensagem;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace WK.Radar.Windows
+{
+	/// <summary>What the user types in a MascaraTextBox: the digits only, the mask's separators coming by themselves.</summary>
+	public enum TipoDigito
+	{
+		Mascara
+	}
+}

@@ -1,0 +1,20 @@
+namespace WK
+{
+	public static class StringHelper
+	{
+		public enum Alignment
+		{
+			Left,
+			Right
+		}
+
+		/// <summary>The text cut or padded with the character to the length: Right keeps it at the right
+		/// ("123", 5, Right, '0' gives "00123").</summary>
+		public static string FormatString(string texto, int tamanho, Alignment alinhamento, char preenchimento)
+		{
+			texto = texto ?? string.Empty;
+			if (texto.Length > tamanho) return alinhamento == Alignment.Right ? texto.Substring(texto.Length - tamanho) : texto.Substring(0, tamanho);
+			return alinhamento == Alignment.Right ? texto.PadLeft(tamanho, preenchimento) : texto.PadRight(tamanho, preenchimento);
+		}
+	}
+}
