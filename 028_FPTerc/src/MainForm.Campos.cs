@@ -258,6 +258,7 @@ namespace FPTerc
 			Editor.RegistrosGravados += new RegistroEventHandler(editor_RegistrosGravados);
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnAbriuEmpresa);
 
+			radarCommandList.SetCommand(acaoLabel, radarCommandList.AlteracaoConsultaCommand);
 			radarCommandList.SetCommand(arquivoAbrirEmpresaMenuItem, radarCommandList.AbreEmpresaCommand);
 			radarCommandList.SetCommand(arquivoFecharEmpresaMenuItem, radarCommandList.FechaEmpresaCommand);
 			radarCommandList.SetCommand(arquivoImprimirMenuItem, radarCommandList.ImprimirCommand);

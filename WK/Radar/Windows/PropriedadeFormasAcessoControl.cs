@@ -21,7 +21,7 @@ namespace WK.Radar.Windows
 			classificacaoCheckBox.SetBounds(8, 34, 250, 20);
 			classificacaoCheckBox.CheckedChanged += delegate { mascaraTextBox.Enabled = classificacaoCheckBox.Checked; };
 			Label mascaraLabel = new Label();
-			mascaraLabel.Text = "Máscara da classificação:";
+			mascaraLabel.Text = "Máscara:";
 			mascaraLabel.SetBounds(8, 64, 140, 16);
 			mascaraTextBox.SetBounds(150, 61, 110, 20);
 			Controls.AddRange(new Control[] { codigoProprioCheckBox, classificacaoCheckBox, mascaraLabel, mascaraTextBox });

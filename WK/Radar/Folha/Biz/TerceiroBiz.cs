@@ -8,8 +8,7 @@ namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
 	/// The company's third parties and their groups, and how the company reaches them (FormasAcesso).
-	/// A classification must be unique and stand under an existing group; a group with records under
-	/// it keeps its classification; an own code is unique.
+	/// A classification must be unique and stand under an existing group; an own code is unique.
 	/// </summary>
 	public class TerceiroBiz : RadarBiz, ISupportImportacao
 	{
@@ -72,7 +71,6 @@ namespace WK.Radar.Folha.Biz
 			if (terceiro.Nome == null || terceiro.Nome.Trim().Length == 0)
 				throw new WKConsistenciaException("O nome deve ser preenchido");
 			FormasAcesso acesso = LeFormasAcesso();
-			TerceiroBase anterior = terceiros.Find(delegate(TerceiroBase t) { return t.Equals(terceiro); });
 			foreach (TerceiroBase t in terceiros)
 			{
 				if (t.Equals(terceiro)) continue;
@@ -87,9 +85,6 @@ namespace WK.Radar.Folha.Biz
 				if (superior.Length > 0 && !(terceiros.Find(delegate(TerceiroBase t) { return t.Classificacao == superior; }) is TerceiroGrupo))
 					throw new WKConsistenciaException("Esta classificação não possui um nível superior válido");
 			}
-			if (anterior is TerceiroGrupo && !string.IsNullOrEmpty(anterior.Classificacao) && anterior.Classificacao != terceiro.Classificacao
-				&& terceiros.Exists(delegate(TerceiroBase t) { return t.Classificacao.StartsWith(anterior.Classificacao + "."); }))
-				throw new WKConsistenciaException("Não é possível alterar a classificação de um grupo que tenha um ou mais filhos.");
 		}
 
 		/// <summary>Saves an imported record in place of the one of its code (with own codes) or of its
