@@ -6,6 +6,44 @@ namespace WK
 	/// <summary>Conversions of user input that never throw: what does not convert gives 0.</summary>
 	public static class Conversao
 	{
+		public static int ParaInt(object valor)
+		{
+			int resultado;
+			return valor != null && int.TryParse(valor.ToString().Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out resultado) ? resultado : 0;
+		}
+
+		public static decimal ParaDecimal(object valor)
+		{
+			decimal resultado;
+			return valor != null && decimal.TryParse(valor.ToString().Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out resultado) ? resultado : 0m;
+		}
+
+		/// <summary>A month from "MM/yyyy"; MesAno.MinValue when it is none.</summary>
+		public static MesAno ParaMesAno(object valor)
+		{
+			try
+			{
+				return MesAno.Parse(valor == null ? null : valor.ToString());
+			}
+			catch (FormatException)
+			{
+				return MesAno.MinValue;
+			}
+		}
+
+		/// <summary>A date from "dd/MM/yyyy"; DateTime.MinValue when it is none.</summary>
+		public static DateTime ParaData(object valor)
+		{
+			DateTime resultado;
+			return valor != null && DateTime.TryParseExact(valor.ToString().Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out resultado) ? resultado : DateTime.MinValue;
+		}
+
+		/// <summary>A date as "dd/MM/yyyy" ("" for none).</summary>
+		public static string ParaString(DateTime valor)
+		{
+			return valor == DateTime.MinValue ? string.Empty : valor.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+		}
+
 		public static uint ParaUint(object valor)
 		{
 			uint resultado;

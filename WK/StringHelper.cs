@@ -8,6 +8,12 @@ namespace WK
 			Right
 		}
 
+		/// <summary>The value with two decimals, in the user's notation ("1.234,56" in Brazil).</summary>
+		public static string FormatDecimalToString(decimal valor)
+		{
+			return valor.ToString("N2", System.Globalization.CultureInfo.CurrentCulture);
+		}
+
 		/// <summary>The text cut or padded with the character to the length: Right keeps it at the right
 		/// ("123", 5, Right, '0' gives "00123").</summary>
 		public static string FormatString(string texto, int tamanho, Alignment alinhamento, char preenchimento)

@@ -11,7 +11,6 @@ namespace FPTabGov
     using WK.Radar;
     using WK.Radar.Folha.Objetos;
     using WK.Radar.Folha.Objetos.Comparers;
-    using WK.Radar.Folha.Objetos.Criterios;
     using Syncfusion.Windows.Forms.Grid;
 
     /// <summary>
@@ -1742,7 +1741,7 @@ namespace FPTabGov
             // 
             // customValidatorGPS
             // 
-            this.customValidatorGPS.ControlToValidate = null;
+            this.customValidatorGPS.ControlToValidate = this.gpsINSSTextBox;
             this.customValidatorGPS.CustomMessage = false;
             this.customValidatorGPS.Enabled = true;
             this.customValidatorGPS.ErrorMessage = "";
@@ -1750,7 +1749,7 @@ namespace FPTabGov
             // 
             // customValidator13
             // 
-            this.customValidator13.ControlToValidate = null;
+            this.customValidator13.ControlToValidate = this.salario13INSSTextBox;
             this.customValidator13.CustomMessage = false;
             this.customValidator13.Enabled = true;
             this.customValidator13.ErrorMessage = "";
@@ -1758,7 +1757,7 @@ namespace FPTabGov
             // 
             // customValidatorCarne
             // 
-            this.customValidatorCarne.ControlToValidate = null;
+            this.customValidatorCarne.ControlToValidate = this.carneINSSTextBox;
             this.customValidatorCarne.CustomMessage = false;
             this.customValidatorCarne.Enabled = true;
             this.customValidatorCarne.ErrorMessage = "";
@@ -1997,7 +1996,7 @@ namespace FPTabGov
                     this.edicaoAliquotaINSS.OnInclusao();
                     break;
 
-                case TipoAcaoItensEditor.Alterar :
+                case TipoAcaoItensEditor.Selecionar :
                     // Mandar Alterar o objeto
                     WK.Radar.Folha.Objetos.AliquotaINSS aliquota = e.ObjetoEmEdicao as WK.Radar.Folha.Objetos.AliquotaINSS;
                     this.valorLimiteINSSTextBox.Valor = aliquota.ValorLimite;
@@ -2266,7 +2265,7 @@ namespace FPTabGov
                     this.edicaoSalarioFamilia.OnInclusao();
                     break;
 
-                case TipoAcaoItensEditor.Alterar :
+                case TipoAcaoItensEditor.Selecionar :
                     // Mandar alterar o objeto
                     SalarioFamilia salario = e.ObjetoEmEdicao as SalarioFamilia;
                     this.tetoSalarialINSSTextBox.Valor = salario.ValorTetoSalario;
@@ -2667,7 +2666,7 @@ namespace FPTabGov
                     this.edicaoIntersticio.OnInclusao();
                     break;
 
-                case TipoAcaoItensEditor.Alterar :
+                case TipoAcaoItensEditor.Selecionar :
                     // Mandar Alterar o objeto
                     Intersticio intersticio = e.ObjetoEmEdicao as Intersticio;
                     this.formDataBinderIntersticio.Mostra(intersticio);

@@ -11,7 +11,7 @@ namespace WK.Radar.Windows
 	/// leaving, the digits are written into the mask and, for the standard masks (CNPJ, CPF,
 	/// NIT/PIS/PASEP), their check digits are verified; a wrong number shows MensagemErro.
 	/// </summary>
-	public class MascaraTextBox : WKTextBox
+	public class MascaraTextBox : WKTextBox, IValorVazio
 	{
 		private string mascara = string.Empty;
 		private TipoMascaraPadrao mascaraPadrao = TipoMascaraPadrao.Padrao;
@@ -69,6 +69,12 @@ namespace WK.Radar.Windows
 		{
 			get { return Digitos(Text); }
 			set { Text = value; }
+		}
+
+		/// <summary>Whether the box holds no number (blank, or zeros only).</summary>
+		public bool Vazio
+		{
+			get { return TextoNaoFormatado.Trim('0').Length == 0; }
 		}
 
 		private static string Digitos(string texto)

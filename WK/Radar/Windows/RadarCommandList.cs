@@ -53,7 +53,11 @@ namespace WK.Radar.Windows
 				ComEditor(s, e);
 				e.Enabled = e.Enabled && !Editor.EmInclusao;
 			};
-			limparCommand.CommandExecute += delegate { Editor.OnInclusao(); };
+			limparCommand.CommandExecute += delegate
+			{
+				Editor.OnInclusao();
+				LimpaPaineis(Form);
+			};
 			limparCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
 			exibirBarraStatusCommand.CommandExecute += delegate { if (statusBar != null) statusBar.Visible = !statusBar.Visible; };
 			exibirBarraStatusCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Checked = statusBar != null && statusBar.Visible; };
@@ -156,6 +160,17 @@ namespace WK.Radar.Windows
 				while (ativo is ContainerControl && ((ContainerControl)ativo).ActiveControl != null)
 					ativo = ((ContainerControl)ativo).ActiveControl;
 				return ativo as TextBoxBase;
+			}
+		}
+
+		/// <summary>Has every panel of the form clear its own lists.</summary>
+		private static void LimpaPaineis(Control pai)
+		{
+			if (pai == null) return;
+			foreach (Control c in pai.Controls)
+			{
+				if (c is DataUserControl) ((DataUserControl)c).LimpaCampos();
+				LimpaPaineis(c);
 			}
 		}
 

@@ -5,9 +5,10 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>A box for a date (dd/MM/yyyy) or, by Tipo, a month (MM/yyyy); DescricaoLabel, when
-	/// given, shows the day of the week. A blank box is DateTime.MinValue / MesAno.MinValue.</summary>
-	public class DataTextBox : TextBox
+	/// <summary>A box for a date (dd/MM/yyyy) or, by Tipo, a month (MM/yyyy; Data_MesAno also takes a
+	/// date); DescricaoLabel, when given, shows the day of the week. A blank box shows zeros
+	/// ("00/00/0000", "00/0000") and is DateTime.MinValue / MesAno.MinValue.</summary>
+	public class DataTextBox : TextBox, IValorVazio
 	{
 		private TipoDataTextBox tipo = TipoDataTextBox.Data;
 		private Label descricaoLabel;
@@ -23,7 +24,7 @@ namespace WK.Windows.Forms
 			set
 			{
 				tipo = value;
-				MaxLength = tipo == TipoDataTextBox.MesAno ? 7 : 10;
+				MaxLength = tipo == TipoDataTextBox.Data ? 10 : 7;
 			}
 		}
 
@@ -44,8 +45,9 @@ namespace WK.Windows.Forms
 			}
 			set
 			{
-				Text = value == DateTime.MinValue ? string.Empty
-					: value.ToString(tipo == TipoDataTextBox.MesAno ? "MM/yyyy" : "dd/MM/yyyy", CultureInfo.InvariantCulture);
+				string formato = tipo == TipoDataTextBox.Data ? "dd/MM/yyyy" : "MM/yyyy";
+				Text = value == DateTime.MinValue ? formato.Replace('d', '0').Replace('M', '0').Replace('y', '0')
+					: value.ToString(formato, CultureInfo.InvariantCulture);
 				MostraDescricao();
 			}
 		}
@@ -61,7 +63,7 @@ namespace WK.Windows.Forms
 			string texto = Text.Trim();
 			string[] formatos = tipo == TipoDataTextBox.MesAno ? new string[] { "MM/yyyy", "M/yyyy", "MMyyyy" }
 				: tipo == TipoDataTextBox.Data ? new string[] { "dd/MM/yyyy", "d/M/yyyy", "ddMMyyyy", "dd/MM/yy", "ddMMyy" }
-				: new string[] { "dd/MM/yyyy", "d/M/yyyy", "ddMMyyyy", "MM/yyyy", "M/yyyy" };
+				: new string[] { "MM/yyyy", "M/yyyy", "MMyyyy", "dd/MM/yyyy", "d/M/yyyy" };
 			return DateTime.TryParseExact(texto, formatos, CultureInfo.InvariantCulture, DateTimeStyles.None, out data);
 		}
 
@@ -72,11 +74,17 @@ namespace WK.Windows.Forms
 					: Data.ToString("dddd", new CultureInfo("pt-BR"));
 		}
 
+		/// <summary>Whether the box holds no date (blank, or zeros only).</summary>
+		public bool Vazio
+		{
+			get { return Text.Replace("0", string.Empty).Replace("/", string.Empty).Trim().Length == 0; }
+		}
+
 		/// <summary>On leaving, a date is written again in its format; text that is no date is refused.</summary>
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			base.OnValidating(e);
-			if (e.Cancel || Text.Trim().Length == 0)
+			if (e.Cancel || Vazio)
 			{
 				MostraDescricao();
 				return;

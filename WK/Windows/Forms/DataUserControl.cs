@@ -14,5 +14,17 @@ namespace WK.Windows.Forms
 		public virtual void OnRecuperaRegistros(RegistroEventArgs e)
 		{
 		}
+
+		/// <summary>Clears what the panel shows beyond the bound controls (the Limpar command).</summary>
+		public bool LimpaCampos()
+		{
+			return OnLimpaCampos();
+		}
+
+		/// <summary>Clears the panel's own lists; returns whether it cleared anything.</summary>
+		protected virtual bool OnLimpaCampos()
+		{
+			return false;
+		}
 	}
 }

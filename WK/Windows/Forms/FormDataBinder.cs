@@ -65,8 +65,12 @@ namespace WK.Windows.Forms
 		/// <summary>Shows the first record under edit in the bound controls.</summary>
 		public void Mostra(RegistroCollection registros)
 		{
-			if (registros.Count == 0) return;
-			object registro = registros[0].Editado;
+			if (registros.Count > 0) Mostra(registros[0].Editado);
+		}
+
+		/// <summary>Shows the object in the bound controls.</summary>
+		public void Mostra(object registro)
+		{
 			foreach (KeyValuePair<Control, Ligacao> par in ligacoes)
 			{
 				if (string.IsNullOrEmpty(par.Value.Property) || ((int)par.Value.Actions & Mostrar) == 0) continue;
@@ -80,16 +84,19 @@ namespace WK.Windows.Forms
 		/// <summary>Writes the bound controls' values into every record under edit.</summary>
 		public void Recupera(RegistroCollection registros)
 		{
-			foreach (Registro r in registros)
+			foreach (Registro r in registros) Recupera(r.Editado);
+		}
+
+		/// <summary>Writes the bound controls' values into the object.</summary>
+		public void Recupera(object registro)
+		{
+			foreach (KeyValuePair<Control, Ligacao> par in ligacoes)
 			{
-				foreach (KeyValuePair<Control, Ligacao> par in ligacoes)
-				{
-					if (string.IsNullOrEmpty(par.Value.Property) || ((int)par.Value.Actions & Recuperar) == 0) continue;
-					object dono;
-					PropertyInfo propriedade = Propriedade(r.Editado, par.Value.Property, out dono);
-					if (propriedade == null || dono == null || !propriedade.CanWrite) continue;
-					propriedade.SetValue(dono, LeControle(par.Key, propriedade.PropertyType), null);
-				}
+				if (string.IsNullOrEmpty(par.Value.Property) || ((int)par.Value.Actions & Recuperar) == 0) continue;
+				object dono;
+				PropertyInfo propriedade = Propriedade(registro, par.Value.Property, out dono);
+				if (propriedade == null || dono == null || !propriedade.CanWrite) continue;
+				propriedade.SetValue(dono, LeControle(par.Key, propriedade.PropertyType), null);
 			}
 		}
 
@@ -110,10 +117,21 @@ namespace WK.Windows.Forms
 			return propriedade;
 		}
 
+		/// <summary>Writes the value the way the control takes it: a date or month into a DataTextBox, an
+		/// amount into a WKValorTextBox, a flag into a CheckBox, an enum value into a BaseEnumComboBox,
+		/// anything else as text.</summary>
 		private static void EscreveControle(Control control, object valor)
 		{
 			if (control is CheckBox)
 				((CheckBox)control).Checked = valor is bool && (bool)valor;
+			else if (control is DataTextBox && valor is DateTime)
+				((DataTextBox)control).Data = (DateTime)valor;
+			else if (control is DataTextBox && valor is MesAno)
+				((DataTextBox)control).MesAno = (MesAno)valor;
+			else if (control is WKValorTextBox && valor is decimal)
+				((WKValorTextBox)control).Valor = (decimal)valor;
+			else if (control is BaseEnumComboBox && valor is Enum)
+				((BaseEnumComboBox)control).SelectedEnumValue = valor;
 			else
 				control.Text = Formata(valor);
 		}
@@ -121,6 +139,11 @@ namespace WK.Windows.Forms
 		private static object LeControle(Control control, Type tipo)
 		{
 			if (control is CheckBox) return ((CheckBox)control).Checked;
+			if (control is DataTextBox && tipo == typeof(DateTime)) return ((DataTextBox)control).Data;
+			if (control is DataTextBox && tipo == typeof(MesAno)) return ((DataTextBox)control).MesAno;
+			if (control is WKValorTextBox && tipo == typeof(decimal)) return ((WKValorTextBox)control).Valor;
+			if (control is BaseEnumComboBox && tipo.IsEnum)
+				return ((BaseEnumComboBox)control).SelectedEnumValue ?? Enum.ToObject(tipo, 0);
 			return Converte(control.Text, tipo);
 		}
 

@@ -77,6 +77,12 @@ namespace WK.Windows.Forms
 			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
 		}
 
+		/// <summary>Edits the records.</summary>
+		public void EditaRegistros(object[] registros)
+		{
+			EditaRegistros(registros, false);
+		}
+
 		/// <summary>Edits one record.</summary>
 		public void EditaRegistros(object registro)
 		{

@@ -23,9 +23,12 @@ namespace WK.Windows.Forms
 		private object dataSource;
 		private RegistroEditor editor;
 		private IList lista = new object[0];
+		private bool canSort;
+		private int colunaOrdem = -1;
+		private ListSortDirection direcaoOrdem;
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
-		public event EventHandler RowSelectionChanged;
+		public event RowSelectionChangedEventHandler RowSelectionChanged;
 
 		public WKGrid()
 		{
@@ -33,8 +36,15 @@ namespace WK.Windows.Forms
 			gridControl.Dock = DockStyle.Fill;
 			gridControl.QueryCellInfo += new GridQueryCellInfoEventHandler(OnQueryCellInfo);
 			gridControl.CellClick += new GridCellClickEventHandler(OnCellClick);
-			gridControl.SelectionChanged += delegate { if (RowSelectionChanged != null) RowSelectionChanged(this, EventArgs.Empty); };
+			gridControl.SelectionChanged += delegate { if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(gridControl.GetSelectedRows())); };
 			Controls.Add(gridControl);
+		}
+
+		/// <summary>Whether clicking a column's header orders the rows by it.</summary>
+		public bool CanSort
+		{
+			get { return canSort; }
+			set { canSort = value; }
 		}
 
 		public WKGridColumnCollection Columns
@@ -102,10 +112,39 @@ namespace WK.Windows.Forms
 			visiveis.Clear();
 			foreach (WKGridColumn c in columns)
 				if (c.Visible) visiveis.Add(c);
+			if (colunaOrdem >= 1 && colunaOrdem <= visiveis.Count) Ordena();
 			gridControl.ColCount = visiveis.Count;
 			gridControl.RowCount = lista.Count;
 			gridControl.Refresh();
 			for (int i = 0; i < visiveis.Count; i++) gridControl.SetColWidth(i + 1, visiveis[i].DefaultWidth);
+		}
+
+		/// <summary>Orders the rows by the text of a column (1 = first shown), then shows them again.</summary>
+		internal void OrdenaPor(int coluna, ListSortDirection direcao)
+		{
+			colunaOrdem = coluna;
+			direcaoOrdem = direcao;
+			Reload();
+		}
+
+		private void Ordena()
+		{
+			WKGridColumn coluna = visiveis[colunaOrdem - 1];
+			List<KeyValuePair<string, object>> linhas = new List<KeyValuePair<string, object>>();
+			for (int i = 0; i < lista.Count; i++)
+			{
+				GridStyleInfo style = new GridStyleInfo();
+				GetCellStyle(coluna, lista[i], i + 1, style);
+				linhas.Add(new KeyValuePair<string, object>(style.Text, lista[i]));
+			}
+			linhas.Sort(delegate(KeyValuePair<string, object> a, KeyValuePair<string, object> b)
+			{
+				int ordem = string.Compare(a.Key, b.Key, StringComparison.CurrentCulture);
+				return direcaoOrdem == ListSortDirection.Descending ? -ordem : ordem;
+			});
+			ArrayList ordenada = new ArrayList();
+			foreach (KeyValuePair<string, object> linha in linhas) ordenada.Add(linha.Value);
+			lista = ordenada;
 		}
 
 		/// <summary>The texts the grid shows: the header row, then each record's row.</summary>
@@ -173,6 +212,8 @@ namespace WK.Windows.Forms
 
 		private void OnCellClick(object sender, GridCellClickEventArgs e)
 		{
+			if (e.RowIndex == 0 && canSort && e.ColIndex >= 1)
+				OrdenaPor(e.ColIndex, colunaOrdem == e.ColIndex && direcaoOrdem == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending);
 			if (editor != null && e.RowIndex >= 1 && e.RowIndex <= lista.Count)
 				editor.EditaRegistros(new object[] { lista[e.RowIndex - 1] }, false);
 		}

@@ -20,6 +20,12 @@ namespace WK.Windows.Forms.Grid
 			return rowIndex >= 1 && rowIndex <= lista.Count ? lista[rowIndex - 1] : null;
 		}
 
+		/// <summary>Orders the rows by the text of a column (1 = first shown).</summary>
+		public void SortColumn(int colIndex, System.ComponentModel.ListSortDirection direcao)
+		{
+			owner.OrdenaPor(colIndex, direcao);
+		}
+
 		public int[] GetSelectedRows()
 		{
 			return Selections.GetSelectedRows();

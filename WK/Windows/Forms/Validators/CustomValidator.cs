@@ -1,6 +1,6 @@
 namespace WK.Windows.Forms.Validators
 {
-	/// <summary>The rule is the CustomValidation handler's answer.</summary>
+	/// <summary>The rule is the CustomValidation handler's answer; its sender is the control to validate.</summary>
 	public class CustomValidator : BaseValidator
 	{
 		public event CustomValidationEventHandler CustomValidation;
@@ -8,7 +8,7 @@ namespace WK.Windows.Forms.Validators
 		public override bool Valida()
 		{
 			CustomValidationEventArgs e = new CustomValidationEventArgs();
-			if (CustomValidation != null) CustomValidation(this, e);
+			if (CustomValidation != null) CustomValidation(ControlToValidate != null ? (object)ControlToValidate : this, e);
 			mensagem = e.ErrorMessage;
 			return e.IsValid;
 		}

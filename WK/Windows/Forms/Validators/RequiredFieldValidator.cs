@@ -5,7 +5,8 @@ namespace WK.Windows.Forms.Validators
 	{
 		public override bool Valida()
 		{
-			return Texto.Trim().Length > 0;
+			IValorVazio caixa = ControlToValidate as IValorVazio;
+			return caixa != null ? !caixa.Vazio : Texto.Trim().Length > 0;
 		}
 	}
 }
