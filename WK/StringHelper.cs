@@ -14,6 +14,18 @@ namespace WK
 			return valor.ToString("N2", System.Globalization.CultureInfo.CurrentCulture);
 		}
 
+		/// <summary>The date as dd/MM/yyyy; blank for a zeroed date.</summary>
+		public static string FormatDateTimeToString(this System.DateTime data)
+		{
+			return DateTimeHelper.EhDataZerada(data) ? string.Empty : data.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The value with the decimals given, in the user's notation.</summary>
+		public static string FormatDecimalToString(decimal valor, int casasDecimais)
+		{
+			return valor.ToString("N" + casasDecimais, System.Globalization.CultureInfo.CurrentCulture);
+		}
+
 		/// <summary>The text cut or padded with the character to the length: Right keeps it at the right
 		/// ("123", 5, Right, '0' gives "00123").</summary>
 		public static string FormatString(string texto, int tamanho, Alignment alinhamento, char preenchimento)

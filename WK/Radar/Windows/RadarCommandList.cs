@@ -30,6 +30,7 @@ namespace WK.Radar.Windows
 		private Command conteudoEIndiceCommand = new Command();
 		private Command sairCommand = new Command();
 		private Command imprimirCommand = new Command();
+		private Command emptyCommand = new Command();
 		private Command copiarCommand = new Command();
 		private Command colarCommand = new Command();
 		private Command recortarCommand = new Command();
@@ -115,6 +116,8 @@ namespace WK.Radar.Windows
 		public Command ConteudoEIndiceCommand { get { return conteudoEIndiceCommand; } }
 		public Command SairCommand { get { return sairCommand; } }
 		public Command ImprimirCommand { get { return imprimirCommand; } }
+		/// <summary>A command that does nothing and is always enabled (for menus that open submenus).</summary>
+		public Command EmptyCommand { get { return emptyCommand; } }
 		public Command CopiarCommand { get { return copiarCommand; } }
 		public Command ColarCommand { get { return colarCommand; } }
 		public Command RecortarCommand { get { return recortarCommand; } }

@@ -18,5 +18,10 @@ namespace WK.Windows.Forms
 		{
 			return Mensagem.Mostra(this, texto, MessageBoxButtons.OK);
 		}
+
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return Mensagem.Mostra(this, texto, null, icone, botoes);
+		}
 	}
 }

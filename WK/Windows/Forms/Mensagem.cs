@@ -11,9 +11,14 @@ namespace WK.Windows.Forms
 
 		internal static DialogResult Mostra(IWin32Window owner, string texto, MessageBoxButtons botoes)
 		{
+			return Mostra(owner, texto, null, botoes == MessageBoxButtons.OK ? MessageBoxIcon.Information : MessageBoxIcon.Question, botoes);
+		}
+
+		/// <summary>A null title is the program's name.</summary>
+		internal static DialogResult Mostra(IWin32Window owner, string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
 			if (Resposta != null) return Resposta(texto, botoes);
-			string titulo = WinApp.Current != null ? WinApp.Current.Nome : string.Empty;
-			MessageBoxIcon icone = botoes == MessageBoxButtons.OK ? MessageBoxIcon.Information : MessageBoxIcon.Question;
+			if (titulo == null) titulo = WinApp.Current != null ? WinApp.Current.Nome : string.Empty;
 			return System.Windows.Forms.MessageBox.Show(owner, texto, titulo, botoes, icone);
 		}
 	}

@@ -177,7 +177,8 @@ namespace WK.Windows.Forms
 			{
 				PropertyInfo propriedade = source.GetType().GetProperty(column.MappingName);
 				object valor = propriedade != null ? propriedade.GetValue(source, null) : null;
-				if (valor != null) style.Text = valor is Enum ? EnumHelper.GetDescricao((Enum)valor) : valor.ToString();
+				if (valor != null) style.Text = valor is Enum ? EnumHelper.GetDescricao((Enum)valor)
+					: valor is DateTime ? ((DateTime)valor).FormatDateTimeToString() : valor.ToString();
 			}
 			if (LoadCellStyle != null) LoadCellStyle(this, new LoadCellStyleEventArgs(column, source, rowIndex, style));
 		}

@@ -5,11 +5,15 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>A box for a decimal value, shown with CasasDecimais decimals and at most MaximoInteiros
-	/// digits before them.</summary>
+	/// digits before them; an amount or, by TipoValor, a percentage (typing '%' or '$' switches it).</summary>
 	public class WKValorTextBox : TextBox
 	{
 		private int casasDecimais = 2;
 		private int maximoInteiros = 13;
+		private TipoValor tipoValor = TipoValor.Monetario;
+		private OpcoesValorTextBox opcoes = OpcoesValorTextBox.Nenhuma;
+
+		public event EventHandler TipoValorChanged;
 
 		public WKValorTextBox()
 		{
@@ -28,21 +32,46 @@ namespace WK.Windows.Forms
 			set { maximoInteiros = value; }
 		}
 
+		/// <summary>Whether the value is an amount or a percentage (shown with "%").</summary>
+		public TipoValor TipoValor
+		{
+			get { return tipoValor; }
+			set
+			{
+				if (tipoValor == value) return;
+				decimal valor = Valor;
+				tipoValor = value;
+				if (Text.Trim().Length > 0) Valor = valor;
+				if (TipoValorChanged != null) TipoValorChanged(this, EventArgs.Empty);
+			}
+		}
+
+		public OpcoesValorTextBox Opcoes
+		{
+			get { return opcoes; }
+			set { opcoes = value; }
+		}
+
 		/// <summary>The value typed; 0 when blank or not a number.</summary>
 		public decimal Valor
 		{
 			get
 			{
 				decimal valor;
-				return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out valor) ? Math.Round(valor, casasDecimais) : 0m;
+				return decimal.TryParse(Text.Replace("%", string.Empty).Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out valor) ? Math.Round(valor, casasDecimais) : 0m;
 			}
-			set { Text = value.ToString("N" + casasDecimais, CultureInfo.CurrentCulture); }
+			set { Text = value.ToString("N" + casasDecimais, CultureInfo.CurrentCulture) + (tipoValor == TipoValor.Percentual ? " %" : string.Empty); }
 		}
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			string separador = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToString() != separador && e.KeyChar != '-')
+			if (e.KeyChar == '%' || e.KeyChar == '$')
+			{
+				TipoValor = e.KeyChar == '%' ? TipoValor.Percentual : TipoValor.Monetario;
+				e.Handled = true;
+			}
+			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToString() != separador && (e.KeyChar != '-' || opcoes == OpcoesValorTextBox.Positivo))
 				e.Handled = true;
 			base.OnKeyPress(e);
 		}

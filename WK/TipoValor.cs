@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace WK.Radar.Folha.Objetos
+namespace WK
 {
 	/// <summary>How a value is given: an amount, a percentage, or (for providers) with benefit values.</summary>
 	public enum TipoValor

@@ -1,0 +1,13 @@
+using System;
+
+namespace WK
+{
+	public static class DateTimeHelper
+	{
+		/// <summary>Whether the date is the blank one (DateTime.MinValue, a box left at zeros).</summary>
+		public static bool EhDataZerada(DateTime data)
+		{
+			return data == DateTime.MinValue;
+		}
+	}
+}

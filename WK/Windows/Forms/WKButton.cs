@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	public class WKButton : Button
+	{
+	}
+}
