@@ -40,5 +40,11 @@ namespace WK
 				return typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(objeto, null);
 			}
 		}
+
+		/// <summary>A copy of the object, as Clona makes it.</summary>
+		public static object Clone(this object objeto)
+		{
+			return Clona(objeto);
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 
@@ -16,6 +17,22 @@ namespace WK
 				if (atributos.Length > 0) return atributos[0].Description;
 			}
 			return valor.ToString();
+		}
+
+		/// <summary>Each value of the enum (once, whatever its names) with its description, in the enum's order.</summary>
+		public static EnumDetalhes[] GetDetalhes(Type tipo)
+		{
+			List<EnumDetalhes> detalhes = new List<EnumDetalhes>();
+			foreach (Enum valor in Enum.GetValues(tipo))
+				if (!detalhes.Exists(delegate(EnumDetalhes d) { return d.Value.Equals(valor); }))
+					detalhes.Add(new EnumDetalhes(valor, GetDescricao(valor)));
+			return detalhes.ToArray();
+		}
+
+		/// <summary>The descriptions of the enum's values, in its order.</summary>
+		public static string[] GetDescricoes(Type tipo)
+		{
+			return Array.ConvertAll(GetDetalhes(tipo), delegate(EnumDetalhes d) { return d.Descricao; });
 		}
 	}
 }

@@ -3,18 +3,17 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.Forms;
-using ELDETEC.Radar.Integracao.Radar;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Objetos;
-using EmpladosOBJ=ELDETEC.Radar.Folha.Objetos;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Windows;
+using WK.Radar.Integracao.Radar;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Radar.Objetos;
+using EmpladosOBJ=WK.Radar.Folha.Objetos;
 
 namespace FPEvento
 {

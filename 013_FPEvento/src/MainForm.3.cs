@@ -2,15 +2,15 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Windows;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Windows;
 using System.Collections.Generic;
-using ELDETEC.Radar.Objetos;
+using WK.Radar.Objetos;
 
 namespace FPEvento
 {

@@ -1,5 +1,6 @@
 using System;
 using WK.Radar.Biz;
+using WK.Radar.Integracao.Radar;
 using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
@@ -16,6 +17,24 @@ namespace WK.Radar.Windows
 			object registro = Selecionados[0].Editado;
 			dados.IdRegistro = Convert.ToUInt32(registro.GetType().GetProperty("Id").GetValue(registro, null));
 			new IExBiz().GravaVinculo(dados);
+		}
+
+		/// <summary>Logs the inclusion of a record, in the open company's log.</summary>
+		protected void LogInclusao(int chave, RadarLog.TipoProcessoLog processo, string texto)
+		{
+			new RadarLog(RadarInstance.EmpresaAtual).Inclusao(chave, processo, texto);
+		}
+
+		/// <summary>Logs what a record held before a change.</summary>
+		protected void AlteracaoDe(int chave, RadarLog.TipoProcessoLog processo, string texto)
+		{
+			new RadarLog(RadarInstance.EmpresaAtual).AlteracaoDe(chave, processo, texto);
+		}
+
+		/// <summary>Logs what a record holds after a change.</summary>
+		protected void AlteracaoPara(int chave, RadarLog.TipoProcessoLog processo, string texto)
+		{
+			new RadarLog(RadarInstance.EmpresaAtual).AlteracaoPara(chave, processo, texto);
 		}
 	}
 }

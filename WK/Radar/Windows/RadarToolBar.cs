@@ -20,10 +20,23 @@ namespace WK.Radar.Windows
 		public RadarToolBar()
 		{
 			TextAlign = ToolBarTextAlign.Right;
+			ImageList = new ImageList();
+			ImageList.TransparentColor = System.Drawing.Color.Magenta;
 			Buttons.AddRange(new ToolBarButton[] {
 				abreEmpresaToolBarButton, fechaEmpresaToolBarButton, separatorToolBarButton,
 				incluirToolBarButton, excluirToolBarButton, filtroToolBarButton, localizarToolBarButton,
 				imprimirToolBarButton, acoesSeparatorToolBarButton, sobreToolBarButton });
+		}
+
+		/// <summary>Mono's Buttons.Insert leaves the button it inserts out of the bar; adding the buttons
+		/// again, when the bar is created, takes them all in.</summary>
+		protected override void OnHandleCreated(System.EventArgs e)
+		{
+			ToolBarButton[] botoes = new ToolBarButton[Buttons.Count];
+			((System.Collections.ICollection)Buttons).CopyTo(botoes, 0);
+			Buttons.Clear();
+			Buttons.AddRange(botoes);
+			base.OnHandleCreated(e);
 		}
 
 		private static ToolBarButton Botao(string texto, string dica)

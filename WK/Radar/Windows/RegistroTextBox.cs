@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -13,8 +15,9 @@ namespace WK.Radar.Windows
 	{
 		private Label descricaoLabel;
 		private bool generoMasculino = true;
-		private object[] objetosSelecionados;
+		private IList objetosSelecionados;
 		private object registro;
+		private Button botaoEstendido;
 
 		/// <summary>Raised when the record in the box changes.</summary>
 		public event EventHandler RegistroChanged;
@@ -37,11 +40,52 @@ namespace WK.Radar.Windows
 			set { generoMasculino = value; }
 		}
 
-		/// <summary>When several records are chosen at once, those records.</summary>
-		public object[] ObjetosSelecionados
+		/// <summary>When several records are chosen at once, those records: one is shown as the box's
+		/// record, several by their descriptions.</summary>
+		public IList ObjetosSelecionados
 		{
 			get { return objetosSelecionados; }
-			set { objetosSelecionados = value; }
+			set
+			{
+				objetosSelecionados = value;
+				registro = value != null && value.Count == 1 ? value[0] : null;
+				Text = registro != null ? GetCodigo(registro) : string.Empty;
+				if (descricaoLabel == null) return;
+				string descricoes = string.Empty;
+				if (value != null)
+					foreach (object r in value)
+						if (r != null) descricoes += (descricoes.Length > 0 ? "; " : string.Empty) + GetCodigo(r) + " - " + GetDescricao(r);
+				descricaoLabel.Text = registro != null ? GetDescricao(registro) : descricoes;
+			}
+		}
+
+		/// <summary>The button beside the box that chooses several records, in the boxes that have one.</summary>
+		public Button BotaoEstendido
+		{
+			get { return botaoEstendido; }
+		}
+
+		/// <summary>Puts the button that chooses several records at the box's right.</summary>
+		protected void CriaBotaoEstendido()
+		{
+			botaoEstendido = new Button();
+			botaoEstendido.Text = "...";
+			botaoEstendido.Width = 20;
+			botaoEstendido.Dock = DockStyle.Right;
+			botaoEstendido.Cursor = Cursors.Default;
+			Controls.Add(botaoEstendido);
+		}
+
+		/// <summary>The value a FormDataBinder binds: the code in the box (the record of that code is looked up).</summary>
+		protected internal virtual object ValorLigado
+		{
+			get { return Text; }
+			set
+			{
+				string codigo = value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+				Registro = codigo.Trim().Length == 0 || !RadarInstance.TemEmpresaAberta ? null : BuscaPorCodigo(codigo.Trim());
+				if (Registro == null) Text = codigo;
+			}
 		}
 
 		/// <summary>The record whose code is in the box, or null.</summary>

@@ -10,6 +10,7 @@ namespace WK.Windows.Forms
 	{
 		private Type tipoEnum;
 		private string[] filtro = new string[0];
+		private bool ordenacaoAlfabetica;
 		private List<Enum> valores = new List<Enum>();
 
 		public BaseEnumComboBox()
@@ -42,6 +43,17 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Whether the values are listed by their descriptions' order instead of the enum's.</summary>
+		public bool OrdenacaoAlfabetica
+		{
+			get { return ordenacaoAlfabetica; }
+			set
+			{
+				ordenacaoAlfabetica = value;
+				Preenche();
+			}
+		}
+
 		private void Preenche()
 		{
 			if (tipoEnum == null) return;
@@ -53,8 +65,10 @@ namespace WK.Windows.Forms
 				string descricao = EnumHelper.GetDescricao(valor);
 				if (valores.Contains(valor) || Array.IndexOf(filtro, descricao) >= 0) continue;
 				valores.Add(valor);
-				Items.Add(descricao);
 			}
+			if (ordenacaoAlfabetica)
+				valores.Sort(delegate(Enum a, Enum b) { return string.Compare(EnumHelper.GetDescricao(a), EnumHelper.GetDescricao(b), StringComparison.CurrentCulture); });
+			foreach (Enum valor in valores) Items.Add(EnumHelper.GetDescricao(valor));
 			SelectedEnumValue = selecionado != null ? selecionado : Enum.ToObject(tipoEnum, 0);
 		}
 

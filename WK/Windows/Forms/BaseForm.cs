@@ -23,5 +23,15 @@ namespace WK.Windows.Forms
 		{
 			return Mensagem.Mostra(this, texto, null, icone, botoes);
 		}
+
+		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone)
+		{
+			return Mensagem.Mostra(this, texto, titulo, icone, MessageBoxButtons.OK);
+		}
+
+		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return Mensagem.Mostra(this, texto, titulo, icone, botoes);
+		}
 	}
 }

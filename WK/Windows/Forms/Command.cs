@@ -11,6 +11,7 @@ namespace WK.Windows.Forms
 		private bool isChecked;
 		private string text;
 		private string description;
+		private string toolTipText;
 		private bool updateOnly;
 
 		public event EventHandler CommandExecute;
@@ -49,6 +50,13 @@ namespace WK.Windows.Forms
 		{
 			get { return description; }
 			set { description = value; }
+		}
+
+		/// <summary>When not null, the tip that the bound tool bar buttons show.</summary>
+		public string ToolTipText
+		{
+			get { return toolTipText; }
+			set { toolTipText = value; }
 		}
 
 		/// <summary>When true, the command only keeps its controls up to date and is not run by them.</summary>

@@ -94,6 +94,7 @@ namespace WK.Windows.Forms
 				{
 					((ToolBarButton)par.Key).Enabled = c.Enabled;
 					((ToolBarButton)par.Key).Pushed = c.Checked;
+					if (c.ToolTipText != null) ((ToolBarButton)par.Key).ToolTipText = c.ToolTipText;
 				}
 				else if (par.Key is Label)
 				{

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
+using WK.Radar.Windows;
 
 namespace WK.Windows.Forms
 {
@@ -132,6 +133,8 @@ namespace WK.Windows.Forms
 				((WKValorTextBox)control).Valor = (decimal)valor;
 			else if (control is BaseEnumComboBox && valor is Enum)
 				((BaseEnumComboBox)control).SelectedEnumValue = valor;
+			else if (control is RegistroTextBox)
+				((RegistroTextBox)control).ValorLigado = valor;
 			else
 				control.Text = Formata(valor);
 		}
@@ -144,6 +147,8 @@ namespace WK.Windows.Forms
 			if (control is WKValorTextBox && tipo == typeof(decimal)) return ((WKValorTextBox)control).Valor;
 			if (control is BaseEnumComboBox && tipo.IsEnum)
 				return ((BaseEnumComboBox)control).SelectedEnumValue ?? Enum.ToObject(tipo, 0);
+			if (control is RegistroTextBox && !(((RegistroTextBox)control).ValorLigado is string))
+				return Convert.ChangeType(((RegistroTextBox)control).ValorLigado, tipo, CultureInfo.CurrentCulture);
 			return Converte(control.Text, tipo);
 		}
 

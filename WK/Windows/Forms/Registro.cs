@@ -25,6 +25,7 @@ namespace WK.Windows.Forms
 		public object Editado
 		{
 			get { return editado; }
+			set { editado = value; }
 		}
 	}
 }

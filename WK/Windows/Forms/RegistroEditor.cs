@@ -71,9 +71,15 @@ namespace WK.Windows.Forms
 		/// <summary>Edits the given records; sincronizaGrid selects them in the grid.</summary>
 		public void EditaRegistros(object[] registros, bool sincronizaGrid)
 		{
+			EditaRegistros(registros, sincronizaGrid, false);
+		}
+
+		/// <summary>Edits the given records, as new ones when inclusao; sincronizaGrid selects them in the grid.</summary>
+		public void EditaRegistros(object[] registros, bool sincronizaGrid, bool inclusao)
+		{
 			RegistroCollection colecao = new RegistroCollection();
 			foreach (object r in registros) colecao.Add(new Registro(r));
-			Edita(colecao, false);
+			Edita(colecao, inclusao);
 			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
 		}
 

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using WK.Radar;
-using WK.Windows.Forms.Grid;
 
 namespace WK.Windows.Forms
 {
@@ -37,7 +36,61 @@ namespace WK.Windows.Forms
 			gridControl.QueryCellInfo += new GridQueryCellInfoEventHandler(OnQueryCellInfo);
 			gridControl.CellClick += new GridCellClickEventHandler(OnCellClick);
 			gridControl.SelectionChanged += delegate { if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(gridControl.GetSelectedRows())); };
+			gridControl.ContextMenu = new ContextMenu();
+			gridControl.ContextMenu.Popup += delegate
+			{
+				gridControl.ContextMenu.MenuItems.Clear();
+				OnContextMenu(gridControl.ContextMenu);
+			};
 			Controls.Add(gridControl);
+		}
+
+		/// <summary>Fills the grid's context menu: the columns to show.</summary>
+		protected virtual void OnContextMenu(ContextMenu menu)
+		{
+			MenuItem configurar = new MenuItem("Configurar Lista");
+			AdicionaMenuConfiguracao(configurar);
+			menu.MenuItems.Add(configurar);
+		}
+
+		/// <summary>Called when the grid has shown its records again.</summary>
+		protected virtual void OnReload()
+		{
+		}
+
+		/// <summary>Called when the grid is done with (its handle destroyed), to keep the user's settings of it.</summary>
+		protected virtual void SaveSettings()
+		{
+		}
+
+		/// <summary>Called when the grid is shown, to take back the user's settings of it.</summary>
+		protected virtual void RestoreSettings()
+		{
+		}
+
+		/// <summary>Called at the end of the grid's initialization: it shows its records.</summary>
+		protected virtual void OnEndInit()
+		{
+			Reload();
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			RestoreSettings();
+		}
+
+		protected override void OnHandleDestroyed(EventArgs e)
+		{
+			SaveSettings();
+			base.OnHandleDestroyed(e);
+		}
+
+		/// <summary>Asks every cell for its style again, and shows it.</summary>
+		public override void Refresh()
+		{
+			gridControl.Refresh();
+			base.Refresh();
 		}
 
 		/// <summary>Whether clicking a column's header orders the rows by it.</summary>
@@ -47,9 +100,10 @@ namespace WK.Windows.Forms
 			set { canSort = value; }
 		}
 
-		public WKGridColumnCollection Columns
+		public virtual WKGridColumnCollection Columns
 		{
 			get { return columns; }
+			set { columns = value; }
 		}
 
 		public WKGridControl GridControl
@@ -117,6 +171,13 @@ namespace WK.Windows.Forms
 			gridControl.RowCount = lista.Count;
 			gridControl.Refresh();
 			for (int i = 0; i < visiveis.Count; i++) gridControl.SetColWidth(i + 1, visiveis[i].DefaultWidth);
+			OnReload();
+		}
+
+		/// <summary>The place of the column among those shown (1 = first); 0 when hidden.</summary>
+		internal int IndiceVisivel(WKGridColumn coluna)
+		{
+			return visiveis.IndexOf(coluna) + 1;
 		}
 
 		/// <summary>Orders the rows by the text of a column (1 = first shown), then shows them again.</summary>
@@ -244,7 +305,7 @@ namespace WK.Windows.Forms
 
 		void ISupportInitialize.EndInit()
 		{
-			Reload();
+			OnEndInit();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -12,6 +12,17 @@ namespace WK.Windows.Forms
 		private GridHorizontalAlignment horizontalAlignment = GridHorizontalAlignment.Left;
 		private bool visible = true;
 
+		public WKGridColumn()
+		{
+		}
+
+		public WKGridColumn(string text, int defaultWidth, GridHorizontalAlignment horizontalAlignment)
+		{
+			this.text = text;
+			this.defaultWidth = defaultWidth;
+			this.horizontalAlignment = horizontalAlignment;
+		}
+
 		public string Text
 		{
 			get { return text; }

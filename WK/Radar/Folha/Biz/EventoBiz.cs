@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using WK.Radar.Biz;
+using WK.Radar.Folha.Biz.Comparers;
 using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
@@ -10,6 +12,9 @@ namespace WK.Radar.Folha.Biz
 	/// </summary>
 	public class EventoBiz : RadarBiz
 	{
+		/// <summary>Raised as SincronizaTabela goes through each action.</summary>
+		public event EventHandler RealizaPassoNaProgressGravacao;
+
 		public EventoBiz(AbreEmpresaResult empresa) : base(empresa)
 		{
 		}
@@ -36,6 +41,124 @@ namespace WK.Radar.Folha.Biz
 			foreach (Evento e in Busca())
 				if (e.Id == id) return e;
 			return null;
+		}
+
+		/// <summary>The event of this code in the table, or null.</summary>
+		public EventoSistema Existe(ushort codigo, bool tabelaSistema)
+		{
+			return Array.Find(Busca(tabelaSistema), delegate(Evento e) { return e.Codigo == codigo; });
+		}
+
+		/// <summary>The code after the highest of the table.</summary>
+		public ushort SugereNovoCodigo(bool tabelaSistema)
+		{
+			ushort maior = 0;
+			foreach (Evento e in Busca(tabelaSistema)) if (e.Codigo > maior) maior = e.Codigo;
+			return (ushort)(maior + 1);
+		}
+
+		/// <summary>Saves the event in its table (the system's when EventoSistema); a new one gets the next Id.
+		/// Its code must be set and free in the table, its description set and its rule known.</summary>
+		public void Grava(ref Evento evento)
+		{
+			if (evento.Codigo == 0)
+				throw new WKConsistenciaException("O código do evento deve ser informado.");
+			if (evento.Descricao.Trim().Length == 0)
+				throw new WKConsistenciaException("A descrição do evento deve ser informada.");
+			if (new RegraBiz(Empresa).Le(evento) == null)
+				throw new WKConsistenciaException(string.Format("A regra {0} não foi encontrada.", evento.Regra));
+			List<Evento> eventos = new List<Evento>(Busca(evento.EventoSistema));
+			Evento gravado = evento;
+			if (eventos.Exists(delegate(Evento e) { return e.Codigo == gravado.Codigo && !e.Equals(gravado); }))
+				throw new WKConsistenciaException(string.Format("Já existe um evento com o código {0}.", evento.Codigo));
+			if (evento.Id == 0) evento.Id = ProximoId(eventos);
+			int indice = eventos.IndexOf(evento);
+			if (indice >= 0) eventos[indice] = evento;
+			else eventos.Add(evento);
+			Repositorio.Grava(evento.EventoSistema ? null : NomeEmpresa, eventos);
+		}
+
+		private static ushort ProximoId(List<Evento> eventos)
+		{
+			ushort maior = 0;
+			foreach (Evento e in eventos) if (e.Id > maior) maior = e.Id;
+			return (ushort)(maior + 1);
+		}
+
+		/// <summary>Each event of the system's table against its twin in the company's (Não Incluído: to be
+		/// added; Idêntico or Divergente: kept unless the user chooses Alterar), then the company's own
+		/// events (Incluído).</summary>
+		public AcaoSincronizacaoEventos[] GetAcaoEventos()
+		{
+			Evento[] padroes = Busca(true);
+			List<Evento> daEmpresa = new List<Evento>(Busca(false));
+			EventoComparer comparer = new EventoComparer(Empresa, EventoComparer.CampoComparacao.CodigoTipoEvento);
+			List<AcaoSincronizacaoEventos> acoes = new List<AcaoSincronizacaoEventos>();
+			foreach (Evento padrao in padroes)
+			{
+				AcaoSincronizacaoEventos acao = new AcaoSincronizacaoEventos();
+				acao.EventoPadrao = padrao;
+				acao.EventoSincronizar = daEmpresa.Find(delegate(Evento e) { return e.IdPadrao == padrao.Id; });
+				if (acao.EventoSincronizar == null)
+				{
+					acao.TipoEstadoSincronizacao = TipoEstadoSincronizacao.NaoIncluido;
+					acao.TipoSelecaoAcaoEvento = TipoSelecaoAcaoEvento.Adicionar;
+				}
+				else
+				{
+					daEmpresa.Remove(acao.EventoSincronizar);
+					acao.TipoEstadoSincronizacao = comparer.CompareStandardObjects(padrao, acao.EventoSincronizar) == 0
+						? TipoEstadoSincronizacao.Identico : TipoEstadoSincronizacao.Divergente;
+					acao.TipoSelecaoAcaoEvento = TipoSelecaoAcaoEvento.Manter;
+				}
+				acoes.Add(acao);
+			}
+			foreach (Evento proprio in daEmpresa)
+			{
+				AcaoSincronizacaoEventos acao = new AcaoSincronizacaoEventos();
+				acao.EventoSincronizar = proprio;
+				acao.TipoEstadoSincronizacao = TipoEstadoSincronizacao.Incluido;
+				acao.TipoSelecaoAcaoEvento = TipoSelecaoAcaoEvento.Manter;
+				acoes.Add(acao);
+			}
+			return acoes.ToArray();
+		}
+
+		/// <summary>Does the actions in the company's table: Adicionar copies the system's event (its code must
+		/// be free), Alterar puts the system's event's data in place of the company's, keeping the company's
+		/// Id and history; Manter leaves the event.</summary>
+		public void SincronizaTabela(AcaoSincronizacaoEventos[] acoes)
+		{
+			List<Evento> eventos = new List<Evento>(Busca(false));
+			foreach (AcaoSincronizacaoEventos acao in acoes)
+			{
+				if (acao.TipoSelecaoAcaoEvento != TipoSelecaoAcaoEvento.Manter)
+				{
+					Evento novo = new Evento(acao.EventoPadrao);
+					Evento atual = acao.TipoSelecaoAcaoEvento == TipoSelecaoAcaoEvento.Alterar ? acao.EventoSincronizar : null;
+					novo.IdPadrao = acao.EventoPadrao.Id;
+					novo.EventoSistema = false;
+					if (eventos.Exists(delegate(Evento e) { return e.Codigo == novo.Codigo && !e.Equals(atual); }))
+						throw new WKConsistenciaException(string.Format(
+							"O código {0} do evento {1} da tabela do sistema já é usado na tabela da empresa.", novo.Codigo, novo.Descricao));
+					if (atual == null)
+					{
+						novo.Id = ProximoId(eventos);
+						novo.Historicos.Clear();
+						novo.InativoDesde = DateTime.MinValue;
+						eventos.Add(novo);
+					}
+					else
+					{
+						novo.Id = atual.Id;
+						novo.Historicos = atual.Historicos;
+						novo.InativoDesde = atual.InativoDesde;
+						eventos[eventos.IndexOf(atual)] = novo;
+					}
+				}
+				if (RealizaPassoNaProgressGravacao != null) RealizaPassoNaProgressGravacao(this, EventArgs.Empty);
+			}
+			Repositorio.Grava(NomeEmpresa, eventos);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using System.Collections;
 using Syncfusion.Windows.Forms.Grid;
 
-namespace WK.Windows.Forms.Grid
+namespace WK.Windows.Forms
 {
 	/// <summary>The grid inside a WKGrid: rows map to the records of the WKGrid's data source.</summary>
 	public class WKGridControl : GridControl
@@ -24,6 +24,12 @@ namespace WK.Windows.Forms.Grid
 		public void SortColumn(int colIndex, System.ComponentModel.ListSortDirection direcao)
 		{
 			owner.OrdenaPor(colIndex, direcao);
+		}
+
+		/// <summary>The place of the column among those shown (1 = first); 0 when hidden.</summary>
+		public int GetColumnIndex(WKGridColumn coluna)
+		{
+			return owner.IndiceVisivel(coluna);
 		}
 
 		public int[] GetSelectedRows()

@@ -1,0 +1,29 @@
+using System.ComponentModel;
+
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>The kind of a payroll sheet.</summary>
+	public enum TipoFolha
+	{
+		[Description("(Nenhum)")]
+		NaoSelecionado,
+		[Description("Mensal")]
+		FolhaMensal,
+		[Description("Adiantamento")]
+		Adiantamento,
+		[Description("Semanal")]
+		FolhaSemanal,
+		[Description("Férias")]
+		Ferias,
+		[Description("13º Salário")]
+		FolhaDecimoTerceiro,
+		[Description("Adiantamento 13º")]
+		AdiantamentoDecimo,
+		[Description("Rescisão")]
+		Rescisao,
+		[Description("Suplementar")]
+		FolhaSuplementar,
+		[Description("Participação nos Lucros")]
+		ParticipacaoLucros
+	}
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace WK.Windows.Forms
+{
+	public static class ControlHelper
+	{
+		/// <summary>The user's registry key where the control keeps its settings: one per program, form and control.</summary>
+		public static RegistryKey GetControlRegistryKey(Control control)
+		{
+			Form form = control.FindForm();
+			string programa = WinApp.Current != null ? WinApp.Current.Nome : string.Empty;
+			return Registry.CurrentUser.CreateSubKey(string.Format(@"Software\WK\Radar\{0}\{1}\{2}",
+				programa, form != null ? form.Name : string.Empty, control.Name));
+		}
+	}
+}
