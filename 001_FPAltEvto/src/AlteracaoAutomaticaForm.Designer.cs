@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPAltEvto
 {
@@ -715,7 +715,7 @@ namespace FPAltEvto
         #endregion
 
         #region Validators
-        private void tabNovaCustomValidator_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+        private void tabNovaCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
         {
             e.IsValid = true;
             if( tabNovaTextBox.Text == "" )
@@ -743,8 +743,8 @@ namespace FPAltEvto
             this.atualizarButton = new System.Windows.Forms.Button( );
             this.tabNovaTextBox = new ArquivoTextBox( );
             this.button1 = new System.Windows.Forms.Button( );
-            this.formValidator1 = new ELDETEC.Windows.Forms.Validators.FormValidator( );
-            this.arquivoCustomValidation = new ELDETEC.Windows.Forms.Validators.CustomValidator( );
+            this.formValidator1 = new WK.Windows.Forms.Validators.FormValidator( );
+            this.arquivoCustomValidation = new WK.Windows.Forms.Validators.CustomValidator( );
             this.SuspendLayout( );
             // 
             // label2
@@ -790,7 +790,7 @@ namespace FPAltEvto
             // 
             // formValidator1
             // 
-            this.formValidator1.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator1.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
             this.arquivoCustomValidation} );
             // 
             // arquivoCustomValidation
@@ -799,7 +799,7 @@ namespace FPAltEvto
             this.arquivoCustomValidation.CustomMessage = false;
             this.arquivoCustomValidation.Enabled = true;
             this.arquivoCustomValidation.ErrorMessage = null;
-            this.arquivoCustomValidation.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.tabNovaCustomValidator_CustomValidation );
+            this.arquivoCustomValidation.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.tabNovaCustomValidator_CustomValidation );
             // 
             // AlteracaoAutomaticaForm
             // 
@@ -822,7 +822,7 @@ namespace FPAltEvto
         private System.Windows.Forms.Button atualizarButton;
         private ArquivoTextBox tabNovaTextBox;
         private System.Windows.Forms.Button button1;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator1;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator arquivoCustomValidation;
+        private WK.Windows.Forms.Validators.FormValidator formValidator1;
+        private WK.Windows.Forms.Validators.CustomValidator arquivoCustomValidation;
     }
 }

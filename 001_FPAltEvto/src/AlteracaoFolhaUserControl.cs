@@ -4,8 +4,8 @@ namespace FPAltEvto
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using ELDETEC.Windows.Forms;
-	using ELDETEC.Radar.Folha.Objetos;
+	using WK.Windows.Forms;
+	using WK.Radar.Folha.Objetos;
 
 
 	/// <summary>
@@ -15,7 +15,7 @@ namespace FPAltEvto
 	public class AlteracaoFolhaUserControl : AlteracaoUserControl
 	{
 		private System.Windows.Forms.Label label25;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descLabel;
+		private WK.Windows.Forms.WKToolTipLabel descLabel;
 		private System.Windows.Forms.Button folhasButton;
 		private System.ComponentModel.IContainer components = null;
 		private FolhasBotaoEstendidoForm folhasBotaoEstendidoForm = null;
@@ -51,7 +51,7 @@ namespace FPAltEvto
 				this.FolhasBotaoEstendidoForm.FolhasSelecionadas = ((AlteracaoEventoFolha)alteracao).TiposFolha;
 				// One type shows its description; zero or several show "Várias...", so an empty
 				// selection also reads "Várias...".
-				this.descLabel.Text = (((AlteracaoEventoFolha)alteracao).TiposFolha.Length == 1) ? ELDETEC.EnumHelper.GetDescricao(((AlteracaoEventoFolha)alteracao).TiposFolha[0]) : "Várias...";
+				this.descLabel.Text = (((AlteracaoEventoFolha)alteracao).TiposFolha.Length == 1) ? WK.EnumHelper.GetDescricao(((AlteracaoEventoFolha)alteracao).TiposFolha[0]) : "Várias...";
 			}
 			else
 			{
@@ -91,7 +91,7 @@ namespace FPAltEvto
 			// On Cancel the label is left alone.
 			if (this.FolhasBotaoEstendidoForm.ShowDialog(this) == DialogResult.OK)
 			{
-				this.descLabel.Text = (this.FolhasBotaoEstendidoForm.FolhasSelecionadas.Length == 1) ? ELDETEC.EnumHelper.GetDescricao(this.FolhasBotaoEstendidoForm.FolhasSelecionadas[0]) : "Várias...";
+				this.descLabel.Text = (this.FolhasBotaoEstendidoForm.FolhasSelecionadas.Length == 1) ? WK.EnumHelper.GetDescricao(this.FolhasBotaoEstendidoForm.FolhasSelecionadas[0]) : "Várias...";
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace FPAltEvto
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			this.label25 = new System.Windows.Forms.Label();
-			this.descLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.descLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.folhasButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 

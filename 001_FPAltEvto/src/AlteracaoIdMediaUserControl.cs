@@ -2,18 +2,18 @@ namespace FPAltEvto
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
-	using ELDETEC.Radar.Folha.Objetos;
-    using ELDETEC.Radar.Folha.Windows;
+	using WK.Radar.Folha.Objetos;
+    using WK.Radar.Folha.Windows;
 
 	/// <summary>
 	/// Panel for the averaging rule id; a single value held by the text box.
 	/// </summary>
 	public class AlteracaoIdMediaUserControl : AlteracaoUserControl
 	{
-		private ELDETEC.Windows.Forms.WKToolTipLabel dscMediaLabel;
-		private ELDETEC.Radar.Folha.Windows.MediaEventoTextBox mediaEventoTextBox;
+		private WK.Windows.Forms.WKToolTipLabel dscMediaLabel;
+		private WK.Radar.Folha.Windows.MediaEventoTextBox mediaEventoTextBox;
 		private System.Windows.Forms.Label label13;
         private System.ComponentModel.IContainer components = null;
 
@@ -44,8 +44,8 @@ namespace FPAltEvto
 		/// </summary>
         private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.mediaEventoTextBox = new ELDETEC.Radar.Folha.Windows.MediaEventoTextBox();
-			this.dscMediaLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.mediaEventoTextBox = new WK.Radar.Folha.Windows.MediaEventoTextBox();
+			this.dscMediaLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.label13 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

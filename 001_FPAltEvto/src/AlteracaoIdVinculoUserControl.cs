@@ -4,11 +4,11 @@ namespace FPAltEvto
 	using System.Collections;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
-	using ELDETEC.Radar.Folha.Biz;
-    using ELDETEC.Radar.Folha.Windows;
-    using ELDETEC.Radar.Folha.Objetos;
+	using WK.Radar.Folha.Biz;
+    using WK.Radar.Folha.Windows;
+    using WK.Radar.Folha.Objetos;
 
 	/// <summary>
 	/// Panel for several employment link ids; unlike the bonus panel, the text box's selected
@@ -17,8 +17,8 @@ namespace FPAltEvto
 	public class AlteracaoIdVinculoUserControl : AlteracaoUserControl
 	{
 		private System.Windows.Forms.Label label23;
-		private ELDETEC.Windows.Forms.WKToolTipLabel dscVinculo;
-		private ELDETEC.Radar.Folha.Windows.VinculoTextBox vinculoTextBox;
+		private WK.Windows.Forms.WKToolTipLabel dscVinculo;
+		private WK.Radar.Folha.Windows.VinculoTextBox vinculoTextBox;
 		private System.ComponentModel.IContainer components = null;
 		private ushort[] idsVinculos = new ushort[0];
 		private VinculosBotaoEstendidoForm vinculosBotaoEstendidoForm = null;
@@ -160,8 +160,8 @@ namespace FPAltEvto
 		/// </summary>
         private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.dscVinculo = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.vinculoTextBox = new ELDETEC.Radar.Folha.Windows.VinculoTextBox();
+			this.dscVinculo = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.vinculoTextBox = new WK.Radar.Folha.Windows.VinculoTextBox();
 			this.label23 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

@@ -4,11 +4,11 @@ namespace FPAltEvto
 	using System.Collections;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
-	using ELDETEC.Radar.Folha.Biz;
-    using ELDETEC.Radar.Folha.Windows;
-    using ELDETEC.Radar.Folha.Objetos;
+	using WK.Radar.Folha.Biz;
+    using WK.Radar.Folha.Windows;
+    using WK.Radar.Folha.Objetos;
 
 	/// <summary>
 	/// Panel for several bonus ids; the dialog's selection is what Recupera returns, the text box
@@ -17,8 +17,8 @@ namespace FPAltEvto
 	public class AlteracaoIdsAdicionaisUserControl : AlteracaoUserControl
 	{
 		private System.Windows.Forms.Label label14;
-		private ELDETEC.Windows.Forms.WKToolTipLabel dscAdicionaisLabel;
-		private ELDETEC.Radar.Folha.Windows.AdicionalTextBox adicionalTextBox;
+		private WK.Windows.Forms.WKToolTipLabel dscAdicionaisLabel;
+		private WK.Radar.Folha.Windows.AdicionalTextBox adicionalTextBox;
 		private System.ComponentModel.IContainer components = null;
 		private ushort[] idsAdicionais = new ushort[0];
 		private AdicionaisBotaoEstendidoForm adicionaisBotaoEstendidoForm = null;
@@ -153,8 +153,8 @@ namespace FPAltEvto
 		/// </summary>
         private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.adicionalTextBox = new ELDETEC.Radar.Folha.Windows.AdicionalTextBox();
-			this.dscAdicionaisLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.adicionalTextBox = new WK.Radar.Folha.Windows.AdicionalTextBox();
+			this.dscAdicionaisLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.label14 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

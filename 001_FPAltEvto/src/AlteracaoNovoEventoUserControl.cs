@@ -2,10 +2,10 @@ namespace FPAltEvto
 {
 	using System.ComponentModel;
     using System.Windows.Forms;
-    using ELDETEC.Windows.Forms;
+    using WK.Windows.Forms;
 
-	using ELDETEC.Radar.Folha.Objetos;
-    using ELDETEC.Radar.Folha.Windows;
+	using WK.Radar.Folha.Objetos;
+    using WK.Radar.Folha.Windows;
 
 	/// <summary>
 	/// Panel for the pay item that replaces the current one; reads back the chosen item object, not
@@ -13,9 +13,9 @@ namespace FPAltEvto
 	/// </summary>
 	public class AlteracaoNovoEventoUserControl : AlteracaoUserControl
 	{
-		private ELDETEC.Windows.Forms.WKToolTipLabel dscEvento;
+		private WK.Windows.Forms.WKToolTipLabel dscEvento;
 		private System.Windows.Forms.Label label20;
-		private ELDETEC.Radar.Folha.Windows.EventoTextBox eventoTextBox;
+		private WK.Radar.Folha.Windows.EventoTextBox eventoTextBox;
 		private System.ComponentModel.IContainer components = null;
 
 		public AlteracaoNovoEventoUserControl()
@@ -80,9 +80,9 @@ namespace FPAltEvto
 		/// </summary>
         private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.dscEvento = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.dscEvento = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.label20 = new System.Windows.Forms.Label();
-			this.eventoTextBox = new ELDETEC.Radar.Folha.Windows.EventoTextBox();
+			this.eventoTextBox = new WK.Radar.Folha.Windows.EventoTextBox();
 			this.SuspendLayout();
 			// 
 			// dscEvento
@@ -113,7 +113,7 @@ namespace FPAltEvto
 			this.eventoTextBox.ObjetosSelecionados = null;
 			this.eventoTextBox.Size = new System.Drawing.Size(64, 20);
 			this.eventoTextBox.TabIndex = 66;
-			this.eventoTextBox.TiposEvento = new ELDETEC.Radar.Folha.Objetos.TipoEvento[0];
+			this.eventoTextBox.TiposEvento = new WK.Radar.Folha.Objetos.TipoEvento[0];
 			// 
 			// AlteracaoNovoEventoUserControl
 			// 

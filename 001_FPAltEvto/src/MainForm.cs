@@ -3,20 +3,20 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Windows;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
+using WK;
+using WK.Windows;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace FPAltEvto
 {
-    internal sealed class MainForm : ELDETEC.Radar.Windows.RadarDataForm
+    internal sealed class MainForm : WK.Radar.Windows.RadarDataForm
     {
         #region Propriedades privadas
 
@@ -40,11 +40,11 @@ namespace FPAltEvto
 
         #region Componentes
 
-        private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
-        private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-        private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
-        private ELDETEC.Windows.Forms.WKGrid wkGrid;
-        private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+        private WK.Radar.Windows.RadarStatusBar radarStatusBar;
+        private WK.Radar.Windows.RadarCommandList radarCommandList;
+        private WK.Radar.Windows.RadarToolBar radarToolBar;
+        private WK.Windows.Forms.WKGrid wkGrid;
+        private WK.Windows.Forms.WKSplitter horzSplitter;
         private System.Windows.Forms.MenuItem exibirConfigurarListaPlaceHolderMenuItem;
         private System.Windows.Forms.MenuItem exibirConfigurarListaMenuItem;
         private System.Windows.Forms.Panel dataPanel;
@@ -76,44 +76,44 @@ namespace FPAltEvto
         private System.Windows.Forms.MenuItem ajudaSobreMenuItem;
         private System.Windows.Forms.MenuItem exibirAtualizarMenuItem;
         private System.Windows.Forms.MenuItem menuItem2;
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.FormDataBinder formDataBinder;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
         private System.Windows.Forms.MenuItem editarExcluirMenuItem;
         private System.Windows.Forms.MenuItem editarLimparMenuItem;
         private System.Windows.Forms.MenuItem exibirLocalizarMenuItem;
         private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-        private ELDETEC.Windows.Forms.WKGridColumn idGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn versaoTabelaEventosGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn responsavelGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn versaoRadarGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn comentarioGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn dataCriacaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn idGridColumn;
+        private WK.Windows.Forms.WKGridColumn versaoTabelaEventosGridColumn;
+        private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+        private WK.Windows.Forms.WKGridColumn responsavelGridColumn;
+        private WK.Windows.Forms.WKGridColumn versaoRadarGridColumn;
+        private WK.Windows.Forms.WKGridColumn comentarioGridColumn;
+        private WK.Windows.Forms.WKGridColumn dataCriacaoGridColumn;
         private System.Windows.Forms.Label label1;
-        private ELDETEC.Windows.Forms.WKTextBox comentarioTextBox;
-        private ELDETEC.Windows.Forms.WKTextBox versaoRadarTextBox;
-        private ELDETEC.Windows.Forms.WKTextBox responsavelTextBox;
-        private ELDETEC.Windows.Forms.WKTextBox descricaoTextBox;
-        private ELDETEC.Windows.Forms.WKTextBox versaoTabEvtosTextBox;
+        private WK.Windows.Forms.WKTextBox comentarioTextBox;
+        private WK.Windows.Forms.WKTextBox versaoRadarTextBox;
+        private WK.Windows.Forms.WKTextBox responsavelTextBox;
+        private WK.Windows.Forms.WKTextBox descricaoTextBox;
+        private WK.Windows.Forms.WKTextBox versaoTabEvtosTextBox;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
-        private ELDETEC.Windows.Forms.DataTextBox dataCriacaoTextBox;
+        private WK.Windows.Forms.DataTextBox dataCriacaoTextBox;
         private System.Windows.Forms.GroupBox alteracoesGroupBox;
-        private ELDETEC.Windows.Forms.WKGrid alteracoesGrid;
+        private WK.Windows.Forms.WKGrid alteracoesGrid;
         private System.Windows.Forms.Button removerButton;
         private System.Windows.Forms.Button alterarButton;
         private System.Windows.Forms.Button adicionarButton;
-        private ELDETEC.Windows.Forms.WKGridColumn idPadraoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn alteracaoGridColumn;
-        private ELDETEC.Windows.Forms.ItensEditor alteracoesItensEditor;
-        private ELDETEC.Windows.Forms.WKGridColumn itemGridColumn;
-        private ELDETEC.Windows.Forms.WKTextBox comentarioAlteracaoTextBox;
+        private WK.Windows.Forms.WKGridColumn idPadraoGridColumn;
+        private WK.Windows.Forms.WKGridColumn alteracaoGridColumn;
+        private WK.Windows.Forms.ItensEditor alteracoesItensEditor;
+        private WK.Windows.Forms.WKGridColumn itemGridColumn;
+        private WK.Windows.Forms.WKTextBox comentarioAlteracaoTextBox;
         private System.Windows.Forms.Label label15;
         private TipoAlteracaoComboBox tipoAlteracaoComboBox;
-        private ELDETEC.Windows.Forms.WKTextBox idPadraoTextBox;
+        private WK.Windows.Forms.WKTextBox idPadraoTextBox;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private AlteracaoUserControl alteracaoUserControl;
@@ -134,12 +134,12 @@ namespace FPAltEvto
         private AlteracaoTipoEventoUserControl alteracaoTipoEventoUserControl;
         private AlteracaoSituacaoUserControl alteracaoSituacaoUserControl;
         private AlteracaoIdsAdicionaisUserControl alteracaoIdsAdicionaisUserControl;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator versaoRadarRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.NumericValidator versaoTabEvtosNumericValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator responsavelRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator descricaoRequiredFieldValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator alteracoesCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator dataCriacaoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator versaoRadarRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.NumericValidator versaoTabEvtosNumericValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator responsavelRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator descricaoRequiredFieldValidator;
+        private WK.Windows.Forms.Validators.CustomValidator alteracoesCustomValidator;
+        private WK.Windows.Forms.Validators.RequiredFieldValidator dataCriacaoRequiredFieldValidator;
         private Command replicarAlteracoesCommand;
         private Command alteracaoAutomaticaCommand;
         private MenuItem arquivoReplicarAlteracoesMenuItem;
@@ -261,22 +261,22 @@ namespace FPAltEvto
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.idGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.versaoTabelaEventosGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.versaoRadarGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.comentarioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.responsavelGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataCriacaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.idGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.versaoTabelaEventosGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.versaoRadarGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.comentarioGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.responsavelGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataCriacaoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.replicarAlteracoesCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.alteracaoAutomaticaCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.replicarAlteracoesCommand = new WK.Windows.Forms.Command(this.components);
+            this.alteracaoAutomaticaCommand = new WK.Windows.Forms.Command(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.arquivoMenuItem = new System.Windows.Forms.MenuItem();
@@ -315,16 +315,16 @@ namespace FPAltEvto
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.versaoTabEvtosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.descricaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.responsavelTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.versaoRadarTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.comentarioTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.dataCriacaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.versaoTabEvtosTextBox = new WK.Windows.Forms.WKTextBox();
+            this.descricaoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.responsavelTextBox = new WK.Windows.Forms.WKTextBox();
+            this.versaoRadarTextBox = new WK.Windows.Forms.WKTextBox();
+            this.comentarioTextBox = new WK.Windows.Forms.WKTextBox();
+            this.dataCriacaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.alteracoesGroupBox = new System.Windows.Forms.GroupBox();
             this.alteracaoProporcionalizacaoUserControl = new AlteracaoProporcionalizacaoUserControl();
             this.label9 = new System.Windows.Forms.Label();
-            this.codPadraoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codPadraoTextBox = new WK.Windows.Forms.WKTextBox();
             this.alteracaoIdsAdicionaisUserControl = new AlteracaoIdsAdicionaisUserControl();
             this.alteracaoValorUserControl = new AlteracaoValorUserControl();
             this.alteracaoTipoEventoUserControl = new AlteracaoTipoEventoUserControl();
@@ -343,32 +343,32 @@ namespace FPAltEvto
             this.alteracaoBaseUserControl = new AlteracaoBaseUserControl();
             this.alteracaoAcumuladorUserControl = new AlteracaoAcumuladorUserControl();
             this.alteracaoUserControl = new AlteracaoUserControl();
-            this.comentarioAlteracaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.comentarioAlteracaoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.tipoAlteracaoComboBox = new ELDETEC.Radar.Folha.Windows.TipoAlteracaoComboBox();
-            this.idPadraoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.tipoAlteracaoComboBox = new WK.Radar.Folha.Windows.TipoAlteracaoComboBox();
+            this.idPadraoTextBox = new WK.Windows.Forms.WKTextBox();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.alteracoesGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.idPadraoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.alteracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.itemGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.alteracoesGrid = new WK.Windows.Forms.WKGrid();
+            this.idPadraoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.alteracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.itemGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.versaoRadarRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.versaoTabEvtosNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.dataCriacaoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.responsavelRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.descricaoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.alteracoesCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.alteracoesItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.versaoRadarRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.versaoTabEvtosNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.dataCriacaoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.responsavelRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.descricaoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.alteracoesCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.alteracoesItensEditor = new WK.Windows.Forms.ItensEditor();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.alteracoesGroupBox.SuspendLayout();
@@ -378,10 +378,10 @@ namespace FPAltEvto
             // 
             // wkGrid
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.idGridColumn,
             this.versaoTabelaEventosGridColumn,
             this.versaoRadarGridColumn,
@@ -459,8 +459,8 @@ namespace FPAltEvto
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -473,8 +473,8 @@ namespace FPAltEvto
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -487,7 +487,7 @@ namespace FPAltEvto
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
                                                                                        this.replicarAlteracoesCommand,
                                                                                        this.alteracaoAutomaticaCommand});
             this.radarCommandList.StatusBar = this.radarStatusBar;
@@ -509,8 +509,8 @@ namespace FPAltEvto
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.Location = new System.Drawing.Point(0, 540);
@@ -522,8 +522,8 @@ namespace FPAltEvto
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(541, 350);
@@ -536,8 +536,8 @@ namespace FPAltEvto
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -769,8 +769,8 @@ namespace FPAltEvto
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(10, 32);
@@ -782,8 +782,8 @@ namespace FPAltEvto
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(12, 58);
@@ -795,8 +795,8 @@ namespace FPAltEvto
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(542, 32);
@@ -808,8 +808,8 @@ namespace FPAltEvto
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(192, 32);
@@ -821,8 +821,8 @@ namespace FPAltEvto
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(12, 84);
@@ -834,8 +834,8 @@ namespace FPAltEvto
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(369, 32);
@@ -846,8 +846,8 @@ namespace FPAltEvto
             // 
             // versaoTabEvtosTextBox
             // 
-            this.formDataBinder.SetBindActions(this.versaoTabEvtosTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.versaoTabEvtosTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.versaoTabEvtosTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.versaoTabEvtosTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.versaoTabEvtosTextBox, "VersaoTabelaEventos");
             this.radarCommandList.SetCommand(this.versaoTabEvtosTextBox, null);
             this.versaoTabEvtosTextBox.Location = new System.Drawing.Point(117, 25);
@@ -859,8 +859,8 @@ namespace FPAltEvto
             // descricaoTextBox
             // 
             this.descricaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.descricaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.descricaoTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.descricaoTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.descricaoTextBox, "Descricao");
             this.radarCommandList.SetCommand(this.descricaoTextBox, null);
             this.descricaoTextBox.Location = new System.Drawing.Point(117, 51);
@@ -872,8 +872,8 @@ namespace FPAltEvto
             // 
             this.responsavelTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.responsavelTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.responsavelTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.responsavelTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.responsavelTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.responsavelTextBox, "Responsavel");
             this.radarCommandList.SetCommand(this.responsavelTextBox, null);
             this.responsavelTextBox.Location = new System.Drawing.Point(620, 25);
@@ -883,8 +883,8 @@ namespace FPAltEvto
             // 
             // versaoRadarTextBox
             // 
-            this.formDataBinder.SetBindActions(this.versaoRadarTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.versaoRadarTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.versaoRadarTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.versaoRadarTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.versaoRadarTextBox, "VersaoRadar");
             this.radarCommandList.SetCommand(this.versaoRadarTextBox, null);
             this.versaoRadarTextBox.Location = new System.Drawing.Point(273, 25);
@@ -895,8 +895,8 @@ namespace FPAltEvto
             // comentarioTextBox
             // 
             this.comentarioTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.comentarioTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.comentarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.comentarioTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.comentarioTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.comentarioTextBox, "Comentario");
             this.radarCommandList.SetCommand(this.comentarioTextBox, null);
             this.comentarioTextBox.Location = new System.Drawing.Point(117, 77);
@@ -907,8 +907,8 @@ namespace FPAltEvto
             // 
             // dataCriacaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataCriacaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.dataCriacaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.dataCriacaoTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.dataCriacaoTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.dataCriacaoTextBox, "DataCriacao");
             this.radarCommandList.SetCommand(this.dataCriacaoTextBox, null);
             this.dataCriacaoTextBox.Location = new System.Drawing.Point(447, 25);
@@ -922,8 +922,8 @@ namespace FPAltEvto
             this.alteracoesGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracoesGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracoesGroupBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracoesGroupBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracoesGroupBox, null);
             this.radarCommandList.SetCommand(this.alteracoesGroupBox, null);
             this.alteracoesGroupBox.Controls.Add(this.alteracaoProporcionalizacaoUserControl);
@@ -968,8 +968,8 @@ namespace FPAltEvto
             // 
             this.alteracaoProporcionalizacaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoProporcionalizacaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoProporcionalizacaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoProporcionalizacaoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoProporcionalizacaoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoProporcionalizacaoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoProporcionalizacaoUserControl, null);
             this.alteracaoProporcionalizacaoUserControl.Enabled = false;
@@ -982,8 +982,8 @@ namespace FPAltEvto
             // 
             this.label9.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.label9.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label9, null);
             this.radarCommandList.SetCommand(this.label9, null);
             this.label9.Location = new System.Drawing.Point(120, 99);
@@ -995,8 +995,8 @@ namespace FPAltEvto
             // codPadraoTextBox
             // 
             this.codPadraoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.codPadraoTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.codPadraoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.codPadraoTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.codPadraoTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.codPadraoTextBox, "");
             this.radarCommandList.SetCommand(this.codPadraoTextBox, null);
             this.codPadraoTextBox.Location = new System.Drawing.Point(188, 92);
@@ -1010,8 +1010,8 @@ namespace FPAltEvto
             // 
             this.alteracaoIdsAdicionaisUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoIdsAdicionaisUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoIdsAdicionaisUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoIdsAdicionaisUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoIdsAdicionaisUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoIdsAdicionaisUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoIdsAdicionaisUserControl, null);
             this.alteracaoIdsAdicionaisUserControl.Enabled = false;
@@ -1024,8 +1024,8 @@ namespace FPAltEvto
             // 
             this.alteracaoValorUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoValorUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoValorUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoValorUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoValorUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoValorUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoValorUserControl, null);
             this.alteracaoValorUserControl.Enabled = false;
@@ -1038,8 +1038,8 @@ namespace FPAltEvto
             // 
             this.alteracaoTipoEventoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoTipoEventoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoTipoEventoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoTipoEventoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoTipoEventoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoTipoEventoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoTipoEventoUserControl, null);
             this.alteracaoTipoEventoUserControl.Enabled = false;
@@ -1052,8 +1052,8 @@ namespace FPAltEvto
             // 
             this.alteracaoSituacaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoSituacaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoSituacaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoSituacaoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoSituacaoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoSituacaoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoSituacaoUserControl, null);
             this.alteracaoSituacaoUserControl.Enabled = false;
@@ -1066,8 +1066,8 @@ namespace FPAltEvto
             // 
             this.alteracaoSalarioUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoSalarioUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoSalarioUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoSalarioUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoSalarioUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoSalarioUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoSalarioUserControl, null);
             this.alteracaoSalarioUserControl.Enabled = false;
@@ -1080,8 +1080,8 @@ namespace FPAltEvto
             // 
             this.alteracaoRegraUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoRegraUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoRegraUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoRegraUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoRegraUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoRegraUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoRegraUserControl, null);
             this.alteracaoRegraUserControl.Enabled = false;
@@ -1094,8 +1094,8 @@ namespace FPAltEvto
             // 
             this.alteracaoProvisaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoProvisaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoProvisaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoProvisaoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoProvisaoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoProvisaoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoProvisaoUserControl, null);
             this.alteracaoProvisaoUserControl.Enabled = false;
@@ -1108,8 +1108,8 @@ namespace FPAltEvto
             // 
             this.alteracaoNovoEventoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoNovoEventoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoNovoEventoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoNovoEventoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoNovoEventoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoNovoEventoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoNovoEventoUserControl, null);
             this.alteracaoNovoEventoUserControl.Enabled = false;
@@ -1122,8 +1122,8 @@ namespace FPAltEvto
             // 
             this.alteracaoIdVinculoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoIdVinculoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoIdVinculoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoIdVinculoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoIdVinculoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoIdVinculoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoIdVinculoUserControl, null);
             this.alteracaoIdVinculoUserControl.Enabled = false;
@@ -1136,8 +1136,8 @@ namespace FPAltEvto
             // 
             this.alteracaoIdMediaUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoIdMediaUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoIdMediaUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoIdMediaUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoIdMediaUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoIdMediaUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoIdMediaUserControl, null);
             this.alteracaoIdMediaUserControl.Enabled = false;
@@ -1150,8 +1150,8 @@ namespace FPAltEvto
             // 
             this.alteracaoFolhaUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoFolhaUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoFolhaUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoFolhaUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoFolhaUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoFolhaUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoFolhaUserControl, null);
             this.alteracaoFolhaUserControl.Enabled = false;
@@ -1164,8 +1164,8 @@ namespace FPAltEvto
             // 
             this.alteracaoDescricaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoDescricaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoDescricaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoDescricaoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoDescricaoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoDescricaoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoDescricaoUserControl, null);
             this.alteracaoDescricaoUserControl.Enabled = false;
@@ -1178,8 +1178,8 @@ namespace FPAltEvto
             // 
             this.alteracaoDesconsiderarUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoDesconsiderarUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoDesconsiderarUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoDesconsiderarUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoDesconsiderarUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoDesconsiderarUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoDesconsiderarUserControl, null);
             this.alteracaoDesconsiderarUserControl.Enabled = false;
@@ -1192,8 +1192,8 @@ namespace FPAltEvto
             // 
             this.alteracaoDataUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoDataUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoDataUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoDataUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoDataUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoDataUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoDataUserControl, null);
             this.alteracaoDataUserControl.Enabled = false;
@@ -1206,8 +1206,8 @@ namespace FPAltEvto
             // 
             this.alteracaoCodigoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoCodigoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoCodigoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoCodigoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoCodigoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoCodigoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoCodigoUserControl, null);
             this.alteracaoCodigoUserControl.Enabled = false;
@@ -1220,8 +1220,8 @@ namespace FPAltEvto
             // 
             this.alteracaoBaseUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoBaseUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoBaseUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoBaseUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoBaseUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoBaseUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoBaseUserControl, null);
             this.alteracaoBaseUserControl.Enabled = false;
@@ -1234,8 +1234,8 @@ namespace FPAltEvto
             // 
             this.alteracaoAcumuladorUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoAcumuladorUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoAcumuladorUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoAcumuladorUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoAcumuladorUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoAcumuladorUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoAcumuladorUserControl, null);
             this.alteracaoAcumuladorUserControl.Enabled = false;
@@ -1248,8 +1248,8 @@ namespace FPAltEvto
             // 
             this.alteracaoUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracaoUserControl, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracaoUserControl, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracaoUserControl, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracaoUserControl, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracaoUserControl, null);
             this.radarCommandList.SetCommand(this.alteracaoUserControl, null);
             this.alteracaoUserControl.Enabled = false;
@@ -1262,8 +1262,8 @@ namespace FPAltEvto
             // 
             this.comentarioAlteracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.comentarioAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.comentarioAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.comentarioAlteracaoTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.comentarioAlteracaoTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.comentarioAlteracaoTextBox, "");
             this.radarCommandList.SetCommand(this.comentarioAlteracaoTextBox, null);
             this.comentarioAlteracaoTextBox.Location = new System.Drawing.Point(519, 92);
@@ -1275,8 +1275,8 @@ namespace FPAltEvto
             // 
             this.label15.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.label15.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label15, null);
             this.radarCommandList.SetCommand(this.label15, null);
             this.label15.Location = new System.Drawing.Point(454, 99);
@@ -1288,8 +1288,8 @@ namespace FPAltEvto
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.removerButton, null);
             this.radarCommandList.SetCommand(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(600, 181);
@@ -1302,8 +1302,8 @@ namespace FPAltEvto
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alterarButton, null);
             this.radarCommandList.SetCommand(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(519, 181);
@@ -1316,8 +1316,8 @@ namespace FPAltEvto
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.adicionarButton, null);
             this.radarCommandList.SetCommand(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(438, 181);
@@ -1332,8 +1332,8 @@ namespace FPAltEvto
             this.tipoAlteracaoComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.tipoAlteracaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoAlteracaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoAlteracaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.tipoAlteracaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.tipoAlteracaoComboBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.tipoAlteracaoComboBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.tipoAlteracaoComboBox, null);
             this.radarCommandList.SetCommand(this.tipoAlteracaoComboBox, null);
             this.tipoAlteracaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1348,8 +1348,8 @@ namespace FPAltEvto
             // idPadraoTextBox
             // 
             this.idPadraoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinder.SetBindActions(this.idPadraoTextBox, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.idPadraoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.idPadraoTextBox, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.idPadraoTextBox, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.idPadraoTextBox, "");
             this.radarCommandList.SetCommand(this.idPadraoTextBox, null);
             this.idPadraoTextBox.Location = new System.Drawing.Point(66, 92);
@@ -1363,8 +1363,8 @@ namespace FPAltEvto
             // 
             this.label8.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.label8.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.radarCommandList.SetCommand(this.label8, null);
             this.label8.Location = new System.Drawing.Point(240, 99);
@@ -1377,8 +1377,8 @@ namespace FPAltEvto
             // 
             this.label7.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(9, 99);
@@ -1392,10 +1392,10 @@ namespace FPAltEvto
             this.alteracoesGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.alteracoesGrid, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.alteracoesGrid, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.alteracoesGrid, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.alteracoesGrid, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.alteracoesGrid, null);
-            this.alteracoesGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.alteracoesGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.idPadraoGridColumn,
             this.codigoGridColumn,
             this.alteracaoGridColumn,
@@ -1406,7 +1406,7 @@ namespace FPAltEvto
             this.alteracoesGrid.Size = new System.Drawing.Size(669, 67);
             this.alteracoesGrid.TabIndex = 21;
             this.alteracoesGrid.TabStop = false;
-            this.alteracoesGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.alteracoesGrid_LoadCellStyle);
+            this.alteracoesGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.alteracoesGrid_LoadCellStyle);
             // 
             // idPadraoGridColumn
             // 
@@ -1429,8 +1429,8 @@ namespace FPAltEvto
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -1476,7 +1476,7 @@ namespace FPAltEvto
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.versaoRadarRequiredFieldValidator,
             this.versaoTabEvtosNumericValidator,
             this.dataCriacaoRequiredFieldValidator,
@@ -1499,7 +1499,7 @@ namespace FPAltEvto
             this.versaoTabEvtosNumericValidator.ErrorMessage = "Campo \"Versão Tab. Evtos.\" deve ser informado.";
             this.versaoTabEvtosNumericValidator.MaxValue = null;
             this.versaoTabEvtosNumericValidator.MinValue = "1";
-            this.versaoTabEvtosNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.versaoTabEvtosNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // dataCriacaoRequiredFieldValidator
             // 
@@ -1528,7 +1528,7 @@ namespace FPAltEvto
             this.alteracoesCustomValidator.CustomMessage = false;
             this.alteracoesCustomValidator.Enabled = true;
             this.alteracoesCustomValidator.ErrorMessage = "Alteração de tabela de evento deve ser informada.";
-            this.alteracoesCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.alteracoesCustomValidator_CustomValidation);
+            this.alteracoesCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.alteracoesCustomValidator_CustomValidation);
             // 
             // alteracoesItensEditor
             // 
@@ -1537,7 +1537,7 @@ namespace FPAltEvto
             this.alteracoesItensEditor.Grid = this.alteracoesGrid;
             this.alteracoesItensEditor.RemoverButton = this.removerButton;
             this.alteracoesItensEditor.TipoDadoEdicao = null;
-            this.alteracoesItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.alteracoesItensEditor_Acao);
+            this.alteracoesItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.alteracoesItensEditor_Acao);
             // 
             // codigoGridColumn
             // 
@@ -1549,8 +1549,8 @@ namespace FPAltEvto
             // 
             this.AcceptButton = this.okButton;
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Appearance);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Simple);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Appearance);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Simple);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(710, 562);
@@ -2446,17 +2446,17 @@ namespace FPAltEvto
 
                     case TipoAlteracao.AlterarInativoDesdeEvento:
                         if (alteracao is AlteracaoEventoInativo)
-                            e.Style.Text = string.Format("Inativo Desde: {0}", ELDETEC.StringHelper.FormatDateTimeToString(((AlteracaoEventoInativo)alteracao).DataInativoDesde));
+                            e.Style.Text = string.Format("Inativo Desde: {0}", WK.StringHelper.FormatDateTimeToString(((AlteracaoEventoInativo)alteracao).DataInativoDesde));
                         break;
 
                     case TipoAlteracao.AlterarProvacaoEvento:
                         if (alteracao is AlteracaoEventoProvisao)
-                            e.Style.Text = string.Format("Provisão: {0}", ELDETEC.EnumHelper.GetDescricao(((AlteracaoEventoProvisao)alteracao).TipoProvisao));
+                            e.Style.Text = string.Format("Provisão: {0}", WK.EnumHelper.GetDescricao(((AlteracaoEventoProvisao)alteracao).TipoProvisao));
                         break;
 
                     case TipoAlteracao.AlterarReativoDesdeEvento:
                         if (alteracao is AlteracaoEventoReativo)
-                            e.Style.Text = string.Format("Reativo Desde: {0}", ELDETEC.StringHelper.FormatDateTimeToString(((AlteracaoEventoReativo)alteracao).DataReativoDesde));
+                            e.Style.Text = string.Format("Reativo Desde: {0}", WK.StringHelper.FormatDateTimeToString(((AlteracaoEventoReativo)alteracao).DataReativoDesde));
                         break;
 
                     case TipoAlteracao.AlterarRegraEvento:
@@ -2466,12 +2466,12 @@ namespace FPAltEvto
 
                     case TipoAlteracao.AlterarTipoEvento:
                         if (alteracao is AlteracaoEventoTipo)
-                            e.Style.Text = string.Format("Tipo Evento: {0}", ELDETEC.EnumHelper.GetDescricao(((AlteracaoEventoTipo)alteracao).TipoEvento));
+                            e.Style.Text = string.Format("Tipo Evento: {0}", WK.EnumHelper.GetDescricao(((AlteracaoEventoTipo)alteracao).TipoEvento));
                         break;
 
                     case TipoAlteracao.AlterarValorEvento:
                         if (alteracao is AlteracaoEventoValor)
-                            e.Style.Text = string.Format("Valor: {0}", ELDETEC.StringHelper.FormatDecimalToString(((AlteracaoEventoValor)alteracao).Valor));
+                            e.Style.Text = string.Format("Valor: {0}", WK.StringHelper.FormatDecimalToString(((AlteracaoEventoValor)alteracao).Valor));
                         break;
 
                     case TipoAlteracao.RemoverAcumuladorEvento:
@@ -2480,7 +2480,7 @@ namespace FPAltEvto
                         {
                             Acumulador acumulador = ((AlteracaoEventoAcumulador)alteracao).Acumulador;
                             if (acumulador != null)
-                                e.Style.Text = string.Format("Acumulador: {0} - Operação: {1}", ELDETEC.EnumHelper.GetDescricao(acumulador.Tipo), ELDETEC.EnumHelper.GetDescricao(acumulador.Operacao));
+                                e.Style.Text = string.Format("Acumulador: {0} - Operação: {1}", WK.EnumHelper.GetDescricao(acumulador.Tipo), WK.EnumHelper.GetDescricao(acumulador.Operacao));
                         }
                         break;
 
@@ -2503,12 +2503,12 @@ namespace FPAltEvto
                                 }
                                 else
                                 {
-                                    descricaoBase = ELDETEC.EnumHelper.GetDescricao(baseCalculoEvento.TipoBaseEvento);
+                                    descricaoBase = WK.EnumHelper.GetDescricao(baseCalculoEvento.TipoBaseEvento);
                                 }
 
                                 e.Style.Text = string.Format("Base: {0} - Tipo Valor: {1} - Operação: {2}", descricaoBase,
-                                ELDETEC.EnumHelper.GetDescricao(baseCalculoEvento.TipoValorEvento),
-                                ELDETEC.EnumHelper.GetDescricao(baseCalculoEvento.TipoOperacao));
+                                WK.EnumHelper.GetDescricao(baseCalculoEvento.TipoValorEvento),
+                                WK.EnumHelper.GetDescricao(baseCalculoEvento.TipoOperacao));
                             }
                         }
                         break;
@@ -2548,7 +2548,7 @@ namespace FPAltEvto
                             string situacoes = string.Empty;
                             foreach (TipoSituacao tipoSituacao in ((AlteracaoEventoSituacao)alteracao).TiposSituacao)
                             {
-                                situacoes = situacoes + String.Format("{0}, ", ELDETEC.EnumHelper.GetDescricao(tipoSituacao));
+                                situacoes = situacoes + String.Format("{0}, ", WK.EnumHelper.GetDescricao(tipoSituacao));
                             }
                             if (situacoes.Length > 2)
                                 situacoes = situacoes.Substring(0, situacoes.Length - 2);
@@ -2563,7 +2563,7 @@ namespace FPAltEvto
                             string folhas = string.Empty;
                             foreach (TipoFolha tipoFolha in ((AlteracaoEventoFolha)alteracao).TiposFolha)
                             {
-                                folhas = folhas + String.Format("{0}, ", ELDETEC.EnumHelper.GetDescricao(tipoFolha));
+                                folhas = folhas + String.Format("{0}, ", WK.EnumHelper.GetDescricao(tipoFolha));
                             }
                             if (folhas.Length > 2)
                                 folhas = folhas.Substring(0, folhas.Length - 2);
@@ -2578,7 +2578,7 @@ namespace FPAltEvto
                             string salarios = string.Empty;
                             foreach (TipoSalario tipoSalario in ((AlteracaoEventoSalario)alteracao).TiposSalario)
                             {
-                                salarios = salarios + String.Format("{0}, ", ELDETEC.EnumHelper.GetDescricao(tipoSalario));
+                                salarios = salarios + String.Format("{0}, ", WK.EnumHelper.GetDescricao(tipoSalario));
                             }
                             if (salarios.Length > 2)
                                 salarios = salarios.Substring(0, salarios.Length - 2);

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
 
 namespace FPAltEvto
 {
@@ -615,25 +615,25 @@ namespace FPAltEvto
             this.alteracaoBaseUserControl = new FPAltEvto.AlteracaoBaseUserControl();
             this.alteracaoAcumuladorUserControl = new FPAltEvto.AlteracaoAcumuladorUserControl();
             this.alteracaoUserControl = new FPAltEvto.AlteracaoUserControl();
-            this.codigoEventosTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoEventosTextBox = new WK.Windows.Forms.WKTextBox();
             this.label15 = new System.Windows.Forms.Label();
-            this.tipoAlteracaoComboBox = new ELDETEC.Radar.Folha.Windows.TipoAlteracaoComboBox();
+            this.tipoAlteracaoComboBox = new WK.Radar.Folha.Windows.TipoAlteracaoComboBox();
             this.label8 = new System.Windows.Forms.Label();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.eventosGroupBox = new System.Windows.Forms.GroupBox();
-            this.descEventoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descEventoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.removerButton = new System.Windows.Forms.Button();
             this.alterarButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.eventoTextBox = new ELDETEC.Radar.Folha.Windows.EventoTextBox();
+            this.eventoTextBox = new WK.Radar.Folha.Windows.EventoTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.eventosGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.descricaoEventoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.eventosGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.descricaoEventoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.importarButton = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
-            this.eventosItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
+            this.eventosItensEditor = new WK.Windows.Forms.ItensEditor();
             this.alteracaoProporcionalizacaoUserControl = new FPAltEvto.AlteracaoProporcionalizacaoUserControl();
             this.eventosGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.eventosGrid)).BeginInit();
@@ -953,7 +953,7 @@ namespace FPAltEvto
             this.eventoTextBox.ObjetosSelecionados = null;
             this.eventoTextBox.Size = new System.Drawing.Size(60, 20);
             this.eventoTextBox.TabIndex = 0;
-            this.eventoTextBox.TiposEvento = new ELDETEC.Radar.Folha.Objetos.TipoEvento[0];
+            this.eventoTextBox.TiposEvento = new WK.Radar.Folha.Objetos.TipoEvento[0];
             // 
             // label1
             // 
@@ -970,7 +970,7 @@ namespace FPAltEvto
             this.eventosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.eventosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.eventosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoEventoGridColumn,
             this.descricaoEventoGridColumn});
             this.eventosGrid.Location = new System.Drawing.Point(6, 19);
@@ -1019,7 +1019,7 @@ namespace FPAltEvto
             this.eventosItensEditor.Grid = this.eventosGrid;
             this.eventosItensEditor.RemoverButton = this.removerButton;
             this.eventosItensEditor.TipoDadoEdicao = null;
-            this.eventosItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
+            this.eventosItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.eventosItensEditor_Acao);
             // 
             // alteracaoProporcionalizacaoUserControl
             // 

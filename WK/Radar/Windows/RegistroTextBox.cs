@@ -15,7 +15,7 @@ namespace WK.Radar.Windows
 	{
 		private Label descricaoLabel;
 		private bool generoMasculino = true;
-		private IList objetosSelecionados;
+		private ArrayList objetosSelecionados;
 		private object registro;
 		private Button botaoEstendido;
 
@@ -42,7 +42,7 @@ namespace WK.Radar.Windows
 
 		/// <summary>When several records are chosen at once, those records: one is shown as the box's
 		/// record, several by their descriptions.</summary>
-		public IList ObjetosSelecionados
+		public ArrayList ObjetosSelecionados
 		{
 			get { return objetosSelecionados; }
 			set

@@ -24,6 +24,11 @@ namespace WK.Windows.Forms
 			return Mensagem.Mostra(this, texto, null, icone, botoes);
 		}
 
+		public DialogResult MessageBox(string texto, string titulo)
+		{
+			return Mensagem.Mostra(this, texto, titulo, MessageBoxIcon.Information, MessageBoxButtons.OK);
+		}
+
 		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone)
 		{
 			return Mensagem.Mostra(this, texto, titulo, icone, MessageBoxButtons.OK);

@@ -5,6 +5,13 @@ namespace WK.Windows.Forms
 {
 	public static class ControlHelper
 	{
+		/// <summary>Clears a panel of the form (its own LimpaCampos).</summary>
+		public static void LimpaCampos(Control form, Control painel)
+		{
+			DataUserControl dados = painel as DataUserControl;
+			if (dados != null) dados.LimpaCampos();
+		}
+
 		/// <summary>The user's registry key where the control keeps its settings: one per program, form and control.</summary>
 		public static RegistryKey GetControlRegistryKey(Control control)
 		{

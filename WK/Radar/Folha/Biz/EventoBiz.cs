@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz.Comparers;
 using WK.Radar.Folha.Objetos;
@@ -41,6 +43,44 @@ namespace WK.Radar.Folha.Biz
 			foreach (Evento e in Busca())
 				if (e.Id == id) return e;
 			return null;
+		}
+
+		/// <summary>The event of this Id in the system's table or the company's, or null.</summary>
+		public EventoSistema Le(ushort id, bool tabelaSistema)
+		{
+			return Array.Find(Busca(tabelaSistema), delegate(Evento e) { return e.Id == id; });
+		}
+
+		/// <summary>The events of a table of events kept in a file (as the store keeps them); the events of
+		/// a standard table are their own twins (IdPadrao = Id).</summary>
+		public Evento[] GetEventosTabela(string caminho)
+		{
+			if (!File.Exists(caminho))
+				throw new WKConsistenciaException(string.Format("O arquivo {0} não foi encontrado.", caminho));
+			using (FileStream arquivo = File.OpenRead(caminho))
+			{
+				List<Evento> eventos = (List<Evento>)new XmlSerializer(typeof(List<Evento>)).Deserialize(arquivo);
+				foreach (Evento e in eventos) if (e.IdPadrao == 0) e.IdPadrao = e.Id;
+				return eventos.ToArray();
+			}
+		}
+
+		/// <summary>Makes the change in each of the company's events whose twin in the system's table is
+		/// one of these; nothing is saved unless every one takes it and the codes stay unique.</summary>
+		public void ReplicaAlteracaoEventosUsuario(ushort[] idsPadrao, AlteracaoEvento alteracao)
+		{
+			List<Evento> eventos = new List<Evento>(Busca(false));
+			foreach (ushort idPadrao in idsPadrao)
+			{
+				int indice = eventos.FindIndex(delegate(Evento e) { return e.IdPadrao == idPadrao; });
+				if (indice < 0)
+					throw new WKConsistenciaException(string.Format("O evento de Id {0} da tabela padrão não está na tabela de eventos da empresa.", idPadrao));
+				eventos[indice] = alteracao.Aplica(eventos[indice]);
+			}
+			foreach (Evento e in eventos)
+				if (eventos.FindAll(delegate(Evento outro) { return outro.Codigo == e.Codigo; }).Count > 1)
+					throw new WKConsistenciaException(string.Format("Já existe um evento com o código {0}.", e.Codigo));
+			Repositorio.Grava(NomeEmpresa, eventos);
 		}
 
 		/// <summary>The event of this code in the table, or null.</summary>

@@ -13,5 +13,23 @@ namespace WK.Radar.Folha.Objetos
 		public ushort IdEvento { get { return idEvento; } set { idEvento = value; } }
 		public TipoValorEvento TipoValorEvento { get { return tipoValorEvento; } set { tipoValorEvento = value; } }
 		public TipoOperacao TipoOperacao { get { return tipoOperacao; } set { tipoOperacao = value; } }
+
+		/// <summary>Whether the part is an event's value.</summary>
+		public bool EhEventoBase
+		{
+			get { return tipoBaseEvento == TipoBaseEvento.Evento; }
+		}
+
+		public override bool Equals(object obj)
+		{
+			BaseCalculoEvento outra = obj as BaseCalculoEvento;
+			return outra != null && outra.tipoBaseEvento == tipoBaseEvento && outra.idEvento == idEvento
+				&& outra.tipoValorEvento == tipoValorEvento && outra.tipoOperacao == tipoOperacao;
+		}
+
+		public override int GetHashCode()
+		{
+			return ((int)tipoBaseEvento << 24) ^ (idEvento << 8) ^ ((int)tipoValorEvento << 4) ^ (int)tipoOperacao;
+		}
 	}
 }

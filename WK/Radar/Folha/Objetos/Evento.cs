@@ -150,6 +150,18 @@ namespace WK.Radar.Folha.Objetos
 		public void LimpaProporcionalizacoes() { proporcionalizacoes.Clear(); }
 		public void AdicionaProporcionalizacao(TipoSituacao situacao) { proporcionalizacoes.Add(situacao); }
 
+		/// <summary>Whether the event is inactive today.</summary>
+		public bool EventoInativo
+		{
+			get
+			{
+				HistoricoEvento emVigor = GetHistoricoData(DateTime.Today);
+				return emVigor != null && !emVigor.Ativar;
+			}
+		}
+
+		public HistoricoEvento[] GetHistoricosEvento() { return historicos.ToArray(); }
+
 		/// <summary>The history entry in force on the date (the last one from that date back), or null.</summary>
 		public HistoricoEvento GetHistoricoData(DateTime data)
 		{

@@ -26,6 +26,7 @@ namespace WK.Radar.Folha.Windows
 		public ushort IdAdicional
 		{
 			get { return IdSelecionado; }
+			set { IdSelecionado = value; }
 		}
 
 		public AdicionalBiz AdicionalBiz

@@ -24,6 +24,19 @@ namespace WK.Radar.Folha.Windows
 			set { tiposEvento = value != null ? value : new TipoEvento[0]; }
 		}
 
+		/// <summary>The table of events the box takes: 1 is the system's, another the company's.</summary>
+		public int IdTabelaEventos
+		{
+			get { return eventosSistema ? 1 : 2; }
+			set { eventosSistema = value == 1; }
+		}
+
+		/// <summary>The event in the box, or null.</summary>
+		public Evento EventoSelecionado
+		{
+			get { return (Evento)Registro; }
+		}
+
 		/// <summary>The Id of the event in the box; 0 when none.</summary>
 		public ushort IdEvento
 		{

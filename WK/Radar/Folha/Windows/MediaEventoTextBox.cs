@@ -16,6 +16,13 @@ namespace WK.Radar.Folha.Windows
 			set { tipoMedia = value; }
 		}
 
+		/// <summary>The Id of the average in the box; 0 when none.</summary>
+		public ushort IdMediaEvento
+		{
+			get { return IdSelecionado; }
+			set { IdSelecionado = value; }
+		}
+
 		protected override string NomeRegistro
 		{
 			get { return "Média"; }

@@ -30,10 +30,16 @@ namespace WK.Windows.Forms.Validators
 			set { enabled = value; }
 		}
 
-		public string ErrorMessage
+		public virtual string ErrorMessage
 		{
 			get { return errorMessage; }
 			set { errorMessage = value; }
+		}
+
+		/// <summary>Whether the rule is kept (a disabled rule always is).</summary>
+		public bool IsValid
+		{
+			get { return !enabled || Valida(); }
 		}
 
 		/// <summary>The text of the control to validate.</summary>

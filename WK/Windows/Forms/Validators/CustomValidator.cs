@@ -17,7 +17,14 @@ namespace WK.Windows.Forms.Validators
 
 		public override string Mensagem
 		{
-			get { return mensagem != null ? mensagem : ErrorMessage; }
+			get { return ErrorMessage; }
+		}
+
+		/// <summary>The message the rule gave when last broken, else the one set.</summary>
+		public override string ErrorMessage
+		{
+			get { return mensagem != null ? mensagem : base.ErrorMessage; }
+			set { base.ErrorMessage = value; }
 		}
 	}
 }

@@ -7,6 +7,14 @@ namespace WK.Windows.Forms.Validators
 	public class FormValidator : Component
 	{
 		private ValidatorCollection validators = new ValidatorCollection();
+		private WK.Radar.Modulo modulo;
+
+		/// <summary>The module of the program whose form is validated.</summary>
+		public WK.Radar.Modulo Modulo
+		{
+			get { return modulo; }
+			set { modulo = value; }
+		}
 
 		public ValidatorCollection Validators
 		{
