@@ -52,8 +52,14 @@ namespace WK
 
 		public static ushort ParaUshort(object valor)
 		{
+			return ParaUshort(valor, 0);
+		}
+
+		/// <summary>The number, or padrao when the value is none.</summary>
+		public static ushort ParaUshort(object valor, ushort padrao)
+		{
 			ushort resultado;
-			return valor != null && ushort.TryParse(valor.ToString().Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out resultado) ? resultado : (ushort)0;
+			return valor != null && ushort.TryParse(valor.ToString().Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out resultado) ? resultado : padrao;
 		}
 	}
 }

@@ -5,14 +5,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Biz.Comparers;
+using WK.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Biz.Comparers;
 #endregion
 
 namespace FPMedia
@@ -1648,8 +1648,8 @@ namespace FPMedia
 			e.IsValid = true;
 			// Text that is empty or not a number reads as 0, and 0 counts as not informed. In that
 			// case the checks below are skipped and the field is valid.
-			ushort mesesPeriodo = ELDETEC.Conversao.ParaUshort(mesesPeriodoTextBox.Text, 0);
-			ushort mesesMaiorValor = ELDETEC.Conversao.ParaUshort(mesesMaiorValorTextBox.Text, 0);
+			ushort mesesPeriodo = WK.Conversao.ParaUshort(mesesPeriodoTextBox.Text, 0);
+			ushort mesesMaiorValor = WK.Conversao.ParaUshort(mesesMaiorValorTextBox.Text, 0);
 			if (mesesMaiorValor > 0)
 			{
 				switch (tipoPeriodoComboBox.TipoPeriodoMediaSelecionada)
@@ -1674,9 +1674,9 @@ namespace FPMedia
 		private void mesesMediaCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
-			ushort mesesPeriodo = ELDETEC.Conversao.ParaUshort(mesesPeriodoTextBox.Text, 0);
-			ushort mesesMaiorValor = ELDETEC.Conversao.ParaUshort(mesesMaiorValorTextBox.Text, 0);
-			ushort mesesMedia = ELDETEC.Conversao.ParaUshort(mesesMediaTextBox.Text, 0);
+			ushort mesesPeriodo = WK.Conversao.ParaUshort(mesesPeriodoTextBox.Text, 0);
+			ushort mesesMaiorValor = WK.Conversao.ParaUshort(mesesMaiorValorTextBox.Text, 0);
+			ushort mesesMedia = WK.Conversao.ParaUshort(mesesMediaTextBox.Text, 0);
 			if (mesesMedia > 0)
 			{
 				// When highest-value months are set, the divisor is checked only against them and

@@ -1027,8 +1027,8 @@ namespace FPMemoria
 				foreach(DefinicaoMemoria memoria in memorias)
 				{
 					// Names are compared without regard to case, so two names that differ only in
-					// case count as the same.
-					if(memoria.Nome.ToLower().Equals(memoriaSelecionada.Nome.ToLower()))
+					// case count as the same. The memory being edited is not compared with itself.
+					if(!memoria.Equals(memoriaSelecionada) && memoria.Nome.ToLower().Equals(memoriaSelecionada.Nome.ToLower()))
 					{
 						e.ErrorMessage = "Já existe uma memória com este nome";
 						e.IsValid = false;

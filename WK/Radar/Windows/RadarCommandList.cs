@@ -13,6 +13,8 @@ namespace WK.Radar.Windows
 	public class RadarCommandList : CommandList
 	{
 		private StatusBar statusBar;
+		private string idleStatusBarText;
+		private Command localizarCommand = new Command();
 		private RadarToolBar toolBar;
 		private WKGrid grid;
 
@@ -86,7 +88,22 @@ namespace WK.Radar.Windows
 		public StatusBar StatusBar
 		{
 			get { return statusBar; }
-			set { statusBar = value; }
+			set
+			{
+				statusBar = value;
+				if (idleStatusBarText != null) MostraDescricao(idleStatusBarText);
+			}
+		}
+
+		/// <summary>What the status bar shows while no command is described.</summary>
+		public string IdleStatusBarText
+		{
+			get { return idleStatusBarText; }
+			set
+			{
+				idleStatusBarText = value;
+				if (value != null) MostraDescricao(value);
+			}
 		}
 
 		public RadarToolBar ToolBar
@@ -118,6 +135,8 @@ namespace WK.Radar.Windows
 		public Command ImprimirCommand { get { return imprimirCommand; } }
 		/// <summary>A command that does nothing and is always enabled (for menus that open submenus).</summary>
 		public Command EmptyCommand { get { return emptyCommand; } }
+		/// <summary>Finding a record (no program here offers it).</summary>
+		public Command LocalizarCommand { get { return localizarCommand; } }
 		public Command CopiarCommand { get { return copiarCommand; } }
 		public Command ColarCommand { get { return colarCommand; } }
 		public Command RecortarCommand { get { return recortarCommand; } }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>A combo box of the values of an enum (TipoEnum), shown by their descriptions in the
-	/// enum's order; Filtro lists the descriptions left out.</summary>
+	/// enum's order; Filtro lists the values left out, by description or name.</summary>
 	public class BaseEnumComboBox : ComboBox
 	{
 		private Type tipoEnum;
@@ -63,7 +63,7 @@ namespace WK.Windows.Forms
 			foreach (Enum valor in Enum.GetValues(tipoEnum))
 			{
 				string descricao = EnumHelper.GetDescricao(valor);
-				if (valores.Contains(valor) || Array.IndexOf(filtro, descricao) >= 0) continue;
+				if (valores.Contains(valor) || Array.IndexOf(filtro, descricao) >= 0 || Array.IndexOf(filtro, valor.ToString()) >= 0) continue;
 				valores.Add(valor);
 			}
 			if (ordenacaoAlfabetica)

@@ -106,6 +106,13 @@ namespace WK.Windows.Forms
 			set { columns = value; }
 		}
 
+		/// <summary>Whether several rows can be selected at once.</summary>
+		public bool MultipleSelection
+		{
+			get { return gridControl.MultipleSelection; }
+			set { gridControl.MultipleSelection = value; }
+		}
+
 		public WKGridControl GridControl
 		{
 			get { return gridControl; }

@@ -37,6 +37,12 @@ namespace WK.Radar.Folha.Biz
 			return eventos.ToArray();
 		}
 
+		/// <summary>The company's events the filter takes.</summary>
+		public EventoSistema[] Busca(EventoFiltro filtro)
+		{
+			return Array.FindAll(Busca(false), delegate(Evento e) { return filtro.Aceita(e); });
+		}
+
 		/// <summary>The company's event of this Id, or null.</summary>
 		public EventoSistema Le(ushort id)
 		{

@@ -22,7 +22,6 @@ namespace WK.Radar.Folha.Objetos
 			public bool Ativar { get { return ativar; } set { ativar = value; } }
 		}
 
-		private ushort id;
 		private ushort idPadrao;
 		private string regra = string.Empty;
 		private TipoGrupoRegra grupoRegra;
@@ -57,7 +56,7 @@ namespace WK.Radar.Folha.Objetos
 			Codigo = copia.Codigo;
 			Descricao = copia.Descricao;
 			Tipo = copia.Tipo;
-			id = copia.id;
+			Id = copia.Id;
 			idPadrao = copia.idPadrao;
 			regra = copia.regra;
 			grupoRegra = copia.grupoRegra;
@@ -82,7 +81,6 @@ namespace WK.Radar.Folha.Objetos
 			historicos = copia.historicos;
 		}
 
-		public ushort Id { get { return id; } set { id = value; } }
 		public ushort IdPadrao { get { return idPadrao; } set { idPadrao = value; } }
 		/// <summary>The Identificador of the event's calculation rule.</summary>
 		public string Regra { get { return regra; } set { regra = value ?? string.Empty; } }
@@ -203,7 +201,7 @@ namespace WK.Radar.Folha.Objetos
 		/// twin in the system's table and its history.</summary>
 		public void LimpaEventoParaCopia()
 		{
-			id = 0;
+			Id = 0;
 			idPadrao = 0;
 			Codigo = 0;
 			eventoSistema = false;
@@ -214,12 +212,12 @@ namespace WK.Radar.Folha.Objetos
 		public override bool Equals(object obj)
 		{
 			Evento outro = obj as Evento;
-			return ReferenceEquals(this, obj) || (outro != null && id != 0 && outro.id == id);
+			return ReferenceEquals(this, obj) || (outro != null && Id != 0 && outro.Id == Id);
 		}
 
 		public override int GetHashCode()
 		{
-			return id;
+			return Id;
 		}
 	}
 }

@@ -3,9 +3,16 @@ namespace WK.Radar.Folha.Objetos
 	/// <summary>What every payroll event has, in the system's table and in a company's.</summary>
 	public class EventoSistema
 	{
+		private ushort id;
 		private ushort codigo;
 		private string descricao = string.Empty;
 		private TipoEvento tipo;
+
+		public ushort Id
+		{
+			get { return id; }
+			set { id = value; }
+		}
 
 		public ushort Codigo
 		{

@@ -4,6 +4,8 @@ namespace WK.Windows.Forms.Validators
 	{
 		LongInteger,
 		Integer,
-		Decimal
+		Decimal,
+		/// <summary>A whole number from 0 to 65535.</summary>
+		UShort
 	}
 }

@@ -35,6 +35,7 @@ namespace WK.Windows.Forms.Validators
 			decimal valor;
 			if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor)) return false;
 			if (numericDataType != NumericDataType.Decimal && valor != decimal.Truncate(valor)) return false;
+			if (numericDataType == NumericDataType.UShort && (valor < 0 || valor > ushort.MaxValue)) return false;
 			return (minValue == null || valor >= decimal.Parse(minValue, CultureInfo.InvariantCulture))
 				&& (maxValue == null || valor <= decimal.Parse(maxValue, CultureInfo.InvariantCulture));
 		}
