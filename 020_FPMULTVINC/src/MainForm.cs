@@ -1488,7 +1488,7 @@ namespace FPMULTVINC
                         ((DataForm)FindForm()).SetFocusIn(compInicialTextBox);
 
                     break;
-                case TipoAcaoItensEditor.Mostra:
+                case TipoAcaoItensEditor.Recupera:
                     if (recolhimentoAtual != null)
                     {
                         formDataBinderRecolhimento.Recupera(recolhimentoAtual);
@@ -1533,7 +1533,7 @@ namespace FPMULTVINC
                             if (compInicialTextBox.Competencia < new Competencia(dadosPropriedadesFolha.InicioMovimentacao))
                             {
                                 string mensagem = string.Format("Competência inicial deve ser maior ou igual ao campo \"Mês Inicial\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.InicioMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1542,7 +1542,7 @@ namespace FPMULTVINC
                             if (compInicialTextBox.Competencia <= new Competencia(dadosPropriedadesFolha.BloquearAte))
                             {
                                 string mensagem = string.Format("Competência inicial deve ser maior que o mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1551,7 +1551,7 @@ namespace FPMULTVINC
                             if (compInicialTextBox.Competencia > new Competencia(dadosPropriedadesFolha.TerminoMovimentacao.DataFinal))
                             {
                                 string mensagem = string.Format("Competência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.TerminoMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1560,7 +1560,7 @@ namespace FPMULTVINC
                             if (compFinalTextBox.Competencia > new Competencia(dadosPropriedadesFolha.TerminoMovimentacao.DataFinal))
                             {
                                 string mensagem = string.Format("Competência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.TerminoMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compFinalTextBox.Focus();
                                 break;
                             }
@@ -1604,7 +1604,7 @@ namespace FPMULTVINC
                             if (recolhimentoAntigo.CompetenciaInicial <= new Competencia(dadosPropriedadesFolha.BloquearAte) && recolhimentoAtual.CompetenciaInicial != compInicialTextBox.Competencia)
                             {
                                 string mensagem = string.Format("Não é permitido alterar o campo \"Competência inicial\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1613,7 +1613,7 @@ namespace FPMULTVINC
                             if (compInicialTextBox.Competencia < new Competencia(dadosPropriedadesFolha.InicioMovimentacao))
                             {
                                 string mensagem = string.Format("Competência inicial deve ser maior ou igual ao campo \"Mês Inicial\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.InicioMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1622,7 +1622,7 @@ namespace FPMULTVINC
                             if (compInicialTextBox.Competencia > new Competencia(dadosPropriedadesFolha.TerminoMovimentacao.DataFinal))
                             {
                                 string mensagem = string.Format("Competência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.TerminoMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compInicialTextBox.Focus();
                                 break;
                             }
@@ -1631,7 +1631,7 @@ namespace FPMULTVINC
                             if (compFinalTextBox.Competencia > new Competencia(dadosPropriedadesFolha.TerminoMovimentacao.DataFinal))
                             {
                                 string mensagem = string.Format("Competência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial ({0}).", dadosPropriedadesFolha.TerminoMovimentacao.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compFinalTextBox.Focus();
                                 break;
                             }
@@ -1640,7 +1640,7 @@ namespace FPMULTVINC
                             if (compFinalTextBox.Competencia <= new Competencia(dadosPropriedadesFolha.BloquearAte.DataFinal))
                             {
                                 string mensagem = string.Format("Não é permitido alterar lançamentos com competência final menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                                MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                 compFinalTextBox.Focus();
                                 break;
                             }
@@ -1655,7 +1655,7 @@ namespace FPMULTVINC
                                     if (recolhimentoAntigo1.CompetenciaInicial != compInicialTextBox.Competencia)
                                     {
                                         string mensagem = string.Format("Não é permitido alterar o campo \"Competência inicial\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         compInicialTextBox.Focus();
                                         break;
                                     }
@@ -1666,7 +1666,7 @@ namespace FPMULTVINC
                                     if (Conversao.ParaUint(numeroReciboTextBox.Text) != recolhimentoAntigo1.NumeroRPA)
                                     {
                                         string mensagem = string.Format("Não é permitido alterar o campo \"Número\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         numeroReciboTextBox.Focus();
                                         break;
                                     }
@@ -1674,7 +1674,7 @@ namespace FPMULTVINC
                                     if (recolhimentoAntigo1.IdOutraEmpresa != terceiroTextBox1.IdTerceiro)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Outra Empresa\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         terceiroTextBox1.Focus();
                                         break;
                                     }
@@ -1682,7 +1682,7 @@ namespace FPMULTVINC
                                     if (recolhimentoAntigo1.ValorRemuneracao != remuneracaoTextBox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Valor Remuneração\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         remuneracaoTextBox.Focus();
                                         break;
                                     }
@@ -1690,7 +1690,7 @@ namespace FPMULTVINC
                                     if (recolhimentoAntigo1.ValorAliquota != aliquotaTextbox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Alíquota\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         aliquotaTextbox.Focus();
                                         break;
                                     }
@@ -1698,7 +1698,7 @@ namespace FPMULTVINC
                                     if (recolhimentoAntigo1.ValorINSS != inssTextBox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Valor INSS\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
-                                        MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                                         inssTextBox.Focus();
                                         break;
                                     }
@@ -1754,12 +1754,11 @@ namespace FPMULTVINC
                         //verifica se o lancamento esta dentro do periodo bloqueado
                         PeriodoMovimentacaoBloqueio dadosPropriedadesFolha = Editor.TerceiroBiz.LePeriodoMovimentacaoBloqueio();
                         // Removal is refused when the starting competência is at or before the
-                        // movement-period start, or the final competência is at or before the
-                        // movement-period end.
-                        if (recolhimentoAtual.CompetenciaInicial.ParaMesAno() <= dadosPropriedadesFolha.InicioMovimentacao || recolhimentoAtual.CompetenciaFinal.ParaMesAno() <= dadosPropriedadesFolha.TerminoMovimentacao)
+                        // lock month.
+                        if (recolhimentoAtual.CompetenciaInicial.ParaMesAno() <= dadosPropriedadesFolha.BloquearAte)
                         {
                             string mensagem = string.Format("Não é permitido excluir lançamentos com competência inicial menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
-                            MessageBox.Show(mensagem, "Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                             inssTextBox.Focus();
                             break;
                         }
@@ -2118,7 +2117,7 @@ namespace FPMULTVINC
                 {
                     // Terceiro: the rate is fixed at 11 and the cap uses the last bracket's limit.
                     // Example: with a limit of 5000 the cap is 550, and a pay of 1000 at 11 gives
-                    // 110. Below the cap, the amount uses the last bracket's own rate, not 11.
+                    // 110.
                     aliquotaTextbox.Valor = 11;
                     AliquotaINSS[] aliquotas = tabelaVigente.GetAliquotas();
                     AliquotaINSS ultimaAliquota = aliquotas[aliquotas.Length - 1];
@@ -2128,7 +2127,7 @@ namespace FPMULTVINC
                     if (teto > valorLimite)
                         inssTextBox.Valor = valorLimite;
                     else
-                        inssTextBox.Valor = ((ultimaAliquota.Percentual / 100) * remuneracaoTextBox.Valor);
+                        inssTextBox.Valor = ((aliquotaTextbox.Valor / 100) * remuneracaoTextBox.Valor);
                 }
             }
         }

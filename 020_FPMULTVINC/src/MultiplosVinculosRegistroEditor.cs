@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.Windows.Forms.Grid;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;

@@ -50,7 +50,12 @@ namespace WK.Radar.Windows
 			};
 			incluirCommand.CommandExecute += delegate { Editor.OnInclusao(); };
 			incluirCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
-			excluirCommand.CommandExecute += delegate { Editor.Exclui(); };
+			excluirCommand.CommandExecute += delegate
+			{
+				DataForm form = Form as DataForm;
+				if (form != null && form.Editor == Editor) form.Exclui();
+				else Editor.Exclui();
+			};
 			excluirCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e)
 			{
 				ComEditor(s, e);

@@ -16,16 +16,35 @@ namespace WK.Radar.Windows
 		private ToolBarButton imprimirToolBarButton = Botao("Imprimir", "Imprimir");
 		private ToolBarButton acoesSeparatorToolBarButton = Separador();
 		private ToolBarButton sobreToolBarButton = Botao("Sobre", "Sobre");
+		private ToolBarButton limparToolBarButton = Oculto(Botao("Limpar", "Limpar"));
+		private ToolBarButton edicaoSeparatorToolBarButton = Oculto(Separador());
+		private ToolBarButton recortarToolBarButton = Oculto(Botao("Recortar", "Recortar"));
+		private ToolBarButton copiarToolBarButton = Oculto(Botao("Copiar", "Copiar"));
+		private ToolBarButton colarToolBarButton = Oculto(Botao("Colar", "Colar"));
+		private ToolBarButton ajudaSeparatorToolBarButton = Oculto(Separador());
+		private ToolBarButton ajudaToolBarButton = Oculto(Botao("Ajuda", "Ajuda do Radar"));
 
 		public RadarToolBar()
 		{
 			TextAlign = ToolBarTextAlign.Right;
 			ImageList = new ImageList();
 			ImageList.TransparentColor = System.Drawing.Color.Magenta;
+			// The parts place their own buttons by position and take the image count as the index
+			// of their first image: the bar holds seventeen buttons, one more than its images.
+			for (int i = 0; i < 16; i++)
+				ImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
 			Buttons.AddRange(new ToolBarButton[] {
 				abreEmpresaToolBarButton, fechaEmpresaToolBarButton, separatorToolBarButton,
 				incluirToolBarButton, excluirToolBarButton, filtroToolBarButton, localizarToolBarButton,
-				imprimirToolBarButton, acoesSeparatorToolBarButton, sobreToolBarButton });
+				imprimirToolBarButton, acoesSeparatorToolBarButton, sobreToolBarButton, limparToolBarButton,
+				edicaoSeparatorToolBarButton, recortarToolBarButton, copiarToolBarButton, colarToolBarButton,
+				ajudaSeparatorToolBarButton, ajudaToolBarButton });
+		}
+
+		private static ToolBarButton Oculto(ToolBarButton botao)
+		{
+			botao.Visible = false;
+			return botao;
 		}
 
 		/// <summary>Mono's Buttons.Insert leaves the button it inserts out of the bar; adding the buttons
@@ -67,6 +86,11 @@ namespace WK.Radar.Windows
 				radarCommandList.SetCommand(excluirToolBarButton, radarCommandList.ExcluirCommand);
 				radarCommandList.SetCommand(imprimirToolBarButton, radarCommandList.ImprimirCommand);
 				radarCommandList.SetCommand(sobreToolBarButton, radarCommandList.SobreCommand);
+				radarCommandList.SetCommand(limparToolBarButton, radarCommandList.LimparCommand);
+				radarCommandList.SetCommand(recortarToolBarButton, radarCommandList.RecortarCommand);
+				radarCommandList.SetCommand(copiarToolBarButton, radarCommandList.CopiarCommand);
+				radarCommandList.SetCommand(colarToolBarButton, radarCommandList.ColarCommand);
+				radarCommandList.SetCommand(ajudaToolBarButton, radarCommandList.AjudaDoRadarCommand);
 			}
 		}
 

@@ -21,6 +21,12 @@ namespace WK.Windows.Forms
 			set { dataControlsParent = value; }
 		}
 
+		/// <summary>Deletes the records under edit (the Excluir command); a form may first check or ask.</summary>
+		public virtual void Exclui()
+		{
+			if (editor != null) editor.Exclui();
+		}
+
 		public void SetFocusIn(Control control)
 		{
 			if (control == null) return;

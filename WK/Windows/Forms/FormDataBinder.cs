@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
 using WK.Radar.Windows;
 
 namespace WK.Windows.Forms
@@ -119,7 +121,7 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>Writes the value the way the control takes it: a date or month into a DataTextBox, an
-		/// amount into a WKValorTextBox, a flag into a CheckBox, an enum value into a BaseEnumComboBox,
+		/// amount into a WKValorTextBox, a competência into a CompetenciaTextBox, a flag into a CheckBox, an enum value into a BaseEnumComboBox,
 		/// anything else as text.</summary>
 		private static void EscreveControle(Control control, object valor)
 		{
@@ -129,6 +131,8 @@ namespace WK.Windows.Forms
 				((DataTextBox)control).Data = (DateTime)valor;
 			else if (control is DataTextBox && valor is MesAno)
 				((DataTextBox)control).MesAno = (MesAno)valor;
+			else if (control is CompetenciaTextBox && valor is Competencia)
+				((CompetenciaTextBox)control).Competencia = (Competencia)valor;
 			else if (control is WKValorTextBox && valor is decimal)
 				((WKValorTextBox)control).Valor = (decimal)valor;
 			else if (control is BaseEnumComboBox && valor is Enum)
@@ -144,6 +148,7 @@ namespace WK.Windows.Forms
 			if (control is CheckBox) return ((CheckBox)control).Checked;
 			if (control is DataTextBox && tipo == typeof(DateTime)) return ((DataTextBox)control).Data;
 			if (control is DataTextBox && tipo == typeof(MesAno)) return ((DataTextBox)control).MesAno;
+			if (control is CompetenciaTextBox && tipo == typeof(Competencia)) return ((CompetenciaTextBox)control).Competencia;
 			if (control is WKValorTextBox && tipo == typeof(decimal)) return ((WKValorTextBox)control).Valor;
 			if (control is BaseEnumComboBox && tipo.IsEnum)
 				return ((BaseEnumComboBox)control).SelectedEnumValue ?? Enum.ToObject(tipo, 0);

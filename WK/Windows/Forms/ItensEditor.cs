@@ -21,6 +21,7 @@ namespace WK.Windows.Forms
 		private object objetoEmEdicao;
 		private int itemIndex = -1;
 		private Control origem;
+		private bool readOnly;
 
 		public event ItensEditorEventHandler Acao;
 
@@ -74,6 +75,17 @@ namespace WK.Windows.Forms
 			get { return objetoEmEdicao; }
 		}
 
+		/// <summary>Whether the list is only shown: its buttons stay disabled.</summary>
+		public bool ReadOnly
+		{
+			get { return readOnly; }
+			set
+			{
+				readOnly = value;
+				HabilitaBotoes();
+			}
+		}
+
 		/// <summary>Puts a blank item in edit, to be added.</summary>
 		public void OnInclusao()
 		{
@@ -99,8 +111,9 @@ namespace WK.Windows.Forms
 
 		private void HabilitaBotoes()
 		{
-			if (alterarButton != null) alterarButton.Enabled = itemIndex >= 0;
-			if (removerButton != null) removerButton.Enabled = itemIndex >= 0;
+			if (adicionarButton != null) adicionarButton.Enabled = !readOnly;
+			if (alterarButton != null) alterarButton.Enabled = !readOnly && itemIndex >= 0;
+			if (removerButton != null) removerButton.Enabled = !readOnly && itemIndex >= 0;
 		}
 
 		private void Dispara(TipoAcaoItensEditor acao, Control controle)

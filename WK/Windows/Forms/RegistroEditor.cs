@@ -132,16 +132,17 @@ namespace WK.Windows.Forms
 			EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
 		}
 
-		/// <summary>Deletes the records under edit, once the user confirms.</summary>
-		public virtual void Exclui()
+		/// <summary>Deletes the records under edit; an editor that asks the user first overrides this.
+		/// Whether they were deleted.</summary>
+		public virtual bool Exclui()
 		{
-			if (emInclusao || selecionados.Count == 0) return;
-			if (Mensagem.Mostra(null, "Confirma a exclusão?", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+			if (emInclusao || selecionados.Count == 0) return false;
 			RegistroEventArgs e = new RegistroEventArgs(selecionados);
 			if (ExcluiRegistros != null) ExcluiRegistros(this, e);
 			if (RegistrosExcluidos != null) RegistrosExcluidos(this, e);
 			EscreveStatus("Registro excluído.");
 			OnInclusao();
+			return true;
 		}
 
 		private void EscreveStatus(string texto)

@@ -14,6 +14,18 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio.Le<INSS>(null).ToArray();
 		}
 
+		/// <summary>The table in force for the competência on the date: the latest of a competência
+		/// not after it, in force by the date; null when there is none.</summary>
+		public INSS BuscaTabelaVigente(MesAno competencia, System.DateTime data)
+		{
+			INSS vigente = null;
+			foreach (INSS t in Repositorio.Le<INSS>(null))
+				if (t.Competencia <= competencia && t.Vigencia <= data
+					&& (vigente == null || t.Competencia > vigente.Competencia || (t.Competencia == vigente.Competencia && t.Vigencia > vigente.Vigencia)))
+					vigente = t;
+			return vigente;
+		}
+
 		public void Grava(ref INSS tabela)
 		{
 			INSS nova = tabela;

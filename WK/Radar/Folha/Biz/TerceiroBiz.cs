@@ -10,7 +10,7 @@ namespace WK.Radar.Folha.Biz
 	/// The company's third parties and their groups, and how the company reaches them (FormasAcesso).
 	/// A classification must be unique and stand under an existing group; an own code is unique.
 	/// </summary>
-	public class TerceiroBiz : RadarBiz, ISupportImportacao
+	public class TerceiroBiz : FolhaBiz, ISupportImportacao
 	{
 		/// <summary>For the company open now.</summary>
 		public TerceiroBiz() : base(RadarInstance.EmpresaAtual)
@@ -34,6 +34,12 @@ namespace WK.Radar.Folha.Biz
 		public TerceiroBase Le(uint id)
 		{
 			return System.Array.Find(Busca(), delegate(TerceiroBase t) { return t.Id == id; });
+		}
+
+		/// <summary>The record of this Id, or null.</summary>
+		public TerceiroBase Existe(uint id)
+		{
+			return Le(id);
 		}
 
 		/// <summary>The record of this code, or null.</summary>

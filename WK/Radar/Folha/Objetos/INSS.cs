@@ -38,6 +38,14 @@ namespace WK.Radar.Folha.Objetos
 		public List<Intersticio> Intersticios { get { return intersticios; } set { intersticios = value; } }
 
 		public AliquotaINSS[] GetAliquotas() { return aliquotas.ToArray(); }
+
+		/// <summary>The bracket of the salary: the first whose limit it does not pass (an open limit,
+		/// 0, takes any), else the last.</summary>
+		public AliquotaINSS GetAliquotaReferencia(decimal valor)
+		{
+			AliquotaINSS faixa = aliquotas.Find(delegate(AliquotaINSS a) { return a.ValorLimite == 0 || valor <= a.ValorLimite; });
+			return faixa != null ? faixa : aliquotas[aliquotas.Count - 1];
+		}
 		public SalarioFamilia[] GetSalariosFamilia() { return salariosFamilia.ToArray(); }
 		public Intersticio[] GetIntersticios() { return intersticios.ToArray(); }
 

@@ -17,7 +17,8 @@ namespace WK.Radar.Folha.Objetos
 			Terceiro t = terceiro as Terceiro;
 			if (t == null) return false;
 			if (tipoTerceiro == TipoTerceiro.Nenhum || (t.GetTipoTerceiro() & tipoTerceiro) != 0) return true;
-			return (tipoTerceiro & TipoTerceiro.PessoaFisica) != 0 && (t.TipoInscricao == TipoInscricao.CPF || t.TipoInscricao == TipoInscricao.NIT);
+			// An autônomo is a person too: both are the third parties registered by CPF or NIT.
+			return (tipoTerceiro & (TipoTerceiro.PessoaFisica | TipoTerceiro.Autonomo)) != 0 && (t.TipoInscricao == TipoInscricao.CPF || t.TipoInscricao == TipoInscricao.NIT);
 		}
 	}
 }

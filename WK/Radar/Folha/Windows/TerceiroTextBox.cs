@@ -36,6 +36,13 @@ namespace WK.Radar.Folha.Windows
 			}
 		}
 
+		/// <summary>A form binds the third party's Id.</summary>
+		protected internal override object ValorLigado
+		{
+			get { return IdTerceiro; }
+			set { IdTerceiro = System.Convert.ToUInt32(value); }
+		}
+
 		protected override string NomeRegistro
 		{
 			get { return "Terceiro"; }

@@ -6,6 +6,10 @@ namespace WK.Windows.Forms.Validators
 		Integer,
 		Decimal,
 		/// <summary>A whole number from 0 to 65535.</summary>
-		UShort
+		UShort,
+		/// <summary>A whole number from 0 up.</summary>
+		UnsignedInteger,
+		/// <summary>A number, with decimals, from 0 up.</summary>
+		UnsignedSingle
 	}
 }

@@ -3,7 +3,7 @@ using System.Globalization;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>A value typed in the control must be a number of NumericDataType within MinValue..MaxValue
-	/// (bounds in invariant notation, such as "0.01"; a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
+	/// (bounds such as "0.01" or "0,01"; a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
 	public class NumericValidator : BaseValidator
 	{
 		private string minValue;
@@ -34,10 +34,15 @@ namespace WK.Windows.Forms.Validators
 			if (texto.Length == 0) return true;
 			decimal valor;
 			if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor)) return false;
-			if (numericDataType != NumericDataType.Decimal && valor != decimal.Truncate(valor)) return false;
+			if (numericDataType != NumericDataType.Decimal && numericDataType != NumericDataType.UnsignedSingle && valor != decimal.Truncate(valor)) return false;
 			if (numericDataType == NumericDataType.UShort && (valor < 0 || valor > ushort.MaxValue)) return false;
-			return (minValue == null || valor >= decimal.Parse(minValue, CultureInfo.InvariantCulture))
-				&& (maxValue == null || valor <= decimal.Parse(maxValue, CultureInfo.InvariantCulture));
+			if ((numericDataType == NumericDataType.UnsignedInteger || numericDataType == NumericDataType.UnsignedSingle) && valor < 0) return false;
+			return (minValue == null || valor >= Limite(minValue)) && (maxValue == null || valor <= Limite(maxValue));
+		}
+
+		private static decimal Limite(string limite)
+		{
+			return decimal.Parse(limite.Replace(',', '.'), NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture);
 		}
 	}
 }

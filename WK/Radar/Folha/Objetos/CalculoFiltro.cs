@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>Which calculations to find: of any of the employees added (none: of anyone), of a
+	/// competência within the bounds given, in the situation given.</summary>
+	public class CalculoFiltro
+	{
+		private List<uint> funcionarios = new List<uint>();
+		private Competencia competenciaInicial = Competencia.MinValue;
+		private Competencia competenciaFinal = Competencia.MinValue;
+		private TipoSituacaoCalculo? tipoSituacaoCalculo;
+
+		public Competencia CompetenciaInicial { get { return competenciaInicial; } set { competenciaInicial = value; } }
+		public Competencia CompetenciaFinal { get { return competenciaFinal; } set { competenciaFinal = value; } }
+		public TipoSituacaoCalculo? TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
+
+		public void AdicionaFuncionario(uint idFuncionario)
+		{
+			funcionarios.Add(idFuncionario);
+		}
+
+		public bool Aceita(Calculo calculo)
+		{
+			if (funcionarios.Count > 0 && !funcionarios.Exists(delegate(uint id) { return calculo.Funcionarios.Contains(id); }))
+				return false;
+			if (competenciaInicial != Competencia.MinValue && calculo.Competencia < competenciaInicial) return false;
+			if (competenciaFinal != Competencia.MinValue && calculo.Competencia > competenciaFinal) return false;
+			return tipoSituacaoCalculo == null || calculo.TipoSituacaoCalculo == tipoSituacaoCalculo.Value;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>An employee of the company.</summary>
+	public class Funcionario : FuncionarioSimplificado
+	{
+	}
+}

@@ -1,0 +1,62 @@
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>A box for the code of an employee of the open company; a form binds the employee's Id.</summary>
+	public class FuncionarioTextBox : RegistroTextBox
+	{
+		private FilialTextBox filialTextBox;
+
+		/// <summary>The box of the branch the form works on, if any.</summary>
+		public FilialTextBox FilialTextBox
+		{
+			get { return filialTextBox; }
+			set { filialTextBox = value; }
+		}
+
+		private FuncionarioBiz FuncionarioBiz
+		{
+			get { return new FuncionarioBiz(RadarInstance.EmpresaAtual); }
+		}
+
+		public Funcionario FuncionarioSelecionado
+		{
+			get { return (Funcionario)Registro; }
+		}
+
+		/// <summary>The Id of the employee in the box; 0 when none.</summary>
+		public uint IdFuncionario
+		{
+			get { return Registro != null ? ((Funcionario)Registro).Id : 0; }
+			set { Registro = value == 0 || !RadarInstance.TemEmpresaAberta ? null : System.Array.Find(FuncionarioBiz.Busca(), delegate(Funcionario f) { return f.Id == value; }); }
+		}
+
+		protected internal override object ValorLigado
+		{
+			get { return IdFuncionario; }
+			set { IdFuncionario = System.Convert.ToUInt32(value); }
+		}
+
+		protected override string NomeRegistro
+		{
+			get { return "Empregado"; }
+		}
+
+		protected override object BuscaPorCodigo(string codigo)
+		{
+			uint valor = Conversao.ParaUint(codigo);
+			return System.Array.Find(FuncionarioBiz.Busca(), delegate(Funcionario f) { return f.Codigo == valor; });
+		}
+
+		protected override string GetCodigo(object registro)
+		{
+			return ((Funcionario)registro).Codigo.ToString();
+		}
+
+		protected override string GetDescricao(object registro)
+		{
+			return ((Funcionario)registro).Nome;
+		}
+	}
+}
