@@ -12,10 +12,11 @@ namespace WK
 			return valor != null && int.TryParse(valor.ToString().Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out resultado) ? resultado : 0;
 		}
 
+		/// <summary>The number of the text (a percentage's "%" aside); 0 when none.</summary>
 		public static decimal ParaDecimal(object valor)
 		{
 			decimal resultado;
-			return valor != null && decimal.TryParse(valor.ToString().Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out resultado) ? resultado : 0m;
+			return valor != null && decimal.TryParse(valor.ToString().Replace("%", string.Empty).Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out resultado) ? resultado : 0m;
 		}
 
 		/// <summary>A month from "MM/yyyy"; MesAno.MinValue when it is none.</summary>

@@ -9,5 +9,11 @@ namespace WK
 		{
 			return data == DateTime.MinValue;
 		}
+
+		/// <summary>The date and time now.</summary>
+		public static DateTime Now
+		{
+			get { return DateTime.Now; }
+		}
 	}
 }

@@ -15,6 +15,12 @@ namespace WK
 		}
 
 		/// <summary>The date as dd/MM/yyyy; blank for a zeroed date.</summary>
+		/// <summary>The text with its first letter in capitals.</summary>
+		public static string FirstCharToUpper(string texto)
+		{
+			return string.IsNullOrEmpty(texto) ? texto : char.ToUpper(texto[0]) + texto.Substring(1);
+		}
+
 		public static string FormatDateTimeToString(this System.DateTime data)
 		{
 			return DateTimeHelper.EhDataZerada(data) ? string.Empty : data.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);

@@ -3,15 +3,15 @@ using System.Collections;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Objetos.Comparers;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Configurations;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Objetos.Comparers;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Configurations;
 
 namespace FPReaSal
 {
@@ -26,9 +26,9 @@ namespace FPReaSal
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-		private ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz reasalBiz = null;
+		private WK.Radar.Folha.Biz.ReajusteSalarialBiz reasalBiz = null;
 
-		private ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz BizReajuste
+		private WK.Radar.Folha.Biz.ReajusteSalarialBiz BizReajuste
 		{
 			get
 			{
@@ -38,18 +38,18 @@ namespace FPReaSal
 			}
 		}
 
-		internal ELDETEC.Radar.Biz.FilialBiz FilialBiz
+		internal WK.Radar.Biz.FilialBiz FilialBiz
 		{
 			get
 			{
-				if (filialBiz == null) filialBiz = new ELDETEC.Radar.Biz.FilialBiz( ELDETEC.Radar.RadarInstance.EmpresaAtual );
+				if (filialBiz == null) filialBiz = new WK.Radar.Biz.FilialBiz( WK.Radar.RadarInstance.EmpresaAtual );
 
 				return filialBiz;
 			}
 		}
 
-		private ELDETEC.Radar.Biz.HistoricoBiz historicoBiz = null;
-		private ELDETEC.Radar.Biz.FuncionarioBiz funcionarioBiz = null;
+		private WK.Radar.Biz.HistoricoBiz historicoBiz = null;
+		private WK.Radar.Biz.FuncionarioBiz funcionarioBiz = null;
 
 		private Dictionary<ushort, Historico> historicos = null;
 
@@ -57,7 +57,7 @@ namespace FPReaSal
 
 		private ColetivoRegistroEditor editor;
 
-		private ELDETEC.Radar.Biz.HistoricoBiz BizHistorico
+		private WK.Radar.Biz.HistoricoBiz BizHistorico
 		{
 			get
 			{
@@ -66,7 +66,7 @@ namespace FPReaSal
 			}
 		}
 
-		private ELDETEC.Radar.Biz.FuncionarioBiz BizFuncionario
+		private WK.Radar.Biz.FuncionarioBiz BizFuncionario
 		{
 			get
 			{
@@ -75,40 +75,40 @@ namespace FPReaSal
 			}
 		}
 
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn dataAlteracaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn historicoGridColumn;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn dataAlteracaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorGridColumn;
+		private WK.Windows.Forms.WKGridColumn historicoGridColumn;
 		private RadarDataTreeView dataTreeView;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinderColetivo;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorColetivo;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
-		private ELDETEC.Windows.Forms.WKSplitter splitterVert;
-		private ELDETEC.Windows.Forms.WKGrid wkGridReajuste;
-		private ELDETEC.Windows.Forms.WKSplitter splitterHorz;
+		private WK.Windows.Forms.FormDataBinder formDataBinderColetivo;
+		private WK.Windows.Forms.Validators.FormValidator formValidatorColetivo;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
+		private WK.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
+		private WK.Windows.Forms.WKSplitter splitterVert;
+		private WK.Windows.Forms.WKGrid wkGridReajuste;
+		private WK.Windows.Forms.WKSplitter splitterHorz;
 		private System.Windows.Forms.Panel panelColetivo;
 		private System.Windows.Forms.Label acaoLabel;
-		private ELDETEC.Radar.Windows.HistoricoTextBox historicoTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox dataAlteracaoTextBox;
+		private WK.Radar.Windows.HistoricoTextBox historicoTextBox;
+		private WK.Windows.Forms.WKValorTextBox valorTextBox;
+		private WK.Windows.Forms.DataTextBox dataAlteracaoTextBox;
 		private System.Windows.Forms.Label labelHistorico;
 		private System.Windows.Forms.Label labelValor;
 		private System.Windows.Forms.Label labelDataAlteracao;
 		private System.Windows.Forms.Button cancelarButton;
 		private System.Windows.Forms.Button okButton;
 		private System.Windows.Forms.GroupBox selecaoGroupBox;
-		private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
+		private WK.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
 		private System.Windows.Forms.Label labelCodigo;
-		private ELDETEC.Radar.Windows.MascaraTextBox codigoTextBox;
-		private ELDETEC.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
-		private ELDETEC.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox;
+		private WK.Radar.Windows.MascaraTextBox codigoTextBox;
+		private WK.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
+		private WK.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
+		private WK.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox;
 		private System.Windows.Forms.Label labelTipoSalario;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
-		private ELDETEC.Radar.Biz.FilialBiz filialBiz;
+		private WK.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
+		private WK.Radar.Biz.FilialBiz filialBiz;
 
 		public ColetivoUserControl()
 		{
@@ -119,8 +119,8 @@ namespace FPReaSal
 			//
 			InitializeComponent();
 
-			Editor.MostraRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler( OnMostraRegistros );
-			Editor.RecuperaRegistros += new ELDETEC.Windows.Forms.RegistroEventHandler( OnRecuperaRegistros );
+			Editor.MostraRegistros += new WK.Windows.Forms.RegistroEventHandler( OnMostraRegistros );
+			Editor.RecuperaRegistros += new WK.Windows.Forms.RegistroEventHandler( OnRecuperaRegistros );
 
 			RadarInstance.InicializouEmpresa += new EmpresaEventHandler( OnInicializouEmpresa );
 
@@ -135,7 +135,7 @@ namespace FPReaSal
 			Editor.OnInclusao();			
 		}
 
-		public override ELDETEC.Windows.Forms.RegistroEditor Editor
+		public override WK.Windows.Forms.RegistroEditor Editor
 		{
 			get { return editor; }
 		}
@@ -155,7 +155,7 @@ namespace FPReaSal
 		{
 			get { return panelColetivo; }
 		}
-		public override ELDETEC.Windows.Forms.WKGrid Grid
+		public override WK.Windows.Forms.WKGrid Grid
 		{
 			get { return wkGridReajuste; }
 		}
@@ -178,7 +178,7 @@ namespace FPReaSal
 
 				// The handler is removed from the static event so the event does not keep this
 				// control alive or call into it after disposal.
-				RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler( OnInicializouEmpresa );
+				RadarInstance.InicializouEmpresa -= new WK.Radar.EmpresaEventHandler( OnInicializouEmpresa );
 			}
 
 			base.Dispose( disposing );
@@ -200,37 +200,37 @@ namespace FPReaSal
 		private void InitializeComponent()
 		{
 			this.dataTreeView = new RadarDataTreeView();
-			this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.dataAlteracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.historicoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.formDataBinderColetivo = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.splitterVert = new ELDETEC.Windows.Forms.WKSplitter();
-			this.wkGridReajuste = new ELDETEC.Windows.Forms.WKGrid();
-			this.splitterHorz = new ELDETEC.Windows.Forms.WKSplitter();
+			this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.dataAlteracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.historicoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.formDataBinderColetivo = new WK.Windows.Forms.FormDataBinder();
+			this.splitterVert = new WK.Windows.Forms.WKSplitter();
+			this.wkGridReajuste = new WK.Windows.Forms.WKGrid();
+			this.splitterHorz = new WK.Windows.Forms.WKSplitter();
 			this.acaoLabel = new System.Windows.Forms.Label();
-			this.historicoTextBox = new ELDETEC.Radar.Windows.HistoricoTextBox();
-			this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.dataAlteracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.historicoTextBox = new WK.Radar.Windows.HistoricoTextBox();
+			this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.dataAlteracaoTextBox = new WK.Windows.Forms.DataTextBox();
 			this.labelHistorico = new System.Windows.Forms.Label();
 			this.labelValor = new System.Windows.Forms.Label();
 			this.labelDataAlteracao = new System.Windows.Forms.Label();
 			this.cancelarButton = new System.Windows.Forms.Button();
 			this.okButton = new System.Windows.Forms.Button();
 			this.selecaoGroupBox = new System.Windows.Forms.GroupBox();
-			this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
+			this.selecaoFuncionariosControl = new WK.Radar.Windows.SelecaoFuncionariosControl();
 			this.labelCodigo = new System.Windows.Forms.Label();
-			this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
-			this.complementoHistoricoTextBox = new ELDETEC.Windows.Forms.ComplementoTextBox();
-			this.tipoSalarioComboBox = new ELDETEC.Radar.Windows.TipoSalarioComboBox();
+			this.codigoTextBox = new WK.Radar.Windows.MascaraTextBox();
+			this.complementoHistoricoTextBox = new WK.Windows.Forms.ComplementoTextBox();
+			this.tipoSalarioComboBox = new WK.Radar.Windows.TipoSalarioComboBox();
 			this.labelTipoSalario = new System.Windows.Forms.Label();
-			this.formValidatorColetivo = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.requiredDataAlteracaoValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.customValorReajusteValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.requiredFuncionarioValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.reajusteNaMesmaDataCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.empregadoComissionadoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.dataAlteracaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.formValidatorColetivo = new WK.Windows.Forms.Validators.FormValidator();
+			this.requiredDataAlteracaoValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.customValorReajusteValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.requiredFuncionarioValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.reajusteNaMesmaDataCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.empregadoComissionadoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.dataAlteracaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			this.panelColetivo = new System.Windows.Forms.Panel();
 			( (System.ComponentModel.ISupportInitialize)( this.wkGridReajuste ) ).BeginInit();
 			this.selecaoGroupBox.SuspendLayout();
@@ -240,8 +240,8 @@ namespace FPReaSal
 			// 
 			// dataTreeView
 			// 
-			this.formDataBinderColetivo.SetBindActions( this.dataTreeView, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.dataTreeView, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.dataTreeView, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.dataTreeView, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.dataTreeView, null );
 			this.dataTreeView.CausesValidation = false;
 			this.dataTreeView.Dock = System.Windows.Forms.DockStyle.Left;
@@ -252,9 +252,9 @@ namespace FPReaSal
 			this.dataTreeView.RootName = "Competências";
 			this.dataTreeView.Size = new System.Drawing.Size( 160, 520 );
 			this.dataTreeView.TabIndex = 2;
-			this.dataTreeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler( this.dataTreeView_SelecionouAno );
+			this.dataTreeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler( this.dataTreeView_SelecionouAno );
 			this.dataTreeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler( this.dataTreeView_SelecionouElementoRaiz );
-			this.dataTreeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler( this.dataTreeView_SelecionouMesAno );
+			this.dataTreeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler( this.dataTreeView_SelecionouMesAno );
 			// 
 			// codigoGridColumn
 			// 
@@ -278,8 +278,8 @@ namespace FPReaSal
 			// 
 			// splitterVert
 			// 
-			this.formDataBinderColetivo.SetBindActions( this.splitterVert, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.splitterVert, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.splitterVert, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.splitterVert, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.splitterVert, null );
 			this.splitterVert.Location = new System.Drawing.Point( 160, 0 );
 			this.splitterVert.Name = "splitterVert";
@@ -289,11 +289,11 @@ namespace FPReaSal
 			// 
 			// wkGridReajuste
 			// 
-			this.formDataBinderColetivo.SetBindActions( this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.wkGridReajuste, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.wkGridReajuste, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.wkGridReajuste, null );
 			this.wkGridReajuste.CausesValidation = false;
-			this.wkGridReajuste.Columns.AddRange( new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.wkGridReajuste.Columns.AddRange( new WK.Windows.Forms.WKGridColumn[] {
 				this.codigoGridColumn,
 				this.dataAlteracaoGridColumn,
 				this.valorGridColumn,
@@ -304,12 +304,12 @@ namespace FPReaSal
 			this.wkGridReajuste.Size = new System.Drawing.Size( 613, 88 );
 			this.wkGridReajuste.TabIndex = 3;
 			this.wkGridReajuste.TabStop = false;
-			this.wkGridReajuste.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler( this.wkGridReajuste_LoadCellStyle );
+			this.wkGridReajuste.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler( this.wkGridReajuste_LoadCellStyle );
 			// 
 			// splitterHorz
 			// 
-			this.formDataBinderColetivo.SetBindActions( this.splitterHorz, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.splitterHorz, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.splitterHorz, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.splitterHorz, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.splitterHorz, null );
 			this.splitterHorz.Dock = System.Windows.Forms.DockStyle.Top;
 			this.splitterHorz.Location = new System.Drawing.Point( 163, 88 );
@@ -321,8 +321,8 @@ namespace FPReaSal
 			// acaoLabel
 			// 
 			this.acaoLabel.AutoSize = true;
-			this.formDataBinderColetivo.SetBindActions( this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.acaoLabel, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.acaoLabel, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.acaoLabel, null );
 			this.acaoLabel.Location = new System.Drawing.Point( 9, 8 );
 			this.acaoLabel.Name = "acaoLabel";
@@ -333,8 +333,8 @@ namespace FPReaSal
 			// historicoTextBox
 			// 
 			this.historicoTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.UnformatAndSet );
-			this.formDataBinderColetivo.SetBindFormat( this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.historicoTextBox, WK.Windows.Forms.DataBindActions.UnformatAndSet );
+			this.formDataBinderColetivo.SetBindFormat( this.historicoTextBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.historicoTextBox, "IdHistorico" );
 			this.historicoTextBox.GeneroMasculino = true;
 			this.historicoTextBox.Location = new System.Drawing.Point( 67, 342 );
@@ -348,26 +348,26 @@ namespace FPReaSal
 			// valorTextBox
 			// 
 			this.valorTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.UnformatAndSet );
-			this.formDataBinderColetivo.SetBindFormat( this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.valorTextBox, WK.Windows.Forms.DataBindActions.UnformatAndSet );
+			this.formDataBinderColetivo.SetBindFormat( this.valorTextBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.valorTextBox, "ValorReajuste" );
 			this.valorTextBox.CasasDecimais = ( (byte)( 2 ) );
 			this.valorTextBox.Location = new System.Drawing.Point( 500, 315 );
 			this.valorTextBox.MaximoInteiros = 4;
 			this.valorTextBox.Name = "valorTextBox";
-			this.valorTextBox.Opcoes = ( (ELDETEC.Windows.Forms.OpcoesValorTextBox)( ( ELDETEC.Windows.Forms.OpcoesValorTextBox.AceitaVirgula | ELDETEC.Windows.Forms.OpcoesValorTextBox.EhObrigatorio ) ) );
+			this.valorTextBox.Opcoes = ( (WK.Windows.Forms.OpcoesValorTextBox)( ( WK.Windows.Forms.OpcoesValorTextBox.AceitaVirgula | WK.Windows.Forms.OpcoesValorTextBox.EhObrigatorio ) ) );
 			this.valorTextBox.Size = new System.Drawing.Size( 100, 20 );
 			this.valorTextBox.TabIndex = 4;
 			this.valorTextBox.Text = "0,00";
 			this.valorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.valorTextBox.TipoValor = ELDETEC.TipoValor.Percentual;
+			this.valorTextBox.TipoValor = WK.TipoValor.Percentual;
 			this.valorTextBox.TipoValorChanged += new System.EventHandler( this.valorTextBox_TipoValorChanged );
 			// 
 			// dataAlteracaoTextBox
 			// 
 			this.dataAlteracaoTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.UnformatAndSet );
-			this.formDataBinderColetivo.SetBindFormat( this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindActions.UnformatAndSet );
+			this.formDataBinderColetivo.SetBindFormat( this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.dataAlteracaoTextBox, "Alteracao" );
 			this.dataAlteracaoTextBox.Location = new System.Drawing.Point( 67, 315 );
 			this.dataAlteracaoTextBox.Name = "dataAlteracaoTextBox";
@@ -379,8 +379,8 @@ namespace FPReaSal
 			// 
 			this.labelHistorico.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
 			this.labelHistorico.AutoSize = true;
-			this.formDataBinderColetivo.SetBindActions( this.labelHistorico, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.labelHistorico, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.labelHistorico, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.labelHistorico, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.labelHistorico, null );
 			this.labelHistorico.Location = new System.Drawing.Point( 9, 349 );
 			this.labelHistorico.Name = "labelHistorico";
@@ -392,8 +392,8 @@ namespace FPReaSal
 			// 
 			this.labelValor.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
 			this.labelValor.AutoSize = true;
-			this.formDataBinderColetivo.SetBindActions( this.labelValor, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.labelValor, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.labelValor, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.labelValor, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.labelValor, null );
 			this.labelValor.Location = new System.Drawing.Point( 439, 322 );
 			this.labelValor.Name = "labelValor";
@@ -405,8 +405,8 @@ namespace FPReaSal
 			// 
 			this.labelDataAlteracao.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
 			this.labelDataAlteracao.AutoSize = true;
-			this.formDataBinderColetivo.SetBindActions( this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.labelDataAlteracao, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.labelDataAlteracao, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.labelDataAlteracao, null );
 			this.labelDataAlteracao.Location = new System.Drawing.Point( 8, 322 );
 			this.labelDataAlteracao.Name = "labelDataAlteracao";
@@ -417,8 +417,8 @@ namespace FPReaSal
 			// cancelarButton
 			// 
 			this.cancelarButton.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.cancelarButton, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.cancelarButton, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.cancelarButton, null );
 			this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cancelarButton.Location = new System.Drawing.Point( 526, 394 );
@@ -431,8 +431,8 @@ namespace FPReaSal
 			// okButton
 			// 
 			this.okButton.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.okButton, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.okButton, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.okButton, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.okButton, null );
 			this.okButton.Location = new System.Drawing.Point( 445, 394 );
 			this.okButton.Name = "okButton";
@@ -446,8 +446,8 @@ namespace FPReaSal
 			this.selecaoGroupBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom )
 						| System.Windows.Forms.AnchorStyles.Left )
 						| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.selecaoGroupBox, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.selecaoGroupBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.selecaoGroupBox, null );
 			this.selecaoGroupBox.Controls.Add( this.selecaoFuncionariosControl );
 			this.selecaoGroupBox.Location = new System.Drawing.Point( 9, 49 );
@@ -464,8 +464,8 @@ namespace FPReaSal
 						| System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.selecaoFuncionariosControl.AutoScroll = true;
 			this.selecaoFuncionariosControl.AutoScrollMinSize = new System.Drawing.Size( 0, 130 );
-			this.formDataBinderColetivo.SetBindActions( this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.selecaoFuncionariosControl, null );
 			this.selecaoFuncionariosControl.ExibirContextMenuDemitidos = false;
 			this.selecaoFuncionariosControl.Filtro = null;
@@ -481,8 +481,8 @@ namespace FPReaSal
 			// labelCodigo
 			// 
 			this.labelCodigo.AutoSize = true;
-			this.formDataBinderColetivo.SetBindActions( this.labelCodigo, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.labelCodigo, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.labelCodigo, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.labelCodigo, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.labelCodigo, null );
 			this.labelCodigo.Location = new System.Drawing.Point( 9, 32 );
 			this.labelCodigo.Name = "labelCodigo";
@@ -492,8 +492,8 @@ namespace FPReaSal
 			// 
 			// codigoTextBox
 			// 
-			this.formDataBinderColetivo.SetBindActions( this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.UnformatAndSet );
-			this.formDataBinderColetivo.SetBindFormat( this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.codigoTextBox, WK.Windows.Forms.DataBindActions.UnformatAndSet );
+			this.formDataBinderColetivo.SetBindFormat( this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.codigoTextBox, "Codigo" );
 			this.codigoTextBox.Location = new System.Drawing.Point( 72, 24 );
 			this.codigoTextBox.Mascara = "####-######";
@@ -511,8 +511,8 @@ namespace FPReaSal
 			// 
 			this.complementoHistoricoTextBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left )
 						| System.Windows.Forms.AnchorStyles.Right ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindActions.UnformatAndSet );
-			this.formDataBinderColetivo.SetBindFormat( this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindActions.UnformatAndSet );
+			this.formDataBinderColetivo.SetBindFormat( this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.complementoHistoricoTextBox, "ComplementoHistorico" );
 			this.complementoHistoricoTextBox.Location = new System.Drawing.Point( 154, 342 );
 			this.complementoHistoricoTextBox.MascaraComplemento = "*";
@@ -524,8 +524,8 @@ namespace FPReaSal
 			// tipoSalarioComboBox
 			// 
 			this.tipoSalarioComboBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.tipoSalarioComboBox, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.tipoSalarioComboBox, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.tipoSalarioComboBox, "TipoSalario" );
 			this.tipoSalarioComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.tipoSalarioComboBox.Filtro = new string[] {
@@ -540,8 +540,8 @@ namespace FPReaSal
 			// labelTipoSalario
 			// 
 			this.labelTipoSalario.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ) );
-			this.formDataBinderColetivo.SetBindActions( this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this.labelTipoSalario, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this.labelTipoSalario, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this.labelTipoSalario, null );
 			this.labelTipoSalario.Location = new System.Drawing.Point( 216, 319 );
 			this.labelTipoSalario.Name = "labelTipoSalario";
@@ -551,7 +551,7 @@ namespace FPReaSal
 			// 
 			// formValidatorColetivo
 			// 
-			this.formValidatorColetivo.Validators.AddRange( new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidatorColetivo.Validators.AddRange( new WK.Windows.Forms.Validators.BaseValidator[] {
 				this.requiredDataAlteracaoValidator,
 				this.customValorReajusteValidator,
 				this.requiredFuncionarioValidator,
@@ -572,7 +572,7 @@ namespace FPReaSal
 			this.customValorReajusteValidator.CustomMessage = false;
 			this.customValorReajusteValidator.Enabled = true;
 			this.customValorReajusteValidator.ErrorMessage = null;
-			this.customValorReajusteValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.customValidatorValor_CustomValidation );
+			this.customValorReajusteValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.customValidatorValor_CustomValidation );
 			// 
 			// requiredFuncionarioValidator
 			// 
@@ -587,7 +587,7 @@ namespace FPReaSal
 			this.reajusteNaMesmaDataCustomValidator.CustomMessage = false;
 			this.reajusteNaMesmaDataCustomValidator.Enabled = true;
 			this.reajusteNaMesmaDataCustomValidator.ErrorMessage = null;
-			this.reajusteNaMesmaDataCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.reajusteNaMesmaDataCustomValidator_CustomValidation );
+			this.reajusteNaMesmaDataCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.reajusteNaMesmaDataCustomValidator_CustomValidation );
 			// 
 			// empregadoComissionadoCustomValidator
 			// 
@@ -602,7 +602,7 @@ namespace FPReaSal
 			this.dataAlteracaoCustomValidator.CustomMessage = false;
 			this.dataAlteracaoCustomValidator.Enabled = true;
 			this.dataAlteracaoCustomValidator.ErrorMessage = null;
-			this.dataAlteracaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler( this.dataAlteracaoCustomValidator_CustomValidation );
+			this.dataAlteracaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler( this.dataAlteracaoCustomValidator_CustomValidation );
 			// 
 			// panelColetivo
 			// 
@@ -632,8 +632,8 @@ namespace FPReaSal
 			// 
 			// ColetivoUserControl
 			// 
-			this.formDataBinderColetivo.SetBindActions( this, ELDETEC.Windows.Forms.DataBindActions.Format );
-			this.formDataBinderColetivo.SetBindFormat( this, ELDETEC.Windows.Forms.DataBindFormat.Money );
+			this.formDataBinderColetivo.SetBindActions( this, WK.Windows.Forms.DataBindActions.Format );
+			this.formDataBinderColetivo.SetBindFormat( this, WK.Windows.Forms.DataBindFormat.Money );
 			this.formDataBinderColetivo.SetBindProperty( this, null );
 			this.Controls.Add( this.panelColetivo );
 			this.Controls.Add( this.splitterHorz );
@@ -676,7 +676,7 @@ namespace FPReaSal
 			this.PreencheTree();
 		}
 
-		private void OnRecuperaRegistros( object sender, ELDETEC.Windows.Forms.RegistroEventArgs e )
+		private void OnRecuperaRegistros( object sender, WK.Windows.Forms.RegistroEventArgs e )
 		{
 			// The adjustment type is read from the value box's current mode, not from bound data.
 			// The employee list is rebuilt from the current selection, so employees deselected by
@@ -699,7 +699,7 @@ namespace FPReaSal
 			formDataBinderColetivo.Recupera( e.Registros );
 		}
 
-		private void OnMostraRegistros( object sender, ELDETEC.Windows.Forms.RegistroEventArgs e )
+		private void OnMostraRegistros( object sender, WK.Windows.Forms.RegistroEventArgs e )
 		{
 			if ( Editor.EmInclusao )
 			{
@@ -712,7 +712,7 @@ namespace FPReaSal
 				funcionarioFiltro.IncluirDemitidos = false;
 				selecaoFuncionariosControl.Mostra( funcionarioFiltro );
 
-				ELDETEC.Windows.Forms.DataForm form = this.FindForm() as ELDETEC.Windows.Forms.DataForm;
+				WK.Windows.Forms.DataForm form = this.FindForm() as WK.Windows.Forms.DataForm;
 				if ( form != null ) form.SetFocusIn( selecaoFuncionariosControl );			
 			}
 			else
@@ -792,7 +792,7 @@ namespace FPReaSal
 				{
 					// Parse throws FormatException on a malformed code, which is reported as an
 					// invalid code and keeps focus in the box.
-					chaveComposta = ELDETEC.ChaveComposta.Parse( codigoTextBox.Text );
+					chaveComposta = WK.ChaveComposta.Parse( codigoTextBox.Text );
 					string padraoSenhaCodigo = "0000-000000";
 
 					// The all-zero code is the placeholder set by ZeraCamposColetivo for a new
@@ -805,7 +805,7 @@ namespace FPReaSal
 				}
 				catch ( FormatException )
 				{
-					( this.FindForm() as ELDETEC.Windows.Forms.BaseForm ).MessageBox( "O código é inválido." );
+					( this.FindForm() as WK.Windows.Forms.BaseForm ).MessageBox( "O código é inválido." );
 					e.Cancel = true;
 					return;
 				}
@@ -815,7 +815,7 @@ namespace FPReaSal
 				ReajusteSalarial reajusteSalarial = this.BizReajuste.Le( chaveComposta.MesAno, (ushort) chaveComposta.Posicao );
 				if ( reajusteSalarial == null )
 				{
-					( this.FindForm() as ELDETEC.Windows.Forms.BaseForm ).MessageBox( "Não foi possível localizar um reajuste com o código informado." );
+					( this.FindForm() as WK.Windows.Forms.BaseForm ).MessageBox( "Não foi possível localizar um reajuste com o código informado." );
 					e.Cancel = true;
 
 				}
@@ -831,7 +831,7 @@ namespace FPReaSal
 		/// Choosing a year or a month clears the form and fills the grid with the adjustments of
 		/// that period.
 		/// </summary>
-		private void dataTreeView_SelecionouAno( object sender, ELDETEC.Windows.Forms.AnoSelecionadoEventArgs e )
+		private void dataTreeView_SelecionouAno( object sender, WK.Windows.Forms.AnoSelecionadoEventArgs e )
 		{
 			this.ZeraCamposColetivo();
 			
@@ -841,7 +841,7 @@ namespace FPReaSal
 			wkGridReajuste.Reload();
 		}
 
-		private void dataTreeView_SelecionouMesAno( object sender, ELDETEC.Windows.Forms.MesAnoSelecionadoEventArgs e )
+		private void dataTreeView_SelecionouMesAno( object sender, WK.Windows.Forms.MesAnoSelecionadoEventArgs e )
 		{
 			this.ZeraCamposColetivo();
 
@@ -866,7 +866,7 @@ namespace FPReaSal
 			this.selecaoFuncionariosControl.Seleciona( new FuncionarioFiltro(), false );
 		}
 
-		private void wkGridReajuste_LoadCellStyle( object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e )
+		private void wkGridReajuste_LoadCellStyle( object sender, WK.Windows.Forms.LoadCellStyleEventArgs e )
 		{
 			if ( RadarInstance.TemEmpresaAberta )
 			{
@@ -945,14 +945,14 @@ namespace FPReaSal
 
 			if ( tipoSalarioComboBox.TipoSalarioSelecionado == TipoSalario.Outros ) return true;
 
-			ELDETEC.Windows.Forms.WKValorTextBox valorTextBox = sender as ELDETEC.Windows.Forms.WKValorTextBox;
+			WK.Windows.Forms.WKValorTextBox valorTextBox = sender as WK.Windows.Forms.WKValorTextBox;
 
 			if ( valorTextBox != null )
 			{
 				if ( valorTextBox.TipoValor == TipoValor.Monetario )
 				{
 					// The text is converted to decimal, so "0,00" counts as zero.
-					if ( ELDETEC.Conversao.ParaDecimal( valorTextBox.Text ) == 0 )
+					if ( WK.Conversao.ParaDecimal( valorTextBox.Text ) == 0 )
 					{
 						mensagem = "O valor de reajuste não pode ser zero";
 						return false;
@@ -960,7 +960,7 @@ namespace FPReaSal
 				}
 				else
 				{
-					if ( ELDETEC.Conversao.ParaDecimal( valorTextBox.Text ) == 0 )
+					if ( WK.Conversao.ParaDecimal( valorTextBox.Text ) == 0 )
 					{
 						mensagem = "O percentual de reajuste não pode ser zero";
 						return false;
@@ -971,7 +971,7 @@ namespace FPReaSal
 			return true;
 		}
 
-		private void customValidatorValor_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+		private void customValidatorValor_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
 			string message;
 			e.IsValid = this.ValidaCampoValor( sender, out message );
@@ -1057,7 +1057,7 @@ namespace FPReaSal
 			return true;
 		}
 
-		private void reajusteNaMesmaDataCustomValidator_CustomValidation( object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e )
+		private void reajusteNaMesmaDataCustomValidator_CustomValidation( object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e )
 		{
 			string message;
 			e.IsValid = this.ValidaReajuste( out message );
@@ -1121,7 +1121,7 @@ namespace FPReaSal
 
 				foreach ( Funcionario funcionario in funcionarios )
 				{
-					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( ELDETEC.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
+					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
 
 					if( informacaoToBeAdicionada != null )
 					{
@@ -1170,7 +1170,7 @@ namespace FPReaSal
 
 				foreach ( Funcionario funcionario in funcionarios )
 				{
-					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( ELDETEC.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
+					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
 
 					if( informacaoToBeAdicionada != null )
 					{
@@ -1205,7 +1205,7 @@ namespace FPReaSal
 		/// This check runs only when period checking is enabled in the settings. Each failed check
 		/// overwrites the message, so when several fail only the last message is shown.
 		/// </summary>
-		private void dataAlteracaoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void dataAlteracaoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			e.IsValid = true;
 

@@ -4,9 +4,8 @@ namespace WK.Importacao
 {
 	/// <summary>
 	/// The layout of an import/export function (RadarImportacaoForm.Funcao without its "Imp"/"Exp"):
-	/// the record type and its business class, the fields in file order, and their separator. An
-	/// engine of the program's own (TipoImportacao, TipoExportacao) may take the place of the plain one.
-	/// The layouts are the system's table Leiaute.
+	/// the record type and its business class, the fields in file order, and their separator. The
+	/// layouts are the system's table Leiaute.
 	/// </summary>
 	public class Leiaute
 	{
@@ -14,16 +13,12 @@ namespace WK.Importacao
 		private string tipoObjeto = string.Empty;
 		private string tipoBiz = string.Empty;
 		private string separador = ";";
-		private string tipoImportacao;
-		private string tipoExportacao;
 		private List<CampoDisponivelReflection> campos = new List<CampoDisponivelReflection>();
 
 		public string Nome { get { return nome; } set { nome = value; } }
 		public string TipoObjeto { get { return tipoObjeto; } set { tipoObjeto = value; } }
 		public string TipoBiz { get { return tipoBiz; } set { tipoBiz = value; } }
 		public string Separador { get { return separador; } set { separador = value; } }
-		public string TipoImportacao { get { return tipoImportacao; } set { tipoImportacao = value; } }
-		public string TipoExportacao { get { return tipoExportacao; } set { tipoExportacao = value; } }
 		public List<CampoDisponivelReflection> Campos { get { return campos; } set { campos = value; } }
 	}
 }

@@ -6,7 +6,7 @@ namespace WK.Radar.Biz
 	/// <summary>The open company's extra fields: their definitions per process, and their values per record.</summary>
 	public class IExBiz : RadarBiz
 	{
-		public IExBiz() : base(RadarInstance.EmpresaAtual)
+		public IExBiz()
 		{
 		}
 

@@ -8,7 +8,8 @@ using WK.Importacao;
 namespace WK.Radar.Importacao
 {
 	/// <summary>Reads a text file of the layout into records of the open company: each line a new
-	/// record whose fields are set from the line, then saved by the business class.</summary>
+	/// record whose fields are set from the line, then saved by the business class (a program's own
+	/// import, which saves the record itself, may have none).</summary>
 	public class RadarImportacaoReflection
 	{
 		private CampoDisponivelReflection[] camposDisponiveis;
@@ -56,7 +57,8 @@ namespace WK.Radar.Importacao
 		{
 			erros.Clear();
 			Assembly assemblyObjeto = Type.GetType(tipoObjeto, true).Assembly;
-			ISupportImportacao importacao = (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
+			ISupportImportacao importacao = string.IsNullOrEmpty(tipoBiz) ? null
+				: (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
 			int gravados = 0, numero = 0;
 			foreach (string linha in File.ReadAllLines(arquivo, Encoding.UTF8))
 			{

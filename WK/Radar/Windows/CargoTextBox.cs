@@ -20,8 +20,7 @@ namespace WK.Radar.Windows
 		protected override object BuscaPorCodigo(string codigo)
 		{
 			uint id;
-			if (!uint.TryParse(codigo, out id)) return null;
-			return Repositorio.Le<Cargo>(RadarInstance.EmpresaAtual.Empresa).Find(delegate(Cargo r) { return r.Id == id; });
+			return uint.TryParse(codigo, out id) ? new CargoBiz().Le(id) : null;
 		}
 
 		protected override string GetCodigo(object registro)

@@ -1,12 +1,20 @@
-using WK.Radar.Folha.Biz;
-using WK.Radar.Folha.Objetos;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>A box for the code of an employee of the open company; a form binds the employee's Id.</summary>
+	/// <summary>A box for the code of an employee of the open company (a dismissed one only when
+	/// ExibirDemitidos); a form binds the employee's Id.</summary>
 	public class FuncionarioTextBox : RegistroTextBox
 	{
 		private FilialTextBox filialTextBox;
+		private bool exibirDemitidos;
+
+		public bool ExibirDemitidos
+		{
+			get { return exibirDemitidos; }
+			set { exibirDemitidos = value; }
+		}
 
 		/// <summary>The box of the branch the form works on, if any.</summary>
 		public FilialTextBox FilialTextBox
@@ -23,6 +31,11 @@ namespace WK.Radar.Windows
 		public Funcionario FuncionarioSelecionado
 		{
 			get { return (Funcionario)Registro; }
+		}
+
+		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
+		{
+			get { return (FuncionarioSimplificado)Registro; }
 		}
 
 		/// <summary>The Id of the employee in the box; 0 when none.</summary>
@@ -46,7 +59,7 @@ namespace WK.Radar.Windows
 		protected override object BuscaPorCodigo(string codigo)
 		{
 			uint valor = Conversao.ParaUint(codigo);
-			return System.Array.Find(FuncionarioBiz.Busca(), delegate(Funcionario f) { return f.Codigo == valor; });
+			return System.Array.Find(FuncionarioBiz.Busca(), delegate(Funcionario f) { return f.Codigo == valor && (exibirDemitidos || DateTimeHelper.EhDataZerada(f.DataDemissao)); });
 		}
 
 		protected override string GetCodigo(object registro)

@@ -41,9 +41,9 @@ namespace WK.Radar.Windows
 		{
 			abreEmpresaCommand.CommandExecute += delegate { RadarWinApp.Current.AbreEmpresa(); };
 			fechaEmpresaCommand.CommandExecute += delegate { RadarInstance.FechaEmpresa(); };
-			fechaEmpresaCommand.CommandUpdate += new CommandUpdateEventHandler(ComEmpresa);
+			fechaEmpresaCommand.CommandUpdate += new CommandUpdateEventHandler(TemEmpresaAbertaCommandUpdate);
 			atualizarCommand.CommandExecute += delegate { RadarInstance.Atualiza(); };
-			atualizarCommand.CommandUpdate += new CommandUpdateEventHandler(ComEmpresa);
+			atualizarCommand.CommandUpdate += new CommandUpdateEventHandler(TemEmpresaAbertaCommandUpdate);
 			alteracaoConsultaCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e)
 			{
 				alteracaoConsultaCommand.Text = Editor == null || !RadarInstance.TemEmpresaAberta ? string.Empty : Editor.EmInclusao ? "Inclusão" : "Alteração";
@@ -64,7 +64,8 @@ namespace WK.Radar.Windows
 			limparCommand.CommandExecute += delegate
 			{
 				Editor.OnInclusao();
-				LimpaPaineis(Form);
+				RadarDataForm form = Form as RadarDataForm;
+				if (form != null) form.LimpaCampos();
 			};
 			limparCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
 			exibirBarraStatusCommand.CommandExecute += delegate { if (statusBar != null) statusBar.Visible = !statusBar.Visible; };
@@ -190,18 +191,8 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>Has every panel of the form clear its own lists.</summary>
-		private static void LimpaPaineis(Control pai)
-		{
-			if (pai == null) return;
-			foreach (Control c in pai.Controls)
-			{
-				if (c is DataUserControl) ((DataUserControl)c).LimpaCampos();
-				LimpaPaineis(c);
-			}
-		}
-
-		private void ComEmpresa(object sender, CommandUpdateEventArgs e)
+		/// <summary>A command's update that enables it while a company is open.</summary>
+		public static void TemEmpresaAbertaCommandUpdate(object sender, CommandUpdateEventArgs e)
 		{
 			e.Enabled = RadarInstance.TemEmpresaAberta;
 		}

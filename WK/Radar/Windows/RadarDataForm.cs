@@ -6,12 +6,6 @@ namespace WK.Radar.Windows
 	/// <summary>A DataForm of a payroll program: its data controls take input only while a company is open.</summary>
 	public class RadarDataForm : DataForm
 	{
-		public new RadarRegistroEditor Editor
-		{
-			get { return base.Editor as RadarRegistroEditor; }
-			set { base.Editor = value; }
-		}
-
 		public RadarDataForm()
 		{
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
@@ -20,9 +14,22 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>Lets the user change the control, or not.</summary>
-		public void HabilitaControle(Control controle, bool habilitar)
+		protected virtual void HabilitaControle(Control controle, bool habilitar)
 		{
 			controle.Enabled = habilitar;
+		}
+
+		/// <summary>Clears the form's data (the Limpar command), control by control.</summary>
+		public void LimpaCampos()
+		{
+			foreach (Control c in Controls) LimpaCampoControle(c);
+		}
+
+		/// <summary>Clears a control: a panel clears its own lists.</summary>
+		protected virtual void LimpaCampoControle(Control controle)
+		{
+			if (controle is DataUserControl) ((DataUserControl)controle).LimpaCampos();
+			else foreach (Control c in controle.Controls) LimpaCampoControle(c);
 		}
 
 		private void OnEmpresa(object sender, EmpresaEventArgs e)

@@ -9,10 +9,18 @@ namespace WK.Radar.Windows
 	public class RadarImportacaoForm : LeiauteForm
 	{
 		private bool importouRegistros;
+		private Type importacaoType;
 
 		public RadarImportacaoForm() : base("Importar")
 		{
 			Text = "Importação";
+		}
+
+		/// <summary>The import of the function, when it is not the plain one (a RadarImportacaoReflection).</summary>
+		public Type ImportacaoType
+		{
+			get { return importacaoType; }
+			set { importacaoType = value; }
 		}
 
 		/// <summary>Whether the last import saved any record.</summary>
@@ -34,9 +42,9 @@ namespace WK.Radar.Windows
 		{
 			if (!System.IO.File.Exists(arquivo)) return "Arquivo " + arquivo + " não encontrado.";
 			CampoDisponivelReflection[] campos = leiaute.Campos.ToArray();
-			RadarImportacaoReflection importacao = leiaute.TipoImportacao == null
+			RadarImportacaoReflection importacao = importacaoType == null
 				? new RadarImportacaoReflection(campos, leiaute.TipoObjeto, leiaute.TipoBiz)
-				: (RadarImportacaoReflection)Activator.CreateInstance(Type.GetType(leiaute.TipoImportacao, true), campos, leiaute.TipoObjeto, leiaute.TipoBiz);
+				: (RadarImportacaoReflection)Activator.CreateInstance(importacaoType, campos, leiaute.TipoObjeto, leiaute.TipoBiz);
 			importacao.Separador = leiaute.Separador;
 			int gravados = importacao.Importa(arquivo);
 			importouRegistros = gravados > 0;

@@ -1,7 +1,4 @@
-using System;
-using WK.Radar.Biz;
 using WK.Radar.Integracao.Radar;
-using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
@@ -9,16 +6,6 @@ namespace WK.Radar.Windows
 	/// <summary>A RegistroEditor of a payroll program: its records are those of the open company.</summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
-		/// <summary>Saves the records, then the values of the extra fields of the one saved (none when null).</summary>
-		public void Grava(VinculoIEx dados)
-		{
-			Grava();
-			if (dados == null || Selecionados.Count == 0) return;
-			object registro = Selecionados[0].Editado;
-			dados.IdRegistro = Convert.ToUInt32(registro.GetType().GetProperty("Id").GetValue(registro, null));
-			new IExBiz().GravaVinculo(dados);
-		}
-
 		/// <summary>Logs the inclusion of a record, in the open company's log.</summary>
 		protected void LogInclusao(int chave, RadarLog.TipoProcessoLog processo, string texto)
 		{

@@ -76,13 +76,14 @@ namespace WK.Radar.Windows
 			Controls.Add(botaoEstendido);
 		}
 
-		/// <summary>The value a FormDataBinder binds: the code in the box (the record of that code is looked up).</summary>
+		/// <summary>The value a FormDataBinder binds: the code in the box (the record of that code is looked
+		/// up; 0 is none).</summary>
 		protected internal virtual object ValorLigado
 		{
 			get { return Text; }
 			set
 			{
-				string codigo = value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+				string codigo = value == null || "0".Equals(Convert.ToString(value, CultureInfo.InvariantCulture)) ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
 				Registro = codigo.Trim().Length == 0 || !RadarInstance.TemEmpresaAberta ? null : BuscaPorCodigo(codigo.Trim());
 				if (Registro == null) Text = codigo;
 			}

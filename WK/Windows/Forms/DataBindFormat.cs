@@ -12,6 +12,7 @@ namespace WK.Windows.Forms
 		DateTimeUsarValidacao = Text,
 		Default = Text,
 		General = Text,
+		Money = Text,
 		Nenhum = Text,
 		None = Text,
 		Normal = Text,

@@ -1,9 +1,13 @@
 namespace WK.Windows.Forms
 {
-	/// <summary>What a WKValorTextBox takes: any value, or positive values only.</summary>
+	/// <summary>What a WKValorTextBox takes: positive values only; a comma for the decimal separator;
+	/// always a value (left blank, it holds 0).</summary>
+	[System.Flags]
 	public enum OpcoesValorTextBox
 	{
-		Nenhuma,
-		Positivo
+		Nenhuma = 0,
+		Positivo = 1,
+		AceitaVirgula = 2,
+		EhObrigatorio = 4
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
 
 namespace WK.Windows.Forms
 {
@@ -130,6 +132,16 @@ namespace WK.Windows.Forms
 			emInclusao = false;
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
+		}
+
+		/// <summary>Saves the records, then the values of the extra fields of the one saved (none when null).</summary>
+		public void Grava(VinculoIEx dados)
+		{
+			Grava();
+			if (dados == null || Selecionados.Count == 0) return;
+			object registro = Selecionados[0].Editado;
+			dados.IdRegistro = Convert.ToUInt32(registro.GetType().GetProperty("Id").GetValue(registro, null));
+			new IExBiz().GravaVinculo(dados);
 		}
 
 		/// <summary>Deletes the records under edit; an editor that asks the user first overrides this.

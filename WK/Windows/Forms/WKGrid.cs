@@ -284,7 +284,13 @@ namespace WK.Windows.Forms
 			if (e.RowIndex == 0 && canSort && e.ColIndex >= 1)
 				OrdenaPor(e.ColIndex, colunaOrdem == e.ColIndex && direcaoOrdem == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending);
 			if (editor != null && e.RowIndex >= 1 && e.RowIndex <= lista.Count)
-				editor.EditaRegistros(new object[] { lista[e.RowIndex - 1] }, false);
+				editor.EditaRegistros(new object[] { GetRegistroParaEdicao(lista[e.RowIndex - 1]) }, false);
+		}
+
+		/// <summary>The record the editor takes for a row: the row's own, unless a grid reads a fuller one.</summary>
+		protected virtual object GetRegistroParaEdicao(object registro)
+		{
+			return registro;
 		}
 
 		private void OnSincronizaGrid(object sender, EventArgs e)

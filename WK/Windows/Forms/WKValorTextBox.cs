@@ -66,12 +66,14 @@ namespace WK.Windows.Forms
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			string separador = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			if (e.KeyChar == ',' && (opcoes & OpcoesValorTextBox.AceitaVirgula) != 0 && separador.Length == 1)
+				e.KeyChar = separador[0];
 			if (e.KeyChar == '%' || e.KeyChar == '$')
 			{
 				TipoValor = e.KeyChar == '%' ? TipoValor.Percentual : TipoValor.Monetario;
 				e.Handled = true;
 			}
-			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToString() != separador && (e.KeyChar != '-' || opcoes == OpcoesValorTextBox.Positivo))
+			else if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar.ToString() != separador && (e.KeyChar != '-' || (opcoes & OpcoesValorTextBox.Positivo) != 0))
 				e.Handled = true;
 			base.OnKeyPress(e);
 		}
@@ -80,7 +82,7 @@ namespace WK.Windows.Forms
 		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
 			base.OnValidating(e);
-			if (Text.Trim().Length == 0) return;
+			if (Text.Trim().Length == 0 && (opcoes & OpcoesValorTextBox.EhObrigatorio) == 0) return;
 			if (Math.Abs(decimal.Truncate(Valor)).ToString(CultureInfo.InvariantCulture).Length > maximoInteiros)
 			{
 				Mensagem.Mostra(FindForm(), "Valor deve ter no máximo " + maximoInteiros + " dígitos inteiros.", MessageBoxButtons.OK);

@@ -11,6 +11,10 @@ namespace WK.Radar.Folha.Biz
 		{
 		}
 
+		protected FolhaBiz()
+		{
+		}
+
 		/// <summary>The company's periods (with none set: no lock, any month).</summary>
 		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
 		{

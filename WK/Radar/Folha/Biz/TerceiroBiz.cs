@@ -12,8 +12,8 @@ namespace WK.Radar.Folha.Biz
 	/// </summary>
 	public class TerceiroBiz : FolhaBiz, ISupportImportacao
 	{
-		/// <summary>For the company open now.</summary>
-		public TerceiroBiz() : base(RadarInstance.EmpresaAtual)
+		/// <summary>For the company open at each call.</summary>
+		public TerceiroBiz()
 		{
 		}
 

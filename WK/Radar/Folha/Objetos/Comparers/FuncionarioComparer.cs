@@ -1,0 +1,24 @@
+using System.Collections;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Folha.Objetos.Comparers
+{
+	/// <summary>How employees are ordered.</summary>
+	public enum TipoOrdenacaoFuncionario
+	{
+		CrescenteCodigo
+	}
+
+	/// <summary>Orders employees (simplified or not) as TipoOrdenacaoFuncionario says: by ascending code.</summary>
+	public class FuncionarioComparer : IComparer
+	{
+		public FuncionarioComparer(TipoOrdenacaoFuncionario ordenacao)
+		{
+		}
+
+		public int Compare(object x, object y)
+		{
+			return ((FuncionarioSimplificado)x).Codigo.CompareTo(((FuncionarioSimplificado)y).Codigo);
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>Which employees to find: of the Ids given (none: any), of the departments added (none:
+	/// any); the dismissed only when IncluirDemitidos, and then those dismissed within the dates set.</summary>
+	public class FuncionarioFiltro
+	{
+		private List<uint> ids = new List<uint>();
+		private List<uint> departamentos = new List<uint>();
+		private bool incluirDemitidos;
+		private DateTime dataInicialDemitidos, dataFinalDemitidos;
+
+		public FuncionarioFiltro()
+		{
+		}
+
+		public FuncionarioFiltro(uint[] idsFuncionarios)
+		{
+			ids.AddRange(idsFuncionarios);
+		}
+
+		public bool IncluirDemitidos { get { return incluirDemitidos; } set { incluirDemitidos = value; } }
+		public DateTime DataInicialDemitidos { get { return dataInicialDemitidos; } set { dataInicialDemitidos = value; } }
+		public DateTime DataFinalDemitidos { get { return dataFinalDemitidos; } set { dataFinalDemitidos = value; } }
+
+		public void AdicionaDepartamento(uint idDepartamento)
+		{
+			departamentos.Add(idDepartamento);
+		}
+
+		public bool Aceita(Funcionario funcionario)
+		{
+			if (ids.Count > 0 && !ids.Contains(funcionario.Id)) return false;
+			if (departamentos.Count > 0 && !departamentos.Contains(funcionario.IdDepartamento)) return false;
+			if (DateTimeHelper.EhDataZerada(funcionario.DataDemissao)) return true;
+			return incluirDemitidos
+				&& (DateTimeHelper.EhDataZerada(dataInicialDemitidos) || funcionario.DataDemissao >= dataInicialDemitidos)
+				&& (DateTimeHelper.EhDataZerada(dataFinalDemitidos) || funcionario.DataDemissao <= dataFinalDemitidos);
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>What the lists show of an employee; one is equal to another of the same Id.</summary>
+	public class FuncionarioSimplificado
+	{
+		private uint id;
+		private uint codigo;
+		private string nome = string.Empty;
+		private uint idCargo;
+		private DateTime dataAdmissao;
+		private DateTime dataDemissao;
+
+		public FuncionarioSimplificado()
+		{
+		}
+
+		public FuncionarioSimplificado(Funcionario funcionario)
+		{
+			id = funcionario.Id;
+			codigo = funcionario.Codigo;
+			nome = funcionario.Nome;
+			idCargo = funcionario.IdCargo;
+			dataAdmissao = funcionario.DataAdmissao;
+			dataDemissao = funcionario.DataDemissao;
+		}
+
+		public uint Id { get { return id; } set { id = value; } }
+		public uint Codigo { get { return codigo; } set { codigo = value; } }
+		public string Nome { get { return nome; } set { nome = value; } }
+		public uint IdCargo { get { return idCargo; } set { idCargo = value; } }
+		public DateTime DataAdmissao { get { return dataAdmissao; } set { dataAdmissao = value; } }
+		/// <summary>DateTime.MinValue while employed.</summary>
+		public DateTime DataDemissao { get { return dataDemissao; } set { dataDemissao = value; } }
+
+		public override bool Equals(object obj)
+		{
+			FuncionarioSimplificado outro = obj as FuncionarioSimplificado;
+			return outro != null && outro.id == id;
+		}
+
+		public override int GetHashCode()
+		{
+			return (int)id;
+		}
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>A tree of the months of a period (SetPeriodo): the root, the years, their months.
+	/// Choosing one raises SelecionouElementoRaiz, SelecionouAno or SelecionouMesAno; the months out of
+	/// the company's period of movement (PeriodosEmpresarial) are greyed.</summary>
+	public class RadarDataTreeView : TreeView
+	{
+		private string rootName = string.Empty;
+		private bool mostrarData = true;
+		private PeriodosEmpresarial periodosEmpresarial;
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+		public event DataTreeViewAnoEventHandler SelecionouAno;
+		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
+
+		public RadarDataTreeView()
+		{
+			Nodes.Add(new TreeNode(rootName));
+		}
+
+		public string RootName
+		{
+			get { return rootName; }
+			set
+			{
+				rootName = value;
+				Nodes[0].Text = value;
+			}
+		}
+
+		/// <summary>Whether a month shows as a date ("03/2026") rather than by its name ("Março").</summary>
+		public bool MostrarData
+		{
+			get { return mostrarData; }
+			set { mostrarData = value; }
+		}
+
+		public PeriodosEmpresarial PeriodosEmpresarial
+		{
+			get { return periodosEmpresarial; }
+			set
+			{
+				periodosEmpresarial = value;
+				foreach (TreeNode ano in Nodes[0].Nodes)
+					foreach (TreeNode mes in ano.Nodes)
+						mes.ForeColor = periodosEmpresarial == null || periodosEmpresarial.Contem((MesAno)mes.Tag) ? ForeColor : SystemColors.GrayText;
+			}
+		}
+
+		/// <summary>Lists the months from inicio to fim (a blank one: this year's start or end).</summary>
+		public void SetPeriodo(MesAno inicio, MesAno fim)
+		{
+			if (inicio == MesAno.MinValue) inicio = new MesAno(1, DateTime.Today.Year);
+			if (fim == MesAno.MinValue) fim = new MesAno(12, DateTime.Today.Year);
+			TreeNode raiz = Nodes[0];
+			raiz.Nodes.Clear();
+			CultureInfo cultura = new CultureInfo("pt-BR");
+			for (int a = inicio.Ano; a <= fim.Ano; a++)
+			{
+				TreeNode ano = raiz.Nodes.Add(a.ToString());
+				ano.Tag = a;
+				for (int m = 1; m <= 12; m++)
+				{
+					MesAno mesAno = new MesAno(m, a);
+					if (mesAno < inicio || mesAno > fim) continue;
+					TreeNode mes = ano.Nodes.Add(mostrarData ? mesAno.ToString() : cultura.TextInfo.ToTitleCase(cultura.DateTimeFormat.GetMonthName(m)));
+					mes.Tag = mesAno;
+				}
+			}
+			PeriodosEmpresarial = periodosEmpresarial;
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null) return;
+			if (e.Node.Tag is MesAno)
+			{
+				if (SelecionouMesAno != null) SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)e.Node.Tag));
+			}
+			else if (e.Node.Tag is int)
+			{
+				if (SelecionouAno != null) SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
+			}
+			else if (SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
+		}
+	}
+}

@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>The employees of the open company that a filter takes (Mostra), each with a box to tick;
+	/// Selecionados are the Ids ticked.</summary>
+	public class SelecaoFuncionariosControl : UserControl, IValorVazio, System.ComponentModel.ISupportInitialize
+	{
+		private ListView lista = new ListView();
+		private FuncionarioFiltro filtro;
+		private bool exibirContextMenuDemitidos;
+		private bool iniciarSelecionados;
+		private string nomeArquivo = string.Empty;
+
+		public SelecaoFuncionariosControl()
+		{
+			lista.Dock = DockStyle.Fill;
+			lista.View = View.Details;
+			lista.CheckBoxes = true;
+			lista.FullRowSelect = true;
+			lista.Columns.Add("Código", 60, HorizontalAlignment.Right);
+			lista.Columns.Add("Nome", 250);
+			Controls.Add(lista);
+			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnEmpresa);
+			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+		}
+
+		/// <summary>A company opened or closed: the list is the one of its filter in that company.</summary>
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			Mostra(filtro ?? new FuncionarioFiltro());
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.InicializouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>The filter of the list shown.</summary>
+		public FuncionarioFiltro Filtro
+		{
+			get { return filtro; }
+			set { filtro = value; }
+		}
+
+		/// <summary>Whether a context menu offers the dismissed employees.</summary>
+		public bool ExibirContextMenuDemitidos
+		{
+			get { return exibirContextMenuDemitidos; }
+			set { exibirContextMenuDemitidos = value; }
+		}
+
+		/// <summary>Whether the employees listed start ticked.</summary>
+		public bool IniciarSelecionados
+		{
+			get { return iniciarSelecionados; }
+			set { iniciarSelecionados = value; }
+		}
+
+		/// <summary>The name under which the selection is kept.</summary>
+		public string NomeArquivo
+		{
+			get { return nomeArquivo; }
+			set { nomeArquivo = value; }
+		}
+
+		/// <summary>The employees listed.</summary>
+		public FuncionarioSimplificado[] Funcionarios
+		{
+			get
+			{
+				List<FuncionarioSimplificado> funcionarios = new List<FuncionarioSimplificado>();
+				foreach (ListViewItem item in lista.Items) funcionarios.Add((FuncionarioSimplificado)item.Tag);
+				return funcionarios.ToArray();
+			}
+			set
+			{
+				lista.Items.Clear();
+				if (value == null) return;
+				foreach (FuncionarioSimplificado f in value)
+				{
+					ListViewItem item = new ListViewItem(new string[] { f.Codigo.ToString(), f.Nome });
+					item.Tag = f;
+					item.Checked = iniciarSelecionados;
+					lista.Items.Add(item);
+				}
+			}
+		}
+
+		/// <summary>Lists the employees the filter takes.</summary>
+		public void Mostra(FuncionarioFiltro filtro)
+		{
+			this.filtro = filtro;
+			Funcionarios = RadarInstance.TemEmpresaAberta ? new FuncionarioBiz().BuscaSimplificado(filtro) : null;
+		}
+
+		/// <summary>The Ids of the employees ticked; setting them ticks those listed.</summary>
+		public uint[] Selecionados
+		{
+			get
+			{
+				List<uint> ids = new List<uint>();
+				foreach (ListViewItem item in lista.Items)
+					if (item.Checked) ids.Add(((FuncionarioSimplificado)item.Tag).Id);
+				return ids.ToArray();
+			}
+			set
+			{
+				List<uint> ids = new List<uint>(value ?? new uint[0]);
+				foreach (ListViewItem item in lista.Items) item.Checked = ids.Contains(((FuncionarioSimplificado)item.Tag).Id);
+			}
+		}
+
+		public bool Vazio
+		{
+			get { return Selecionados.Length == 0; }
+		}
+
+		/// <summary>Ticks (or unticks) the employees listed that the filter takes.</summary>
+		public void Seleciona(FuncionarioFiltro filtro, bool selecionar)
+		{
+			Dictionary<uint, bool> aceitos = new Dictionary<uint, bool>();
+			if (RadarInstance.TemEmpresaAberta)
+				foreach (Funcionario f in new FuncionarioBiz().Busca(filtro)) aceitos[f.Id] = true;
+			foreach (ListViewItem item in lista.Items)
+				if (aceitos.ContainsKey(((FuncionarioSimplificado)item.Tag).Id)) item.Checked = selecionar;
+		}
+
+		public void Seleciona(uint idFuncionario, bool selecionar)
+		{
+			foreach (ListViewItem item in lista.Items)
+				if (((FuncionarioSimplificado)item.Tag).Id == idFuncionario) item.Checked = selecionar;
+		}
+
+		public void LimpaSelecionados()
+		{
+			foreach (ListViewItem item in lista.Items) item.Checked = false;
+		}
+
+		/// <summary>The designer's properties need nothing more once set.</summary>
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
+		/// <summary>Shows the list again.</summary>
+		public void Reload()
+		{
+			lista.Refresh();
+		}
+	}
+}
