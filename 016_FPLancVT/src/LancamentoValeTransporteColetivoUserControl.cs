@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
 
 namespace FPLancVT
 {
@@ -22,29 +22,29 @@ namespace FPLancVT
 
         private LancamentoValeTransporteColetivoRegistroEditor editor;
         private System.Collections.Hashtable hashLinhasLancamentoVT;
-        private ELDETEC.OcorrenciaCollection ocorrencias;
-        private ELDETEC.Windows.Forms.WKGrid valeTransporteColetivoGrid;
+        private WK.OcorrenciaCollection ocorrencias;
+        private WK.Windows.Forms.WKGrid valeTransporteColetivoGrid;
 
         private System.Windows.Forms.Panel panel;
         private System.Windows.Forms.Label acaoLabel;
         private System.Windows.Forms.Button cancelarColetivoButton;
-        private ELDETEC.Windows.Forms.WKTextBox observacoesTextBox;
+        private WK.Windows.Forms.WKTextBox observacoesTextBox;
         private System.Windows.Forms.Button okColetivoButton;
         private System.Windows.Forms.Label label2;
         private ValeTransporteUserControl valeTransporteUserControl;
-        private ELDETEC.Windows.Forms.WKTabControl lancamentoVTTabControl;
+        private WK.Windows.Forms.WKTabControl lancamentoVTTabControl;
         private System.Windows.Forms.TabPage valeTransporteTabPage;
         private System.Windows.Forms.TabPage selecaoEmpregadosTabPage;
-        private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
-        private ELDETEC.Windows.Forms.WKGridColumn observacoesGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn tiposLancamentoGridColumn;
-        private ELDETEC.Windows.Forms.WKGridColumn linhasGridColumn;
+        private WK.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
+        private WK.Windows.Forms.WKGridColumn observacoesGridColumn;
+        private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+        private WK.Windows.Forms.WKGridColumn tiposLancamentoGridColumn;
+        private WK.Windows.Forms.WKGridColumn linhasGridColumn;
         private FormDataBinder formDataBinder;
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+        private WK.Windows.Forms.Validators.FormValidator formValidator;
         private WKSplitter wkSplitter1;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator valesTransporteCustomValidator;
-        private ELDETEC.Windows.Forms.Validators.CustomValidator empregadosCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator valesTransporteCustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator empregadosCustomValidator;
 
         #endregion
 
@@ -75,7 +75,7 @@ namespace FPLancVT
             get { return cancelarColetivoButton; }
         }
 
-        private ELDETEC.OcorrenciaCollection Ocorrencias
+        private WK.OcorrenciaCollection Ocorrencias
         {
             get { return ocorrencias; }
             set { ocorrencias = value; }
@@ -195,7 +195,7 @@ namespace FPLancVT
             Application.Exit();
         }
 
-        private void valeTransporteColetivoGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+        private void valeTransporteColetivoGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
         {
             // Cells get no computed text while no company is open.
             if (RadarInstance.TemEmpresaAberta)
@@ -268,7 +268,7 @@ namespace FPLancVT
         /// Each change in the selector rewrites the entry's employees, so the employee validator
         /// checks the live selection.
         /// </summary>
-        private void selecaoFuncionariosControl_Selecionou(object sender, ELDETEC.Radar.Windows.SelecaoFuncionariosEventArgs e)
+        private void selecaoFuncionariosControl_Selecionou(object sender, WK.Radar.Windows.SelecaoFuncionariosEventArgs e)
         {
             LancamentoValeTransporteColetivo lancamentoValeTransporteColetivo = this.Editor.Selecionados[0].Editado as LancamentoValeTransporteColetivo;
 
@@ -282,7 +282,7 @@ namespace FPLancVT
         /// <summary>
         /// Saving needs at least one pass on the entry being edited.
         /// </summary>
-        private void valesTransporteCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void valesTransporteCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             LancamentoValeTransporteColetivo lancamentoValeTransporteColetivo = this.Editor.Selecionados[0].Editado as LancamentoValeTransporteColetivo;
             if (lancamentoValeTransporteColetivo.QuantidadeValesTransporte > 0) {
@@ -292,7 +292,7 @@ namespace FPLancVT
             }
         }
 
-        private void empregadosCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+        private void empregadosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
         {
             LancamentoValeTransporteColetivo lancamentoValeTransporteColetivo = this.Editor.Selecionados[0].Editado as LancamentoValeTransporteColetivo;
             // The message is built here because the designer leaves this validator's ErrorMessage
@@ -327,27 +327,27 @@ namespace FPLancVT
         private void InitializeComponent()
         {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LancamentoValeTransporteColetivoUserControl));
-			this.valeTransporteColetivoGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.linhasGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.tiposLancamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.observacoesGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.valeTransporteColetivoGrid = new WK.Windows.Forms.WKGrid();
+			this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.linhasGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.tiposLancamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.observacoesGridColumn = new WK.Windows.Forms.WKGridColumn();
 			this.panel = new System.Windows.Forms.Panel();
-			this.lancamentoVTTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.lancamentoVTTabControl = new WK.Windows.Forms.WKTabControl();
 			this.valeTransporteTabPage = new System.Windows.Forms.TabPage();
 			this.label2 = new System.Windows.Forms.Label();
 			this.valeTransporteUserControl = new FPLancVT.ValeTransporteUserControl();
-			this.observacoesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.observacoesTextBox = new WK.Windows.Forms.WKTextBox();
 			this.selecaoEmpregadosTabPage = new System.Windows.Forms.TabPage();
-			this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
+			this.selecaoFuncionariosControl = new WK.Radar.Windows.SelecaoFuncionariosControl();
 			this.acaoLabel = new System.Windows.Forms.Label();
 			this.cancelarColetivoButton = new System.Windows.Forms.Button();
 			this.okColetivoButton = new System.Windows.Forms.Button();
-			this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-			this.wkSplitter1 = new ELDETEC.Windows.Forms.WKSplitter();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.valesTransporteCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.empregadosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+			this.wkSplitter1 = new WK.Windows.Forms.WKSplitter();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.valesTransporteCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.empregadosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			((System.ComponentModel.ISupportInitialize)(this.valeTransporteColetivoGrid)).BeginInit();
 			this.panel.SuspendLayout();
 			this.lancamentoVTTabControl.SuspendLayout();
@@ -358,10 +358,10 @@ namespace FPLancVT
 			// 
 			// valeTransporteColetivoGrid
 			// 
-			this.formDataBinder.SetBindActions(this.valeTransporteColetivoGrid, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.valeTransporteColetivoGrid, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.valeTransporteColetivoGrid, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.valeTransporteColetivoGrid, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.valeTransporteColetivoGrid, null);
-			this.valeTransporteColetivoGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.valeTransporteColetivoGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.linhasGridColumn,
             this.tiposLancamentoGridColumn,
@@ -371,7 +371,7 @@ namespace FPLancVT
 			this.valeTransporteColetivoGrid.Name = "valeTransporteColetivoGrid";
 			this.valeTransporteColetivoGrid.Size = new System.Drawing.Size(660, 78);
 			this.valeTransporteColetivoGrid.TabIndex = 0;
-			this.valeTransporteColetivoGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.valeTransporteColetivoGrid_LoadCellStyle);
+			this.valeTransporteColetivoGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.valeTransporteColetivoGrid_LoadCellStyle);
 			// 
 			// codigoGridColumn
 			// 
@@ -418,8 +418,8 @@ namespace FPLancVT
 			this.lancamentoVTTabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.lancamentoVTTabControl, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.lancamentoVTTabControl, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.lancamentoVTTabControl, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.lancamentoVTTabControl, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.lancamentoVTTabControl, null);
 			this.lancamentoVTTabControl.Controls.Add(this.valeTransporteTabPage);
 			this.lancamentoVTTabControl.Controls.Add(this.selecaoEmpregadosTabPage);
@@ -445,8 +445,8 @@ namespace FPLancVT
 			// label2
 			// 
 			this.label2.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.label2, null);
 			this.label2.Location = new System.Drawing.Point(3, 11);
 			this.label2.Name = "label2";
@@ -459,8 +459,8 @@ namespace FPLancVT
 			this.valeTransporteUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.valeTransporteUserControl, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.valeTransporteUserControl, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.valeTransporteUserControl, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.valeTransporteUserControl, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.valeTransporteUserControl, null);
 			this.valeTransporteUserControl.Location = new System.Drawing.Point(6, 27);
 			this.valeTransporteUserControl.MinimumSize = new System.Drawing.Size(501, 244);
@@ -472,8 +472,8 @@ namespace FPLancVT
 			// 
 			this.observacoesTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.observacoesTextBox, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.observacoesTextBox, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.observacoesTextBox, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.observacoesTextBox, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.observacoesTextBox, "Observacoes");
 			this.observacoesTextBox.Location = new System.Drawing.Point(82, 6);
 			this.observacoesTextBox.Multiline = true;
@@ -497,23 +497,23 @@ namespace FPLancVT
 			this.selecaoFuncionariosControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.selecaoFuncionariosControl, null);
-			this.selecaoFuncionariosControl.Filtro = ((ELDETEC.Radar.Objetos.IRegraFiltroFuncionario)(resources.GetObject("selecaoFuncionariosControl.Filtro")));
+			this.selecaoFuncionariosControl.Filtro = ((WK.Radar.Objetos.IRegraFiltroFuncionario)(resources.GetObject("selecaoFuncionariosControl.Filtro")));
 			this.selecaoFuncionariosControl.Location = new System.Drawing.Point(6, 6);
 			this.selecaoFuncionariosControl.Name = "selecaoFuncionariosControl";
 			this.selecaoFuncionariosControl.NomeArquivo = "Selecao";
 			this.selecaoFuncionariosControl.Size = new System.Drawing.Size(620, 303);
 			this.selecaoFuncionariosControl.TabIndex = 0;
 			this.selecaoFuncionariosControl.TabStop = false;
-			this.selecaoFuncionariosControl.Selecionou += new ELDETEC.Radar.Windows.SelecaoFuncionariosEventHandler(this.selecaoFuncionariosControl_Selecionou);
+			this.selecaoFuncionariosControl.Selecionou += new WK.Radar.Windows.SelecaoFuncionariosEventHandler(this.selecaoFuncionariosControl_Selecionou);
 			// 
 			// acaoLabel
 			// 
 			this.acaoLabel.AutoSize = true;
-			this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.acaoLabel, null);
 			this.acaoLabel.Location = new System.Drawing.Point(6, 7);
 			this.acaoLabel.Name = "acaoLabel";
@@ -524,8 +524,8 @@ namespace FPLancVT
 			// cancelarColetivoButton
 			// 
 			this.cancelarColetivoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.cancelarColetivoButton, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.cancelarColetivoButton, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.cancelarColetivoButton, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.cancelarColetivoButton, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.cancelarColetivoButton, null);
 			this.cancelarColetivoButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cancelarColetivoButton.Location = new System.Drawing.Point(576, 366);
@@ -538,8 +538,8 @@ namespace FPLancVT
 			// okColetivoButton
 			// 
 			this.okColetivoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.formDataBinder.SetBindActions(this.okColetivoButton, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.okColetivoButton, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.okColetivoButton, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.okColetivoButton, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.okColetivoButton, null);
 			this.okColetivoButton.Location = new System.Drawing.Point(498, 367);
 			this.okColetivoButton.Name = "okColetivoButton";
@@ -550,8 +550,8 @@ namespace FPLancVT
 			// 
 			// wkSplitter1
 			// 
-			this.formDataBinder.SetBindActions(this.wkSplitter1, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this.wkSplitter1, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this.wkSplitter1, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this.wkSplitter1, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this.wkSplitter1, null);
 			this.wkSplitter1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.wkSplitter1.Location = new System.Drawing.Point(0, 78);
@@ -562,7 +562,7 @@ namespace FPLancVT
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.valesTransporteCustomValidator,
             this.empregadosCustomValidator});
 			// 
@@ -572,7 +572,7 @@ namespace FPLancVT
 			this.valesTransporteCustomValidator.CustomMessage = false;
 			this.valesTransporteCustomValidator.Enabled = true;
 			this.valesTransporteCustomValidator.ErrorMessage = "Nenhum vale-transporte foi adicionado";
-			this.valesTransporteCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.valesTransporteCustomValidator_CustomValidation);
+			this.valesTransporteCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.valesTransporteCustomValidator_CustomValidation);
 			// 
 			// empregadosCustomValidator
 			// 
@@ -580,14 +580,14 @@ namespace FPLancVT
 			this.empregadosCustomValidator.CustomMessage = false;
 			this.empregadosCustomValidator.Enabled = true;
 			this.empregadosCustomValidator.ErrorMessage = null;
-			this.empregadosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.empregadosCustomValidator_CustomValidation);
+			this.empregadosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.empregadosCustomValidator_CustomValidation);
 			// 
 			// LancamentoValeTransporteColetivoUserControl
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.ReadingAndWriting);
-			this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Default);
+			this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.ReadingAndWriting);
+			this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Default);
 			this.formDataBinder.SetBindProperty(this, null);
 			this.Controls.Add(this.panel);
 			this.Controls.Add(this.wkSplitter1);

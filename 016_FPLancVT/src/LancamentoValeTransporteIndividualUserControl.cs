@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
+using WK.Radar.Windows;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
 
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPLancVT
 {
@@ -23,22 +23,22 @@ namespace FPLancVT
 
 		private LancamentoValeTransporteIndividualRegistroEditor editor;
 
-		private ELDETEC.Radar.Windows.DepartamentoTreeView departamentoTreeView;
-		private ELDETEC.Windows.Forms.WKSplitter vertSplitter;
+		private WK.Radar.Windows.DepartamentoTreeView departamentoTreeView;
+		private WK.Windows.Forms.WKSplitter vertSplitter;
 		private FuncionarioLancamentoVTGrid funcionariosGrid;
 		private System.Windows.Forms.Label acaoLabel;
 		private System.Windows.Forms.Button okIndividualButton;
 		private System.Windows.Forms.Button cancelarIndividualButton;
-		private ELDETEC.Windows.Forms.FormDataBinder formDataBinder;
+		private WK.Windows.Forms.FormDataBinder formDataBinder;
 		private System.Windows.Forms.Label label1;
-		private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoEmpregadoLabel;
+		private WK.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
+		private WK.Windows.Forms.WKToolTipLabel descricaoEmpregadoLabel;
 		private System.Windows.Forms.Label label2;
-		private ELDETEC.Windows.Forms.WKTextBox observacoesTextBox;
+		private WK.Windows.Forms.WKTextBox observacoesTextBox;
 		private ValeTransporteUserControl valeTransporteUserControl;
 		private System.Windows.Forms.Panel panel;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
-		private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private CustomValidator funcionarioCustomValidator;
 		private CustomValidator vigenciaCustomValidator;
 
@@ -48,12 +48,12 @@ namespace FPLancVT
 
 		#region Propriedades
 
-		public override ELDETEC.Windows.Forms.WKGrid Grid
+		public override WK.Windows.Forms.WKGrid Grid
 		{
 			get { return funcionariosGrid; }
 		}
 		
-		public override ELDETEC.Windows.Forms.RegistroEditor Editor
+		public override WK.Windows.Forms.RegistroEditor Editor
 		{
 			get { return editor; }
 		}
@@ -252,32 +252,32 @@ namespace FPLancVT
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.departamentoTreeView = new ELDETEC.Radar.Windows.DepartamentoTreeView();
-            this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.departamentoTreeView = new WK.Radar.Windows.DepartamentoTreeView();
+            this.vertSplitter = new WK.Windows.Forms.WKSplitter();
             this.funcionariosGrid = new FuncionarioLancamentoVTGrid();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.okIndividualButton = new System.Windows.Forms.Button();
             this.cancelarIndividualButton = new System.Windows.Forms.Button();
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
             this.label1 = new System.Windows.Forms.Label();
-            this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-            this.descricaoEmpregadoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.funcionarioTextBox = new WK.Radar.Windows.FuncionarioTextBox();
+            this.descricaoEmpregadoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.observacoesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.observacoesTextBox = new WK.Windows.Forms.WKTextBox();
             this.valeTransporteUserControl = new FPLancVT.ValeTransporteUserControl();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
             this.panel = new System.Windows.Forms.Panel();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.funcionarioCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.vigenciaCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.funcionarioCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.vigenciaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.funcionariosGrid)).BeginInit();
             this.panel.SuspendLayout();
             this.SuspendLayout();
             // 
             // departamentoTreeView
             // 
-            this.formDataBinder.SetBindActions(this.departamentoTreeView, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.departamentoTreeView, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.departamentoTreeView, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.departamentoTreeView, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.departamentoTreeView, null);
             this.departamentoTreeView.Dock = System.Windows.Forms.DockStyle.Left;
             this.departamentoTreeView.HideSelection = false;
@@ -288,12 +288,12 @@ namespace FPLancVT
             this.departamentoTreeView.TabIndex = 1;
             this.departamentoTreeView.TabStop = false;
             this.departamentoTreeView.SelecionouElementoRaiz += new System.Windows.Forms.TreeViewEventHandler(this.departamentoTreeView_SelecionouElementoRaiz);
-            this.departamentoTreeView.SelecionouDepartamento += new ELDETEC.Radar.Windows.DepartamentoTreeViewEventHandler(this.departamentoTreeView_SelecionouDepartamento);
+            this.departamentoTreeView.SelecionouDepartamento += new WK.Radar.Windows.DepartamentoTreeViewEventHandler(this.departamentoTreeView_SelecionouDepartamento);
             // 
             // vertSplitter
             // 
-            this.formDataBinder.SetBindActions(this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.vertSplitter, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.vertSplitter, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.vertSplitter, null);
             this.vertSplitter.Location = new System.Drawing.Point(136, 0);
             this.vertSplitter.Name = "vertSplitter";
@@ -303,8 +303,8 @@ namespace FPLancVT
             // 
             // funcionariosGrid
             // 
-            this.formDataBinder.SetBindActions(this.funcionariosGrid, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.funcionariosGrid, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.funcionariosGrid, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.funcionariosGrid, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.funcionariosGrid, null);
             this.funcionariosGrid.Dock = System.Windows.Forms.DockStyle.Top;
             this.funcionariosGrid.ExibirCargoFuncionario = true;
@@ -321,8 +321,8 @@ namespace FPLancVT
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(6, 7);
             this.acaoLabel.Name = "acaoLabel";
@@ -333,8 +333,8 @@ namespace FPLancVT
             // okIndividualButton
             // 
             this.okIndividualButton.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
-            this.formDataBinder.SetBindActions(this.okIndividualButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.okIndividualButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.okIndividualButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.okIndividualButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.okIndividualButton, null);
             this.okIndividualButton.Location = new System.Drawing.Point(359, 354);
             this.okIndividualButton.Name = "okIndividualButton";
@@ -346,8 +346,8 @@ namespace FPLancVT
             // cancelarIndividualButton
             // 
             this.cancelarIndividualButton.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
-            this.formDataBinder.SetBindActions(this.cancelarIndividualButton, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.cancelarIndividualButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.cancelarIndividualButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.cancelarIndividualButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.cancelarIndividualButton, null);
             this.cancelarIndividualButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelarIndividualButton.Location = new System.Drawing.Point(437, 353);
@@ -360,8 +360,8 @@ namespace FPLancVT
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.label1.Location = new System.Drawing.Point(6, 31);
             this.label1.Name = "label1";
@@ -371,8 +371,8 @@ namespace FPLancVT
             // 
             // funcionarioTextBox
             // 
-            this.formDataBinder.SetBindActions(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.funcionarioTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.funcionarioTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.funcionarioTextBox, "IdFuncionario");
             this.funcionarioTextBox.DescricaoLabel = this.descricaoEmpregadoLabel;
             this.funcionarioTextBox.ExibirDemitidos = true;
@@ -387,8 +387,8 @@ namespace FPLancVT
             // 
             this.descricaoEmpregadoLabel.Anchor = (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoEmpregadoLabel, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.descricaoEmpregadoLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.descricaoEmpregadoLabel, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.descricaoEmpregadoLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.descricaoEmpregadoLabel, null);
             this.descricaoEmpregadoLabel.Location = new System.Drawing.Point(168, 31);
             this.descricaoEmpregadoLabel.Name = "descricaoEmpregadoLabel";
@@ -398,8 +398,8 @@ namespace FPLancVT
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.label2.Location = new System.Drawing.Point(6, 55);
             this.label2.Name = "label2";
@@ -411,8 +411,8 @@ namespace FPLancVT
             // 
             this.observacoesTextBox.Anchor = (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.observacoesTextBox, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.observacoesTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.observacoesTextBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.observacoesTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.observacoesTextBox, "Observacoes");
             this.observacoesTextBox.Location = new System.Drawing.Point(82, 50);
             this.observacoesTextBox.Multiline = true;
@@ -425,8 +425,8 @@ namespace FPLancVT
             this.valeTransporteUserControl.Anchor = (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 						| System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right));
-            this.formDataBinder.SetBindActions(this.valeTransporteUserControl, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.valeTransporteUserControl, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.valeTransporteUserControl, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.valeTransporteUserControl, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.valeTransporteUserControl, null);
             this.valeTransporteUserControl.Location = new System.Drawing.Point(7, 71);
             this.valeTransporteUserControl.MinimumSize = new System.Drawing.Size(501, 244);
@@ -436,8 +436,8 @@ namespace FPLancVT
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
             this.horzSplitter.Location = new System.Drawing.Point(139, 87);
@@ -469,7 +469,7 @@ namespace FPLancVT
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
 																										this.funcionarioCustomValidator,
 																										this.vigenciaCustomValidator});
             // 
@@ -479,7 +479,7 @@ namespace FPLancVT
             this.funcionarioCustomValidator.CustomMessage = false;
             this.funcionarioCustomValidator.Enabled = true;
             this.funcionarioCustomValidator.ErrorMessage = null;
-            this.funcionarioCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
+            this.funcionarioCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionarioCustomValidator_CustomValidation);
             // 
             // vigenciaCustomValidator
             // 
@@ -487,7 +487,7 @@ namespace FPLancVT
             this.vigenciaCustomValidator.CustomMessage = false;
             this.vigenciaCustomValidator.Enabled = true;
             this.vigenciaCustomValidator.ErrorMessage = null;
-            this.vigenciaCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.vigenciaCustomValidator_CustomValidation);
+            this.vigenciaCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.vigenciaCustomValidator_CustomValidation);
             // 
             // LancamentoValeTransporteIndividualUserControl
             // 
@@ -495,8 +495,8 @@ namespace FPLancVT
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.AutoScrollMinSize = new System.Drawing.Size(660, 480);
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinder.SetBindProperty(this, null);
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.panel,

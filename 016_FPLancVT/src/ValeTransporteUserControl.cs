@@ -1297,9 +1297,7 @@ namespace FPLancVT
 				if( this.terminoVigenciaTextBox.Data > periodoMovimentacaoBloqueio.TerminoMovimentacao.DataFinal )
 				{
 					e.IsValid = false;
-					// This message names the lock month although the comparison is against the end
-					// of the movement period.
-					e.ErrorMessage = string.Format( "Vigência final deve ser menor ou igual que o mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", periodoMovimentacaoBloqueio.BloquearAte.ToString() );
+					e.ErrorMessage = string.Format( "Vigência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial ({0}).", periodoMovimentacaoBloqueio.TerminoMovimentacao.ToString() );
 				} // if
 			} // if
 		} // terminoVigenciaCustomValidator_CustomValidation

@@ -24,6 +24,11 @@ namespace WK.Radar.Biz
 			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();
 		}
 
+		public FuncionarioSimplificado[] BuscaSimplificado()
+		{
+			return System.Array.ConvertAll(Busca(), delegate(Funcionario f) { return new FuncionarioSimplificado(f); });
+		}
+
 		public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFiltro filtro)
 		{
 			return System.Array.ConvertAll(Busca(filtro), delegate(Funcionario f) { return new FuncionarioSimplificado(f); });

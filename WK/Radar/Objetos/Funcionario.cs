@@ -5,7 +5,6 @@ namespace WK.Radar.Objetos
 	/// <summary>An employee of the company, with the payroll's data of it (its salary history).</summary>
 	public class Funcionario : FuncionarioSimplificado
 	{
-		private uint idDepartamento;
 		private FuncionarioFolhaInformacaoAdicional informacaoFolha;
 
 		/// <summary>How the screens name an employee.</summary>
@@ -19,7 +18,6 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
-		public uint IdDepartamento { get { return idDepartamento; } set { idDepartamento = value; } }
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get { return informacaoFolha; } set { informacaoFolha = value; } }
 
 		/// <summary>The data a module keeps of the employee (the payroll's, under either of its names); null when none.</summary>

@@ -5,7 +5,8 @@ namespace WK.Radar.Objetos
 {
 	/// <summary>Which employees to find: of the Ids given (none: any), of the departments added (none:
 	/// any); the dismissed only when IncluirDemitidos, and then those dismissed within the dates set.</summary>
-	public class FuncionarioFiltro
+	[Serializable]
+	public class FuncionarioFiltro : IRegraFiltroFuncionario
 	{
 		private List<uint> ids = new List<uint>();
 		private List<uint> departamentos = new List<uint>();

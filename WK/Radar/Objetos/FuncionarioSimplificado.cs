@@ -9,6 +9,8 @@ namespace WK.Radar.Objetos
 		private uint codigo;
 		private string nome = string.Empty;
 		private uint idCargo;
+		private uint idDepartamento;
+		private ushort idFilial;
 		private DateTime dataAdmissao;
 		private DateTime dataDemissao;
 
@@ -22,6 +24,8 @@ namespace WK.Radar.Objetos
 			codigo = funcionario.Codigo;
 			nome = funcionario.Nome;
 			idCargo = funcionario.IdCargo;
+			idDepartamento = funcionario.IdDepartamento;
+			idFilial = funcionario.IdFilial;
 			dataAdmissao = funcionario.DataAdmissao;
 			dataDemissao = funcionario.DataDemissao;
 		}
@@ -30,6 +34,8 @@ namespace WK.Radar.Objetos
 		public uint Codigo { get { return codigo; } set { codigo = value; } }
 		public string Nome { get { return nome; } set { nome = value; } }
 		public uint IdCargo { get { return idCargo; } set { idCargo = value; } }
+		public uint IdDepartamento { get { return idDepartamento; } set { idDepartamento = value; } }
+		public ushort IdFilial { get { return idFilial; } set { idFilial = value; } }
 		public DateTime DataAdmissao { get { return dataAdmissao; } set { dataAdmissao = value; } }
 		/// <summary>DateTime.MinValue while employed.</summary>
 		public DateTime DataDemissao { get { return dataDemissao; } set { dataDemissao = value; } }

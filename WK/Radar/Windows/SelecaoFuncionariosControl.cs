@@ -6,12 +6,32 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>The employees of the open company that a filter takes (Mostra), each with a box to tick;
-	/// Selecionados are the Ids ticked.</summary>
+	public delegate void SelecaoFuncionariosEventHandler(object sender, SelecaoFuncionariosEventArgs e);
+
+	/// <summary>The employees ticked in a SelecaoFuncionariosControl.</summary>
+	public class SelecaoFuncionariosEventArgs : System.EventArgs
+	{
+		private uint[] selecionados;
+
+		public SelecaoFuncionariosEventArgs(uint[] selecionados)
+		{
+			this.selecionados = selecionados;
+		}
+
+		public uint[] Selecionados { get { return selecionados; } }
+	}
+
+	/// <summary>The employees of the open company that a filter takes (Mostra; of themselves, the active
+	/// ones, or all when ExibirDemitidos) and that the rule Filtro allows, each with a box to tick;
+	/// Selecionados are the Ids ticked, and ticking raises Selecionou.</summary>
 	public class SelecaoFuncionariosControl : UserControl, IValorVazio, System.ComponentModel.ISupportInitialize
 	{
 		private ListView lista = new ListView();
-		private FuncionarioFiltro filtro;
+		private FuncionarioFiltro mostrado;
+		private IRegraFiltroFuncionario filtro;
+		private bool exibirDemitidos;
+		private bool atualizando;
+		private bool listado;
 		private bool exibirContextMenuDemitidos;
 		private bool iniciarSelecionados;
 		private string nomeArquivo = string.Empty;
@@ -25,14 +45,39 @@ namespace WK.Radar.Windows
 			lista.Columns.Add("Código", 60, HorizontalAlignment.Right);
 			lista.Columns.Add("Nome", 250);
 			Controls.Add(lista);
+			lista.ItemChecked += delegate
+			{
+				if (!atualizando && Selecionou != null) Selecionou(this, new SelecaoFuncionariosEventArgs(Selecionados));
+			};
 			RadarInstance.InicializouEmpresa += new EmpresaEventHandler(OnEmpresa);
 			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+		}
+
+		public event SelecaoFuncionariosEventHandler Selecionou;
+
+		/// <summary>A list not shown yet, with a company open, lists by itself before it is used.</summary>
+		private void Garante()
+		{
+			if (!listado && RadarInstance.TemEmpresaAberta) OnEmpresa(this, null);
+		}
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			Garante();
 		}
 
 		/// <summary>A company opened or closed: the list is the one of its filter in that company.</summary>
 		private void OnEmpresa(object sender, EmpresaEventArgs e)
 		{
-			Mostra(filtro ?? new FuncionarioFiltro());
+			if (mostrado != null)
+			{
+				Mostra(mostrado);
+				return;
+			}
+			FuncionarioFiltro proprio = new FuncionarioFiltro();
+			proprio.IncluirDemitidos = exibirDemitidos;
+			Mostra(proprio);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -45,11 +90,18 @@ namespace WK.Radar.Windows
 			base.Dispose(disposing);
 		}
 
-		/// <summary>The filter of the list shown.</summary>
-		public FuncionarioFiltro Filtro
+		/// <summary>The rule of which employees the list may take (null: any).</summary>
+		public IRegraFiltroFuncionario Filtro
 		{
 			get { return filtro; }
 			set { filtro = value; }
+		}
+
+		/// <summary>Whether the list takes the dismissed employees when it lists by itself.</summary>
+		public bool ExibirDemitidos
+		{
+			get { return exibirDemitidos; }
+			set { exibirDemitidos = value; }
 		}
 
 		/// <summary>Whether a context menu offers the dismissed employees.</summary>
@@ -84,23 +136,44 @@ namespace WK.Radar.Windows
 			}
 			set
 			{
+				bool antes = atualizando;
+				atualizando = true;
 				lista.Items.Clear();
-				if (value == null) return;
-				foreach (FuncionarioSimplificado f in value)
+				foreach (FuncionarioSimplificado f in value ?? new FuncionarioSimplificado[0])
 				{
 					ListViewItem item = new ListViewItem(new string[] { f.Codigo.ToString(), f.Nome });
 					item.Tag = f;
 					item.Checked = iniciarSelecionados;
 					lista.Items.Add(item);
 				}
+				atualizando = antes;
 			}
 		}
 
 		/// <summary>Lists the employees the filter takes.</summary>
-		public void Mostra(FuncionarioFiltro filtro)
+		public void Mostra(FuncionarioFiltro filtroMostra)
 		{
-			this.filtro = filtro;
-			Funcionarios = RadarInstance.TemEmpresaAberta ? new FuncionarioBiz().BuscaSimplificado(filtro) : null;
+			mostrado = filtroMostra;
+			listado = RadarInstance.TemEmpresaAberta;
+			List<FuncionarioSimplificado> funcionarios = new List<FuncionarioSimplificado>();
+			if (RadarInstance.TemEmpresaAberta)
+				foreach (Funcionario f in new FuncionarioBiz().Busca(filtroMostra))
+					if (filtro == null || filtro.Aceita(f)) funcionarios.Add(new FuncionarioSimplificado(f));
+			Funcionarios = funcionarios.ToArray();
+		}
+
+		/// <summary>Holds Selecionou (and the drawing) while the ticks are set at once.</summary>
+		public void BeginUpdate()
+		{
+			Garante();
+			atualizando = true;
+			lista.BeginUpdate();
+		}
+
+		public void EndUpdate()
+		{
+			lista.EndUpdate();
+			atualizando = false;
 		}
 
 		/// <summary>The Ids of the employees ticked; setting them ticks those listed.</summary>
@@ -108,6 +181,7 @@ namespace WK.Radar.Windows
 		{
 			get
 			{
+				Garante();
 				List<uint> ids = new List<uint>();
 				foreach (ListViewItem item in lista.Items)
 					if (item.Checked) ids.Add(((FuncionarioSimplificado)item.Tag).Id);
@@ -115,6 +189,7 @@ namespace WK.Radar.Windows
 			}
 			set
 			{
+				Garante();
 				List<uint> ids = new List<uint>(value ?? new uint[0]);
 				foreach (ListViewItem item in lista.Items) item.Checked = ids.Contains(((FuncionarioSimplificado)item.Tag).Id);
 			}

@@ -238,13 +238,17 @@ namespace WK.Windows.Forms
 			return gridControl.GetSelectedRows();
 		}
 
-		/// <summary>Fills the style of a cell: the MappingName property of the record, then LoadCellStyle.</summary>
+		/// <summary>Fills the style of a cell: the MappingName property (or path, "Funcionario.Nome") of the record, then LoadCellStyle.</summary>
 		protected virtual void GetCellStyle(WKGridColumn column, object source, int rowIndex, GridStyleInfo style)
 		{
 			if (!string.IsNullOrEmpty(column.MappingName) && source != null)
 			{
-				PropertyInfo propriedade = source.GetType().GetProperty(column.MappingName);
-				object valor = propriedade != null ? propriedade.GetValue(source, null) : null;
+				object valor = source;
+				foreach (string parte in column.MappingName.Split('.'))
+				{
+					PropertyInfo propriedade = valor != null ? valor.GetType().GetProperty(parte) : null;
+					valor = propriedade != null ? propriedade.GetValue(valor, null) : null;
+				}
 				if (valor != null) style.Text = valor is Enum ? EnumHelper.GetDescricao((Enum)valor)
 					: valor is DateTime ? ((DateTime)valor).FormatDateTimeToString() : valor.ToString();
 			}
@@ -287,6 +291,12 @@ namespace WK.Windows.Forms
 				editor.EditaRegistros(new object[] { GetRegistroParaEdicao(lista[e.RowIndex - 1]) }, false);
 		}
 
+		/// <summary>The row (0 = first) of the record the editor holds; -1 when it is not listed.</summary>
+		protected virtual int GetIndiceRegistro(IList lista, object registro)
+		{
+			return lista.IndexOf(registro);
+		}
+
 		/// <summary>The record the editor takes for a row: the row's own, unless a grid reads a fuller one.</summary>
 		protected virtual object GetRegistroParaEdicao(object registro)
 		{
@@ -296,7 +306,7 @@ namespace WK.Windows.Forms
 		private void OnSincronizaGrid(object sender, EventArgs e)
 		{
 			if (editor.Selecionados.Count == 0) return;
-			int indice = lista.IndexOf(editor.Selecionados[0].Inicial);
+			int indice = GetIndiceRegistro(lista, editor.Selecionados[0].Inicial);
 			if (indice < 0) return;
 			Selections.SelectRow(indice + 1);
 			gridControl.ScrollCellInView(indice + 1, 1);

@@ -23,6 +23,13 @@ namespace WK.Windows.Forms
 			this.horizontalAlignment = horizontalAlignment;
 		}
 
+		public WKGridColumn(string text, int defaultWidth, string mappingName)
+		{
+			this.text = text;
+			this.defaultWidth = defaultWidth;
+			this.mappingName = mappingName;
+		}
+
 		public string Text
 		{
 			get { return text; }

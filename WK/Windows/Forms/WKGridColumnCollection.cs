@@ -4,6 +4,15 @@ namespace WK.Windows.Forms
 {
 	public class WKGridColumnCollection : CollectionBase
 	{
+		public WKGridColumnCollection()
+		{
+		}
+
+		public WKGridColumnCollection(WKGridColumn[] columns)
+		{
+			AddRange(columns);
+		}
+
 		public WKGridColumn this[int index]
 		{
 			get { return (WKGridColumn)List[index]; }

@@ -20,14 +20,23 @@ namespace WK.Radar.Folha.Biz
 		{
 		}
 
+		public FuncionarioFolhaBiz(AbreEmpresaResult empresa) : base(empresa)
+		{
+		}
+
 		public Funcionario[] Busca(FuncionarioFolhaFiltro filtro)
 		{
-			return Repositorio.Le<Funcionario>(NomeEmpresa).ToArray();
+			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();
 		}
 
 		public FuncionarioSimplificado[] BuscaSimplificado()
 		{
-			return System.Array.ConvertAll(Busca(new FuncionarioFolhaFiltro()), delegate(Funcionario f) { return new FuncionarioSimplificado(f); });
+			return BuscaSimplificado(new FuncionarioFolhaFiltro());
+		}
+
+		public FuncionarioSimplificado[] BuscaSimplificado(FuncionarioFolhaFiltro filtro)
+		{
+			return System.Array.ConvertAll(Busca(filtro), delegate(Funcionario f) { return new FuncionarioSimplificado(f); });
 		}
 
 		/// <summary>The employee of this Id, or null.</summary>

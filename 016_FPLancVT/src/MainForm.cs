@@ -1,0 +1,160 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+using WK.Radar.Windows;
+
+namespace FPLancVT
+{
+	/// <summary>
+	/// Lançamento de Vale-Transporte: shows one panel at a time, the individual entries or the
+	/// collective ones, chosen in the Cadastros menu.
+	/// </summary>
+	public class MainForm : RadarDataForm
+	{
+		private IContainer components = new Container();
+		private RadarStatusBar radarStatusBar = new RadarStatusBar();
+		private RadarCommandList radarCommandList;
+		private RadarToolBar radarToolBar = new RadarToolBar();
+		private MainMenu mainMenu = new MainMenu();
+		private MenuItem editarExcluirMenuItem;
+		private MenuItem exibirConfigurarListaMenuItem;
+		private MenuItem ajudaSobreMenuItem;
+		private Command exibirIndividualCommand;
+		private Command exibirColetivoCommand;
+		private LancamentoValeTransporteUserControl controleAtual = null;
+
+		public MainForm()
+		{
+			InitializeComponent();
+			ExibeIndividual();
+		}
+
+		private void InitializeComponent()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
+			radarCommandList = new RadarCommandList(components);
+			exibirIndividualCommand = new Command(components);
+			exibirColetivoCommand = new Command(components);
+			exibirIndividualCommand.Description = "Lançar os vales-transporte de um empregado";
+			exibirIndividualCommand.CommandExecute += delegate { ExibeIndividual(); };
+			exibirIndividualCommand.CommandUpdate += delegate(object sender, CommandUpdateEventArgs e)
+			{
+				RadarCommandList.TemEmpresaAbertaCommandUpdate(sender, e);
+				e.Checked = controleAtual is LancamentoValeTransporteIndividualUserControl;
+			};
+			exibirColetivoCommand.Description = "Lançar vales-transporte para vários empregados";
+			exibirColetivoCommand.CommandExecute += delegate { ExibeColetivo(); };
+			exibirColetivoCommand.CommandUpdate += delegate(object sender, CommandUpdateEventArgs e)
+			{
+				RadarCommandList.TemEmpresaAbertaCommandUpdate(sender, e);
+				e.Checked = controleAtual is LancamentoValeTransporteColetivoUserControl;
+			};
+			radarCommandList.Commands.AddRange(new Command[] { exibirIndividualCommand, exibirColetivoCommand });
+			radarCommandList.StatusBar = radarStatusBar;
+			radarCommandList.ToolBar = radarToolBar;
+			radarToolBar.RadarCommandList = radarCommandList;
+			radarToolBar.Appearance = ToolBarAppearance.Flat;
+			radarToolBar.ShowToolTips = true;
+			radarToolBar.FiltroToolBarButton.Visible = false;
+			radarToolBar.LocalizarToolBarButton.Visible = false;
+			radarToolBar.SobreToolBarButton.Visible = false;
+			radarStatusBar.ShowPanels = true;
+
+			editarExcluirMenuItem = Item("&Excluir", radarCommandList.ExcluirCommand);
+			exibirConfigurarListaMenuItem = Item("&Configurar Lista", radarCommandList.EmptyCommand);
+			exibirConfigurarListaMenuItem.MenuItems.Add(new MenuItem());
+			exibirConfigurarListaMenuItem.Select += delegate { MontaMenuConfiguracao(); };
+			ajudaSobreMenuItem = Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand);
+			mainMenu.MenuItems.AddRange(new MenuItem[] {
+				Submenu("&Arquivo", Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand), Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					Item("-", null), Item("&Imprimir...", radarCommandList.ImprimirCommand), Item("-", null), Item("Sai&r", radarCommandList.SairCommand)),
+				Submenu("&Editar", Item("&Incluir", radarCommandList.IncluirCommand), editarExcluirMenuItem, Item("&Limpar", radarCommandList.LimparCommand)),
+				Submenu("E&xibir", Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand), Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
+					Item("-", null), Item("&Atualizar", radarCommandList.AtualizarCommand), exibirConfigurarListaMenuItem),
+				Submenu("&Cadastros", Item("&Individual", exibirIndividualCommand), Item("&Coletivo", exibirColetivoCommand)),
+				Submenu("Aj&uda", Item("&Ajuda do Radar", radarCommandList.AjudaDoRadarCommand), Item("&Conteúdo e Índice", radarCommandList.ConteudoEIndiceCommand),
+					Item("-", null), ajudaSobreMenuItem) });
+
+			ClientSize = new Size(782, 580);
+			Controls.Add(radarStatusBar);
+			Controls.Add(radarToolBar);
+			Icon = (Icon)resources.GetObject("$this.Icon");
+			KeyPreview = true;
+			Menu = mainMenu;
+		}
+
+		private MenuItem Item(string texto, Command command)
+		{
+			MenuItem item = new MenuItem(texto);
+			if (command != null) radarCommandList.SetCommand(item, command);
+			return item;
+		}
+
+		private static MenuItem Submenu(string texto, params MenuItem[] itens)
+		{
+			return new MenuItem(texto, itens);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null) components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Puts the panel in place of the one shown: its editor, its OK and Cancelar buttons, the
+		/// action label's command and the grid's menu become the form's.
+		/// </summary>
+		public void InicializaEditor(LancamentoValeTransporteUserControl control)
+		{
+			Cursor = Cursors.WaitCursor;
+			WK.Windows.Win32.LockWindowUpdate(this);
+			if (controleAtual != null)
+			{
+				radarCommandList.SetCommand(controleAtual.AcaoLabel, null);
+				controleAtual.Dispose();
+			}
+			control.Dock = DockStyle.Fill;
+			Controls.Add(control);
+			Controls.SetChildIndex(control, 0);
+			AcceptButton = control.AcceptButton;
+			CancelButton = control.CancelButton;
+			Editor = control.Editor;
+			radarCommandList.SetCommand(control.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
+			((RadarRegistroEditor)Editor).StatusBar = radarStatusBar;
+			controleAtual = control;
+			DataControlsParent = control;
+			radarCommandList.Grid = control.Grid;
+			MontaMenuConfiguracao();
+			Cursor = Cursors.Default;
+			WK.Windows.Win32.UnlockWindowUpdate();
+			SetFocusInPrimeiroControle();
+		}
+
+		/// <summary>The Configurar Lista items are those of the grid of the panel shown.</summary>
+		private void MontaMenuConfiguracao()
+		{
+			exibirConfigurarListaMenuItem.MenuItems.Clear();
+			controleAtual.Grid.AdicionaMenuConfiguracao(exibirConfigurarListaMenuItem);
+			radarCommandList.SetCommandsGrid(exibirConfigurarListaMenuItem.MenuItems);
+		}
+
+		private void ExibeIndividual()
+		{
+			LancamentoValeTransporteIndividualUserControl control = new LancamentoValeTransporteIndividualUserControl();
+			control.Name = "individualUserControl";
+			InicializaEditor(control);
+			WK.Windows.WinApp.Current.Titulo = "Lançamento de Vale-Transporte Individual";
+		}
+
+		private void ExibeColetivo()
+		{
+			LancamentoValeTransporteColetivoUserControl control = new LancamentoValeTransporteColetivoUserControl();
+			control.Name = "coletivoUserControl";
+			InicializaEditor(control);
+			WK.Windows.WinApp.Current.Titulo = "Lançamento de Vale-Transporte Coletivo";
+		}
+	}
+}
