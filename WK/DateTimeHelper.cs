@@ -5,7 +5,7 @@ namespace WK
 	public static class DateTimeHelper
 	{
 		/// <summary>Whether the date is the blank one (DateTime.MinValue, a box left at zeros).</summary>
-		public static bool EhDataZerada(DateTime data)
+		public static bool EhDataZerada(this DateTime data)
 		{
 			return data == DateTime.MinValue;
 		}

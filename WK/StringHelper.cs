@@ -9,14 +9,14 @@ namespace WK
 		}
 
 		/// <summary>The value with two decimals, in the user's notation ("1.234,56" in Brazil).</summary>
-		public static string FormatDecimalToString(decimal valor)
+		public static string FormatDecimalToString(this decimal valor)
 		{
 			return valor.ToString("N2", System.Globalization.CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>The date as dd/MM/yyyy; blank for a zeroed date.</summary>
 		/// <summary>The text with its first letter in capitals.</summary>
-		public static string FirstCharToUpper(string texto)
+		public static string FirstCharToUpper(this string texto)
 		{
 			return string.IsNullOrEmpty(texto) ? texto : char.ToUpper(texto[0]) + texto.Substring(1);
 		}

@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Windows;
+using WK.Radar.Folha.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 using Syncfusion.Windows.Forms.Grid;
 
@@ -24,11 +24,11 @@ namespace FPCalcVT
 	/// </summary>
 	internal sealed class MainForm : RadarDataForm
 	{
-		private ELDETEC.Radar.Windows.RadarStatusBar radarStatusBar;
-		private ELDETEC.Radar.Windows.RadarCommandList radarCommandList;
-		private ELDETEC.Radar.Windows.RadarToolBar radarToolBar;
+		private WK.Radar.Windows.RadarStatusBar radarStatusBar;
+		private WK.Radar.Windows.RadarCommandList radarCommandList;
+		private WK.Radar.Windows.RadarToolBar radarToolBar;
 		private CalculoVTGrid wkGrid;
-		private ELDETEC.Windows.Forms.WKSplitter horzSplitter;
+		private WK.Windows.Forms.WKSplitter horzSplitter;
 		private MenuItem exibirConfigurarListaPlaceHolderMenuItem;
 		private MenuItem exibirConfigurarListaMenuItem;
         private Panel dataPanel;
@@ -216,7 +216,7 @@ namespace FPCalcVT
             this.radarCommandList.SetCommand(this.ajudaSobreMenuItem, this.radarCommandList.SobreCommand);
             this.radarCommandList.SetCommand(this.ajudaAjudaRadarMenuItem, this.radarCommandList.AjudaDoRadarCommand);
             this.radarCommandList.SetCommand(this.ajudaConteudoIndiceMenuItem, this.radarCommandList.ConteudoEIndiceCommand);
-            this.ajudaSobreMenuItem.Text = "&Sobre " + ELDETEC.Windows.WinApp.Current.Nome;
+            this.ajudaSobreMenuItem.Text = "&Sobre " + WK.Windows.WinApp.Current.Nome;
             this.radarToolBar.SobreToolBarButton.Visible = false;
             this.radarToolBar.LocalizarToolBarButton.Visible = false;
             this.radarToolBar.ImprimirToolBarButton.Visible = false;
@@ -251,14 +251,14 @@ namespace FPCalcVT
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.wkGrid = new FPCalcVT.CalculoVTGrid();
-            this.mesAnoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.periodoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.mesAnoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.periodoGridColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.acaoLabel = new System.Windows.Forms.Label();
@@ -289,33 +289,33 @@ namespace FPCalcVT
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.tabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.tabControl = new WK.Windows.Forms.WKTabControl();
             this.calculoTabPage = new System.Windows.Forms.TabPage();
             this.descDataLabel = new System.Windows.Forms.Label();
-            this.obsTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.obsTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.dataFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.mesAnoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.dataEntregaTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataFinalTextBox = new WK.Windows.Forms.DataTextBox();
+            this.mesAnoTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataInicialTextBox = new WK.Windows.Forms.DataTextBox();
+            this.dataEntregaTextBox = new WK.Windows.Forms.DataTextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.selecaoTabPage = new System.Windows.Forms.TabPage();
-            this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
+            this.selecaoFuncionariosControl = new WK.Radar.Windows.SelecaoFuncionariosControl();
             this.dataPanel = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.mesAnoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.inicioEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.terminoEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.inicioInferiorDateValidator = new ELDETEC.Windows.Forms.Validators.DateValidator();
-            this.periodoForaMesAnoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataEntregaRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.funcionariosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.mesAnoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.mesAnoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.inicioEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.terminoEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.inicioInferiorDateValidator = new WK.Windows.Forms.Validators.DateValidator();
+            this.periodoForaMesAnoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataEntregaRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.funcionariosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.mesAnoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -327,13 +327,13 @@ namespace FPCalcVT
             // 
             // formDataBinder
             // 
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
             // 
             // wkGrid
             // 
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.mesAnoGridColumn,
             this.periodoGridColumn});
             this.radarCommandList.SetCommand(this.wkGrid, null);
@@ -343,7 +343,7 @@ namespace FPCalcVT
             this.wkGrid.Size = new System.Drawing.Size(492, 128);
             this.wkGrid.TabIndex = 2;
             this.wkGrid.TabStop = false;
-            this.wkGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
+            this.wkGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGrid_LoadCellStyle);
             // 
             // mesAnoGridColumn
             // 
@@ -374,8 +374,8 @@ namespace FPCalcVT
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -388,8 +388,8 @@ namespace FPCalcVT
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -403,8 +403,8 @@ namespace FPCalcVT
             // radarStatusBar
             // 
             this.radarCommandList.StatusBar = this.radarStatusBar;
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.Location = new System.Drawing.Point(0, 423);
@@ -416,8 +416,8 @@ namespace FPCalcVT
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(324, 227);
@@ -430,8 +430,8 @@ namespace FPCalcVT
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.CausesValidation = false;
             this.radarCommandList.SetCommand(this.cancelarButton, null);
@@ -445,8 +445,8 @@ namespace FPCalcVT
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(12, 8);
@@ -656,8 +656,8 @@ namespace FPCalcVT
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tabControl, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.tabControl, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.tabControl, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.tabControl, null);
             this.radarCommandList.SetCommand(this.tabControl, null);
             this.tabControl.Controls.Add(this.calculoTabPage);
@@ -693,8 +693,8 @@ namespace FPCalcVT
             // 
             // descDataLabel
             // 
-            this.formDataBinder.SetBindActions(this.descDataLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.descDataLabel, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.descDataLabel, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.descDataLabel, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.descDataLabel, null);
             this.radarCommandList.SetCommand(this.descDataLabel, null);
             this.descDataLabel.Location = new System.Drawing.Point(171, 65);
@@ -706,8 +706,8 @@ namespace FPCalcVT
             // 
             this.obsTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.obsTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.obsTextBox, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.obsTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.obsTextBox, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.obsTextBox, "Observacoes");
             this.radarCommandList.SetCommand(this.obsTextBox, null);
             this.obsTextBox.Location = new System.Drawing.Point(85, 84);
@@ -719,8 +719,8 @@ namespace FPCalcVT
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(171, 39);
@@ -731,8 +731,8 @@ namespace FPCalcVT
             // 
             // dataFinalTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataFinalTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.dataFinalTextBox, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.dataFinalTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.dataFinalTextBox, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.dataFinalTextBox, "TerminoEntrega");
             this.radarCommandList.SetCommand(this.dataFinalTextBox, null);
             this.dataFinalTextBox.Location = new System.Drawing.Point(190, 32);
@@ -744,8 +744,8 @@ namespace FPCalcVT
             // 
             // mesAnoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.mesAnoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.mesAnoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.mesAnoTextBox, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.mesAnoTextBox, "MesAno");
             this.radarCommandList.SetCommand(this.mesAnoTextBox, null);
             this.mesAnoTextBox.Location = new System.Drawing.Point(85, 6);
@@ -753,13 +753,13 @@ namespace FPCalcVT
             this.mesAnoTextBox.Size = new System.Drawing.Size(63, 20);
             this.mesAnoTextBox.TabIndex = 0;
             this.mesAnoTextBox.Text = "00/0000";
-            this.mesAnoTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+            this.mesAnoTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
             this.mesAnoTextBox.Leave += new System.EventHandler(this.mesAnoTextBox_Leave);
             // 
             // dataInicialTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataInicialTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.dataInicialTextBox, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.dataInicialTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.dataInicialTextBox, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.dataInicialTextBox, "InicioEntrega");
             this.radarCommandList.SetCommand(this.dataInicialTextBox, null);
             this.dataInicialTextBox.Location = new System.Drawing.Point(85, 32);
@@ -771,8 +771,8 @@ namespace FPCalcVT
             // 
             // dataEntregaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataEntregaTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.dataEntregaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.dataEntregaTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.dataEntregaTextBox, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.dataEntregaTextBox, "DataEntrega");
             this.radarCommandList.SetCommand(this.dataEntregaTextBox, null);
             this.dataEntregaTextBox.DescricaoLabel = this.descDataLabel;
@@ -785,8 +785,8 @@ namespace FPCalcVT
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(6, 91);
@@ -798,8 +798,8 @@ namespace FPCalcVT
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(6, 65);
@@ -811,8 +811,8 @@ namespace FPCalcVT
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(6, 39);
@@ -824,8 +824,8 @@ namespace FPCalcVT
             // label1
             // 
             this.label1.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.label1, null);
             this.radarCommandList.SetCommand(this.label1, null);
             this.label1.Location = new System.Drawing.Point(6, 13);
@@ -850,8 +850,8 @@ namespace FPCalcVT
             this.selecaoFuncionariosControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.radarCommandList.SetCommand(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.Filtro = null;
@@ -862,7 +862,7 @@ namespace FPCalcVT
             this.selecaoFuncionariosControl.Size = new System.Drawing.Size(449, 154);
             this.selecaoFuncionariosControl.TabIndex = 0;
             this.selecaoFuncionariosControl.TabStop = false;
-            this.selecaoFuncionariosControl.Selecionou += new ELDETEC.Radar.Windows.SelecaoFuncionariosEventHandler(this.selecaoFuncionariosControl_Selecionou);
+            this.selecaoFuncionariosControl.Selecionou += new WK.Radar.Windows.SelecaoFuncionariosEventHandler(this.selecaoFuncionariosControl_Selecionou);
             // 
             // dataPanel
             // 
@@ -889,7 +889,7 @@ namespace FPCalcVT
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.mesAnoRequiredFieldValidator,
             this.inicioEntregaRequiredFieldValidator,
             this.terminoEntregaRequiredFieldValidator,
@@ -929,7 +929,7 @@ namespace FPCalcVT
             this.inicioInferiorDateValidator.Enabled = true;
             this.inicioInferiorDateValidator.ErrorMessage = "A data de início da entrega do vale-transporte deve ser inferior à data de térmi" +
                 "no.";
-            this.inicioInferiorDateValidator.TipoComparacao = ELDETEC.TipoComparacao.MenorOuIgual;
+            this.inicioInferiorDateValidator.TipoComparacao = WK.TipoComparacao.MenorOuIgual;
             // 
             // periodoForaMesAnoCustomValidator
             // 
@@ -937,7 +937,7 @@ namespace FPCalcVT
             this.periodoForaMesAnoCustomValidator.CustomMessage = false;
             this.periodoForaMesAnoCustomValidator.Enabled = true;
             this.periodoForaMesAnoCustomValidator.ErrorMessage = "O período do cálculo de vale-transporte não confere com o mês/ano informado.";
-            this.periodoForaMesAnoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.periodoForaMesAnoCustomValidator_CustomValidation);
+            this.periodoForaMesAnoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.periodoForaMesAnoCustomValidator_CustomValidation);
             // 
             // dataEntregaRequiredFieldValidator
             // 
@@ -952,7 +952,7 @@ namespace FPCalcVT
             this.funcionariosCustomValidator.CustomMessage = false;
             this.funcionariosCustomValidator.Enabled = true;
             this.funcionariosCustomValidator.ErrorMessage = null;
-            this.funcionariosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosCustomValidator_CustomValidation);
+            this.funcionariosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.funcionariosCustomValidator_CustomValidation);
             // 
             // mesAnoCustomValidator
             // 
@@ -960,14 +960,14 @@ namespace FPCalcVT
             this.mesAnoCustomValidator.CustomMessage = false;
             this.mesAnoCustomValidator.Enabled = true;
             this.mesAnoCustomValidator.ErrorMessage = null;
-            this.mesAnoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.mesAnoCustomValidator_CustomValidation);
+            this.mesAnoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.mesAnoCustomValidator_CustomValidation);
             // 
             // MainForm
             // 
             this.AcceptButton = this.okButton;
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Code);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Code);
             this.formDataBinder.SetBindProperty(this, null);
             this.CancelButton = this.cancelarButton;
             this.ClientSize = new System.Drawing.Size(492, 445);
@@ -1138,7 +1138,7 @@ namespace FPCalcVT
 
 		private bool jaSelecionouEmpregados = false;
 
-		private void periodoForaMesAnoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void periodoForaMesAnoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// Both the start and the end of the delivery period must fall in the month/year typed.
 			// For example, with a March month/year, any start or end date in February or April
@@ -1150,7 +1150,7 @@ namespace FPCalcVT
 				&& mesAnoFim == this.mesAnoTextBox.MesAno;
 		}
 
-		private void funcionariosCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void funcionariosCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			//Busca os trabalhadores selecionados na tela de selecão
 			uint[] funcionarios = this.selecaoFuncionariosControl.Selecionados; 
@@ -1204,7 +1204,7 @@ namespace FPCalcVT
 			}
 		}
 
-		private void selecaoFuncionariosControl_Selecionou(object sender, ELDETEC.Radar.Windows.SelecaoFuncionariosEventArgs e)
+		private void selecaoFuncionariosControl_Selecionou(object sender, WK.Radar.Windows.SelecaoFuncionariosEventArgs e)
 		{
 			this.jaSelecionouEmpregados = true;
 		}
@@ -1212,7 +1212,7 @@ namespace FPCalcVT
         //Analisa se a data digitada em Mês/Ano está dentro do período geral de movimentação,
         //se a data digitada está dentro do período de fechamento,
         //se a data digitada é maior que o "De" do período geral e se a data é menor que o "Até" do período geral.
-		private void mesAnoCustomValidator_CustomValidation(object sender, ELDETEC.Windows.Forms.Validators.CustomValidationEventArgs e)
+		private void mesAnoCustomValidator_CustomValidation(object sender, WK.Windows.Forms.Validators.CustomValidationEventArgs e)
 		{
 			// Starts valid and lets each failed check below set IsValid to false. The checks run
 			// in order, so when several fail, the last one's message is the one shown. The

@@ -1,15 +1,15 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Radar;
+using WK.Radar.Windows;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
 
 namespace FPCalcVT
 {
@@ -132,24 +132,24 @@ namespace FPCalcVT
 			}
 		}
 
-		private ELDETEC.Radar.Folha.Windows.LinhaTransporteTextBox linhaTextBox;
-		private ELDETEC.Radar.Folha.Windows.TerceiroTextBox empresaTransporteTextBox;
+		private WK.Radar.Folha.Windows.LinhaTransporteTextBox linhaTextBox;
+		private WK.Radar.Folha.Windows.TerceiroTextBox empresaTransporteTextBox;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoTransporteLabel;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoLinhaLabel;
+		private WK.Windows.Forms.WKToolTipLabel descricaoTransporteLabel;
+		private WK.Windows.Forms.WKToolTipLabel descricaoLinhaLabel;
 		private System.Windows.Forms.Button okButton;
-		private ELDETEC.Windows.Forms.WKTabControl tabControl;
+		private WK.Windows.Forms.WKTabControl tabControl;
 		private System.Windows.Forms.TabPage filialTabPage;
 		private System.Windows.Forms.TabPage deptoTabPage;
 		private System.Windows.Forms.Panel treePanel;
 		private System.Windows.Forms.GroupBox totaisGroupBox;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label3;
-		private ELDETEC.Windows.Forms.WKValorTextBox totalTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox totalPassesTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox qtdLinhasTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox qtdEmpTextBox;
+		private WK.Windows.Forms.WKValorTextBox totalTextBox;
+		private WK.Windows.Forms.WKTextBox totalPassesTextBox;
+		private WK.Windows.Forms.WKTextBox qtdLinhasTextBox;
+		private WK.Windows.Forms.WKTextBox qtdEmpTextBox;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Panel filtroPanel;
@@ -158,28 +158,28 @@ namespace FPCalcVT
 		private System.Windows.Forms.GroupBox resultadoGroupBox;
 		private System.Windows.Forms.Panel groupBoxPanel;
 		private System.Windows.Forms.Panel linhasPanel;
-		private ELDETEC.Windows.Forms.WKGrid vtGrid;
-		private ELDETEC.Windows.Forms.WKSplitter verticalSplitter;
-		private ELDETEC.Windows.Forms.WKGridColumn codGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn funcionarioGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn linhaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn inicioGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn terminoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn qtdGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-		private ELDETEC.Radar.Windows.FilialTreeViewSelecao filialTreeView;
-		private ELDETEC.Radar.Windows.DepartamentoTreeViewSelecao deptoTreeView;
-		private ELDETEC.Windows.Forms.WKGridColumn valorTotalGridColumn;
+		private WK.Windows.Forms.WKGrid vtGrid;
+		private WK.Windows.Forms.WKSplitter verticalSplitter;
+		private WK.Windows.Forms.WKGridColumn codGridColumn;
+		private WK.Windows.Forms.WKGridColumn funcionarioGridColumn;
+		private WK.Windows.Forms.WKGridColumn linhaGridColumn;
+		private WK.Windows.Forms.WKGridColumn inicioGridColumn;
+		private WK.Windows.Forms.WKGridColumn terminoGridColumn;
+		private WK.Windows.Forms.WKGridColumn qtdGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorGridColumn;
+		private WK.Radar.Windows.FilialTreeViewSelecao filialTreeView;
+		private WK.Radar.Windows.DepartamentoTreeViewSelecao deptoTreeView;
+		private WK.Windows.Forms.WKGridColumn valorTotalGridColumn;
 		private System.Windows.Forms.Label funcLabel;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descricaoFuncLabel;
-		private ELDETEC.Radar.Windows.FuncionarioTextBox funcTextBox;
+		private WK.Windows.Forms.WKToolTipLabel descricaoFuncLabel;
+		private WK.Radar.Windows.FuncionarioTextBox funcTextBox;
 
 		private System.ComponentModel.IContainer components = null;
 
 		public ResultadoCalculoValeTransporteForm()
 		{
 			InitializeComponent();
-			RadarInstance.AbriuEmpresa += new ELDETEC.Radar.EmpresaEventHandler(RadarInstance_AbriuEmpresa);
+			RadarInstance.AbriuEmpresa += new WK.Radar.EmpresaEventHandler(RadarInstance_AbriuEmpresa);
 			
 			TerceiroFiltro filtroTerceiroTransp = new TerceiroFiltro();
 			filtroTerceiroTransp.TipoTerceiro = TipoTerceiro.Fisico;
@@ -336,11 +336,11 @@ namespace FPCalcVT
 			}
 			return (uint[])ret.ToArray(typeof(uint));
 		}
-		private void filialTreeView_FilialChecked(object sender, ELDETEC.Radar.Windows.FilialTreeViewEventArgs e)
+		private void filialTreeView_FilialChecked(object sender, WK.Radar.Windows.FilialTreeViewEventArgs e)
 		{
 			if (!atualizando) AtualizaGrid();
 		}
-		private void deptoTreeView_DepartamentoChecked(object sender, ELDETEC.Radar.Windows.DepartamentoTreeViewEventArgs e)
+		private void deptoTreeView_DepartamentoChecked(object sender, WK.Radar.Windows.DepartamentoTreeViewEventArgs e)
 		{
 			if (!atualizando) AtualizaGrid();
 		}
@@ -369,7 +369,7 @@ namespace FPCalcVT
 		/// Code, employee, route and line total have no mapping name, so their text is filled here
 		/// from the cached records.
 		/// </summary>
-		private void vtGrid_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void vtGrid_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			LinhaTransporteCalculada linha = e.DataSource as LinhaTransporteCalculada;
 			if (e.Column == codGridColumn)
@@ -394,15 +394,14 @@ namespace FPCalcVT
 		private void ResultadoCalculoValeTransporteForm_Load(object sender, System.EventArgs e)
 		{
 			Text = string.Format("Resultado Cálculo Vale-Transporte - {0} - {1} à {2}", CalculoValeTransporte.MesAno.ToString(), CalculoValeTransporte.InicioEntrega.FormatDateTimeToString(), CalculoValeTransporte.TerminoEntrega.FormatDateTimeToString());
-			AtualizaGrid();
-			
 			// The trees are unchecked with the flag set, so their checked events do not reload the
-			// grid once per node. The grid was already filled above, and with nothing checked
-			// every branch and department passes.
+			// grid once per node. The grid is filled afterwards, when with nothing checked every
+			// branch and department passes.
 			atualizando = true;
 			filialTreeView.CheckAll(false);
 			deptoTreeView.CheckAll(false);
 			atualizando = false;
+			AtualizaGrid();
 		}
 
 		/// <summary>
@@ -433,25 +432,25 @@ namespace FPCalcVT
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ResultadoCalculoValeTransporteForm));
-			this.descricaoLinhaLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.descricaoTransporteLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.descricaoLinhaLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.descricaoTransporteLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.okButton = new System.Windows.Forms.Button();
-			this.tabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.tabControl = new WK.Windows.Forms.WKTabControl();
 			this.filialTabPage = new System.Windows.Forms.TabPage();
-			this.filialTreeView = new ELDETEC.Radar.Windows.FilialTreeViewSelecao();
+			this.filialTreeView = new WK.Radar.Windows.FilialTreeViewSelecao();
 			this.deptoTabPage = new System.Windows.Forms.TabPage();
-			this.deptoTreeView = new ELDETEC.Radar.Windows.DepartamentoTreeViewSelecao();
+			this.deptoTreeView = new WK.Radar.Windows.DepartamentoTreeViewSelecao();
 			this.filtroPanel = new System.Windows.Forms.Panel();
-			this.empresaTransporteTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
-			this.linhaTextBox = new ELDETEC.Radar.Folha.Windows.LinhaTransporteTextBox();
+			this.empresaTransporteTextBox = new WK.Radar.Folha.Windows.TerceiroTextBox();
+			this.linhaTextBox = new WK.Radar.Folha.Windows.LinhaTransporteTextBox();
 			this.treePanel = new System.Windows.Forms.Panel();
 			this.totaisGroupBox = new System.Windows.Forms.GroupBox();
-			this.totalTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.totalPassesTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.qtdLinhasTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.qtdEmpTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+			this.totalTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.totalPassesTextBox = new WK.Windows.Forms.WKTextBox();
+			this.qtdLinhasTextBox = new WK.Windows.Forms.WKTextBox();
+			this.qtdEmpTextBox = new WK.Windows.Forms.WKTextBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
@@ -461,19 +460,19 @@ namespace FPCalcVT
 			this.resultadoGroupBox = new System.Windows.Forms.GroupBox();
 			this.groupBoxPanel = new System.Windows.Forms.Panel();
 			this.linhasPanel = new System.Windows.Forms.Panel();
-			this.vtGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.codGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.funcionarioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.linhaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.inicioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.terminoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.qtdGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorTotalGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.verticalSplitter = new ELDETEC.Windows.Forms.WKSplitter();
+			this.vtGrid = new WK.Windows.Forms.WKGrid();
+			this.codGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.funcionarioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.linhaGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.inicioGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.terminoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.qtdGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorTotalGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.verticalSplitter = new WK.Windows.Forms.WKSplitter();
 			this.funcLabel = new System.Windows.Forms.Label();
-			this.funcTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
-			this.descricaoFuncLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.funcTextBox = new WK.Radar.Windows.FuncionarioTextBox();
+			this.descricaoFuncLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.tabControl.SuspendLayout();
 			this.filialTabPage.SuspendLayout();
 			this.deptoTabPage.SuspendLayout();
@@ -574,7 +573,7 @@ namespace FPCalcVT
 			this.filialTreeView.Size = new System.Drawing.Size(125, 356);
 			this.filialTreeView.TabIndex = 0;
 			this.filialTreeView.Text = "Filial";
-			this.filialTreeView.FilialChecked += new ELDETEC.Radar.Windows.FilialTreeViewEventHandler(this.filialTreeView_FilialChecked);
+			this.filialTreeView.FilialChecked += new WK.Radar.Windows.FilialTreeViewEventHandler(this.filialTreeView_FilialChecked);
 			// 
 			// deptoTabPage
 			// 
@@ -600,7 +599,7 @@ namespace FPCalcVT
 			this.deptoTreeView.Size = new System.Drawing.Size(125, 356);
 			this.deptoTreeView.TabIndex = 0;
 			this.deptoTreeView.Text = "Departamento";
-			this.deptoTreeView.DepartamentoChecked += new ELDETEC.Radar.Windows.DepartamentoTreeViewEventHandler(this.deptoTreeView_DepartamentoChecked);
+			this.deptoTreeView.DepartamentoChecked += new WK.Radar.Windows.DepartamentoTreeViewEventHandler(this.deptoTreeView_DepartamentoChecked);
 			// 
 			// filtroPanel
 			// 
@@ -790,7 +789,7 @@ namespace FPCalcVT
 			this.vtGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 						| System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.vtGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.vtGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codGridColumn,
             this.funcionarioGridColumn,
             this.linhaGridColumn,
@@ -803,7 +802,7 @@ namespace FPCalcVT
 			this.vtGrid.Name = "vtGrid";
 			this.vtGrid.Size = new System.Drawing.Size(424, 306);
 			this.vtGrid.TabIndex = 0;
-			this.vtGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.vtGrid_LoadCellStyle);
+			this.vtGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.vtGrid_LoadCellStyle);
 			// 
 			// codGridColumn
 			// 

@@ -817,7 +817,7 @@ namespace FPLancVT
 			this.terminoVigenciaDateValidator.CustomMessage = false;
 			this.terminoVigenciaDateValidator.Enabled = true;
 			this.terminoVigenciaDateValidator.ErrorMessage = "A data de término da vigência deve ser maior que a data de início";
-			this.terminoVigenciaDateValidator.TipoComparacao = WK.TipoComparacao.MenorIgual;
+			this.terminoVigenciaDateValidator.TipoComparacao = WK.TipoComparacao.MaiorIgual;
 			// 
 			// tipoDeslocamentoCompareValidator
 			// 

@@ -88,6 +88,15 @@ namespace FP.Tests
 			return Ambiente.Campo<ValeTransporteUserControl>(individual, "valeTransporteUserControl");
 		}
 
+		/// <summary>Ticks the employees in the selection list, as the user does.</summary>
+		private static void Marca(SelecaoFuncionariosControl selecao, params uint[] ids)
+		{
+			selecao.BeginUpdate();
+			selecao.EndUpdate();
+			foreach (ListViewItem item in Ambiente.Campo<ListView>(selecao, "lista").Items)
+				if (Array.IndexOf(ids, ((FuncionarioSimplificado)item.Tag).Id) >= 0) item.Checked = true;
+		}
+
 		private static void Responde(DialogResult resposta)
 		{
 			Ambiente.AoAbrir<Form>(delegate(Form caixa) { caixa.DialogResult = resposta; });
@@ -180,7 +189,7 @@ namespace FP.Tests
 				Ambiente.Chama(form, "ExibeColetivo");
 				LancamentoValeTransporteColetivoUserControl coletivo = Ambiente.Campo<LancamentoValeTransporteColetivoUserControl>(form, "controleAtual");
 				Vale(Ambiente.Campo<ValeTransporteUserControl>(coletivo, "valeTransporteUserControl"), 1, new DateTime(2026, 7, 1), DateTime.MinValue, "22", "adicionarButton");
-				Ambiente.Campo<SelecaoFuncionariosControl>(coletivo, "selecaoFuncionariosControl").Selecionados = new uint[] { 1, 2, 6 };
+				Marca(Ambiente.Campo<SelecaoFuncionariosControl>(coletivo, "selecaoFuncionariosControl"), 1, 2, 6);
 				Ambiente.AoAbrir<OcorrenciaForm>(delegate(OcorrenciaForm f) { ocorrencias = true; f.DialogResult = DialogResult.OK; });
 				Ambiente.Chama(coletivo, "okColetivoButton_Click", null, EventArgs.Empty);
 			}

@@ -191,7 +191,7 @@ namespace WK.Radar.Windows
 			{
 				Garante();
 				List<uint> ids = new List<uint>(value ?? new uint[0]);
-				foreach (ListViewItem item in lista.Items) item.Checked = ids.Contains(((FuncionarioSimplificado)item.Tag).Id);
+				Marca(delegate(FuncionarioSimplificado f) { return ids.Contains(f.Id) ? 1 : 0; });
 			}
 		}
 
@@ -206,19 +206,31 @@ namespace WK.Radar.Windows
 			Dictionary<uint, bool> aceitos = new Dictionary<uint, bool>();
 			if (RadarInstance.TemEmpresaAberta)
 				foreach (Funcionario f in new FuncionarioBiz().Busca(filtro)) aceitos[f.Id] = true;
-			foreach (ListViewItem item in lista.Items)
-				if (aceitos.ContainsKey(((FuncionarioSimplificado)item.Tag).Id)) item.Checked = selecionar;
+			Marca(delegate(FuncionarioSimplificado f) { return aceitos.ContainsKey(f.Id) ? (selecionar ? 1 : 0) : -1; });
 		}
 
 		public void Seleciona(uint idFuncionario, bool selecionar)
 		{
-			foreach (ListViewItem item in lista.Items)
-				if (((FuncionarioSimplificado)item.Tag).Id == idFuncionario) item.Checked = selecionar;
+			Marca(delegate(FuncionarioSimplificado f) { return f.Id == idFuncionario ? (selecionar ? 1 : 0) : -1; });
 		}
 
 		public void LimpaSelecionados()
 		{
-			foreach (ListViewItem item in lista.Items) item.Checked = false;
+			Marca(delegate(FuncionarioSimplificado f) { return 0; });
+		}
+
+		/// <summary>Ticks (1), unticks (0) or leaves (-1) each employee listed, as the program does: not
+		/// raising Selecionou, which tells of the user's ticks.</summary>
+		private void Marca(System.Converter<FuncionarioSimplificado, int> marca)
+		{
+			bool antes = atualizando;
+			atualizando = true;
+			foreach (ListViewItem item in lista.Items)
+			{
+				int m = marca((FuncionarioSimplificado)item.Tag);
+				if (m >= 0) item.Checked = m == 1;
+			}
+			atualizando = antes;
 		}
 
 		/// <summary>The designer's properties need nothing more once set.</summary>

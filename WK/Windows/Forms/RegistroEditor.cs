@@ -126,7 +126,14 @@ namespace WK.Windows.Forms
 		/// <summary>Saves the records under edit; they are then what was saved.</summary>
 		public void Grava()
 		{
+			Grava((object)null);
+		}
+
+		/// <summary>Saves the records, handing the tag on to the save handlers (RegistroEventArgs.Tag).</summary>
+		public void Grava(object tag)
+		{
 			RegistroEventArgs e = new RegistroEventArgs(selecionados);
+			e.Tag = tag;
 			if (GravaRegistros != null) GravaRegistros(this, e);
 			selecionados = e.Registros;
 			emInclusao = false;

@@ -7,6 +7,7 @@ namespace WK.Windows.Forms
 	public class RegistroEventArgs : EventArgs
 	{
 		private RegistroCollection registros;
+		private object tag;
 
 		public RegistroEventArgs(RegistroCollection registros)
 		{
@@ -16,6 +17,13 @@ namespace WK.Windows.Forms
 		public RegistroCollection Registros
 		{
 			get { return registros; }
+		}
+
+		/// <summary>What the caller of Grava(tag) hands on to the handlers.</summary>
+		public object Tag
+		{
+			get { return tag; }
+			set { tag = value; }
 		}
 	}
 }

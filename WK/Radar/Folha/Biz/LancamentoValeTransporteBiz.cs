@@ -19,6 +19,15 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio.Le<LancamentoValeTransporte>(NomeEmpresa).Find(delegate(LancamentoValeTransporte l) { return l.IdFuncionario == idFuncionario; });
 		}
 
+		/// <summary>The entries with a voucher in force in the filter's days.</summary>
+		public LancamentoValeTransporte[] Busca(LancamentoValeTransporteFiltro filtro)
+		{
+			return Repositorio.Le<LancamentoValeTransporte>(NomeEmpresa).FindAll(delegate(LancamentoValeTransporte l)
+			{
+				return l.ValesTransporte.Exists(delegate(ValeTransporte v) { return v.VigenteEntre(filtro.InicioVigencia, filtro.TerminoVigencia); });
+			}).ToArray();
+		}
+
 		public void Grava(ref LancamentoValeTransporte lancamento)
 		{
 			List<LancamentoValeTransporte> lista = Repositorio.Le<LancamentoValeTransporte>(NomeEmpresa);

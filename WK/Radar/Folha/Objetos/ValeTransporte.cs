@@ -38,8 +38,18 @@ namespace WK.Radar.Folha.Objetos
 		/// <summary>Whether the periods of the two meet (an open end runs on).</summary>
 		public bool Coincide(ValeTransporte outro)
 		{
-			return (outro.terminoVigencia == DateTime.MinValue || inicioVigencia <= outro.terminoVigencia)
-				&& (terminoVigencia == DateTime.MinValue || outro.inicioVigencia <= terminoVigencia);
+			return (outro.terminoVigencia == DateTime.MinValue || inicioVigencia <= outro.terminoVigencia) && VigenteAte(outro.inicioVigencia);
+		}
+
+		/// <summary>Whether the voucher is in force on some day from inicio to termino.</summary>
+		public bool VigenteEntre(DateTime inicio, DateTime termino)
+		{
+			return inicioVigencia <= termino && VigenteAte(inicio);
+		}
+
+		private bool VigenteAte(DateTime data)
+		{
+			return terminoVigencia == DateTime.MinValue || data <= terminoVigencia;
 		}
 	}
 

@@ -1,7 +1,7 @@
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>The date of the control stands to the date of ControlToCompare (or, without one, to
-	/// CompareDate) as TipoComparacao says (MenorIgual: the other is not after it). A blank date on
+	/// CompareDate) as TipoComparacao says (MenorIgual: it is not after the other). A blank date on
 	/// either side is left to other validators.</summary>
 	public class DateValidator : BaseValidator
 	{
@@ -32,7 +32,12 @@ namespace WK.Windows.Forms.Validators
 			DataTextBox caixa = ControlToValidate as DataTextBox;
 			System.DateTime outra = controlToCompare != null ? controlToCompare.Data : compareDate;
 			if (caixa == null || caixa.Vazio || outra == System.DateTime.MinValue) return true;
-			return outra <= caixa.Data;
+			switch (tipoComparacao)
+			{
+				case TipoComparacao.Maior: return caixa.Data > outra;
+				case TipoComparacao.MaiorIgual: return caixa.Data >= outra;
+				default: return caixa.Data <= outra;
+			}
 		}
 	}
 }
