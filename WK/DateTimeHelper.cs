@@ -10,6 +10,12 @@ namespace WK
 			return data == DateTime.MinValue;
 		}
 
+		/// <summary>Whether the date (not a blank one) falls from inicio to termino (a blank termino: open).</summary>
+		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime termino)
+		{
+			return !EhDataZerada(data) && data >= inicio && (EhDataZerada(termino) || data <= termino);
+		}
+
 		/// <summary>The date and time now.</summary>
 		public static DateTime Now
 		{

@@ -7,6 +7,7 @@ namespace WK
 	public class OcorrenciaException : WKException
 	{
 		private object informacaoAdicional;
+		private string detalheMessage = string.Empty;
 
 		public OcorrenciaException(string mensagem) : base(mensagem)
 		{
@@ -19,6 +20,13 @@ namespace WK
 
 		/// <summary>What the problem is about.</summary>
 		public object InformacaoAdicional { get { return informacaoAdicional; } }
+
+		/// <summary>The detail of the problem as text (such as the Id of the record it is about).</summary>
+		public string DetalheMessage
+		{
+			get { return detalheMessage; }
+			set { detalheMessage = value; }
+		}
 	}
 
 	public class OcorrenciaCollection : List<OcorrenciaException>

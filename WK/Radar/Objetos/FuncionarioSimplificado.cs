@@ -40,6 +40,20 @@ namespace WK.Radar.Objetos
 		/// <summary>DateTime.MinValue while employed.</summary>
 		public DateTime DataDemissao { get { return dataDemissao; } set { dataDemissao = value; } }
 
+		/// <summary>Orders employees by code.</summary>
+		public class CodigoComparer : System.Collections.IComparer
+		{
+			public static CodigoComparer CreateInstance()
+			{
+				return new CodigoComparer();
+			}
+
+			public int Compare(object x, object y)
+			{
+				return ((FuncionarioSimplificado)x).Codigo.CompareTo(((FuncionarioSimplificado)y).Codigo);
+			}
+		}
+
 		public override bool Equals(object obj)
 		{
 			FuncionarioSimplificado outro = obj as FuncionarioSimplificado;

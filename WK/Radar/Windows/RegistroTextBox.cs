@@ -33,6 +33,14 @@ namespace WK.Radar.Windows
 			set { descricaoLabel = value; }
 		}
 
+		/// <summary>Writes the description, the label grown to a line of its font where it was drawn shorter
+		/// (Mono draws no line that does not fit whole with its padding).</summary>
+		internal static void MostraDescricao(Label label, string descricao)
+		{
+			label.Text = descricao;
+			if (label.Height < label.PreferredHeight) label.Height = label.PreferredHeight;
+		}
+
 		/// <summary>Whether the record's name is masculine, for "não encontrado" or "não encontrada".</summary>
 		public bool GeneroMasculino
 		{
@@ -55,7 +63,7 @@ namespace WK.Radar.Windows
 				if (value != null)
 					foreach (object r in value)
 						if (r != null) descricoes += (descricoes.Length > 0 ? "; " : string.Empty) + GetCodigo(r) + " - " + GetDescricao(r);
-				descricaoLabel.Text = registro != null ? GetDescricao(registro) : descricoes;
+				MostraDescricao(descricaoLabel, registro != null ? GetDescricao(registro) : descricoes);
 			}
 		}
 
@@ -102,7 +110,7 @@ namespace WK.Radar.Windows
 				if (value == registro) return;
 				registro = value;
 				Text = registro != null ? GetCodigo(registro) : string.Empty;
-				if (descricaoLabel != null) descricaoLabel.Text = registro != null ? GetDescricao(registro) : string.Empty;
+				if (descricaoLabel != null) MostraDescricao(descricaoLabel, registro != null ? GetDescricao(registro) : string.Empty);
 				if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 			}
 		}

@@ -8,9 +8,9 @@ namespace WK.Windows.Forms
 	/// root node titled Titulo.</summary>
 	public class ClassificacaoTreeView : TreeView, ISupportInitialize
 	{
-		public enum ModoExibicao { Todos }
-		public enum TiposOrdenacao { PorCodigo, PorClassificacao, PorNome }
-		public enum TiposVisualizacao { TodosTiposEEstrutura, SomenteRegistros }
+		public enum ModoExibicao { Todos, Classificacao }
+		public enum TiposOrdenacao { PorCodigo, PorClassificacao, PorNome, DescricaoOrCodigo }
+		public enum TiposVisualizacao { TodosTiposEEstrutura, SomenteRegistros, Tudo = TodosTiposEEstrutura }
 
 		private ModoExibicao exibicao = ModoExibicao.Todos;
 		private TiposOrdenacao ordenacao = TiposOrdenacao.PorClassificacao;
@@ -76,6 +76,9 @@ namespace WK.Windows.Forms
 			{
 				case TiposOrdenacao.PorCodigo: return a.Codigo.PadLeft(10, '0').CompareTo(b.Codigo.PadLeft(10, '0'));
 				case TiposOrdenacao.PorNome: return string.Compare(a.Nome, b.Nome);
+				case TiposOrdenacao.DescricaoOrCodigo:
+					int porNome = string.Compare(a.Nome, b.Nome);
+					return porNome != 0 ? porNome : a.Codigo.PadLeft(10, '0').CompareTo(b.Codigo.PadLeft(10, '0'));
 				default: return string.CompareOrdinal(a.Classificacao, b.Classificacao);
 			}
 		}

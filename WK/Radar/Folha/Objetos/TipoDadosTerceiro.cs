@@ -6,6 +6,7 @@ namespace WK.Radar.Folha.Objetos
 	{
 		Nome,
 		Pessoa,
-		Transportador
+		Transportador,
+		NomeTipo
 	}
 }

@@ -6,10 +6,27 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
 {
-	/// <summary>The open company's third parties and groups, by classification; picking one raises SelecionouTerceiro.</summary>
+	/// <summary>The open company's third parties and groups, by classification (only the third parties
+	/// that Filtro takes, when set); shown again as a company opens or closes; picking one raises SelecionouTerceiro, the root SelecionouElementoRaiz.</summary>
 	public class TerceiroTreeView : ClassificacaoTreeView
 	{
+		private TerceiroFiltro filtro;
+
 		public event TerceiroTreeViewEventHandler SelecionouTerceiro;
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+
+		public TerceiroFiltro Filtro { get { return filtro; } set { filtro = value; } }
+
+		public TerceiroTreeView()
+		{
+			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
+			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			PopulateTree();
+		}
 
 		/// <summary>Reads the third parties again and shows them.</summary>
 		public void PopulateTree()
@@ -19,10 +36,11 @@ namespace WK.Radar.Folha.Windows
 			{
 				foreach (TerceiroBase t in new TerceiroBiz(RadarInstance.EmpresaAtual).Busca())
 				{
+					if (filtro != null && !filtro.Aceita(t)) continue;
 					Item item = new Item();
 					item.Classificacao = t.Classificacao;
 					item.Codigo = t.Codigo.ToString();
-					item.Nome = t.Nome;
+					item.Nome = filtro != null && filtro.TipoDadosTerceiro == TipoDadosTerceiro.NomeTipo ? t.Nome + " (" + EnumHelper.GetDescricao(t.GetTipoTerceiro()) + ")" : t.Nome;
 					item.Registro = t;
 					itens.Add(item);
 				}
@@ -33,9 +51,20 @@ namespace WK.Radar.Folha.Windows
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
+			if (e.Node != null && e.Node.Parent == null && SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
 			TerceiroBase terceiro = e.Node != null ? e.Node.Tag as TerceiroBase : null;
 			if (terceiro != null && SelecionouTerceiro != null)
 				SelecionouTerceiro(this, new TerceiroTreeViewEventArgs(new TerceiroBase[] { terceiro }));
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+			}
+			base.Dispose(disposing);
 		}
 	}
 }

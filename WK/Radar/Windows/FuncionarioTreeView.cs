@@ -1,0 +1,108 @@
+using System;
+using System.Windows.Forms;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>How a tree orders its records.</summary>
+	public enum TipoOrdenacaoTreeView
+	{
+		Codigo
+	}
+
+	public delegate void FuncionarioTreeViewEventHandler(object sender, FuncionarioTreeViewEventArgs e);
+
+	public class FuncionarioTreeViewEventArgs : EventArgs
+	{
+		private FuncionarioSimplificado funcionario;
+
+		public FuncionarioTreeViewEventArgs(FuncionarioSimplificado funcionario)
+		{
+			this.funcionario = funcionario;
+		}
+
+		public FuncionarioSimplificado Funcionario { get { return funcionario; } }
+	}
+
+	/// <summary>The employees of the open company under a root node (PopulateTree), by code, with
+	/// their code and name as asked. Choosing one raises SelecionouFuncionario; the root,
+	/// SelecionouElementoRaiz.</summary>
+	public class FuncionarioTreeView : TreeView
+	{
+		private string rootName = string.Empty;
+		private bool exibirCodigo = true, exibirNome = true;
+		private TipoOrdenacaoTreeView ordenar;
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+		public event FuncionarioTreeViewEventHandler SelecionouFuncionario;
+
+		public FuncionarioTreeView()
+		{
+			Nodes.Add(new TreeNode());
+			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
+			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
+			if (RadarInstance.TemEmpresaAberta) PopulateTree();
+		}
+
+		public string RootName
+		{
+			get { return rootName; }
+			set { Nodes[0].Text = rootName = value; }
+		}
+
+		public bool ExibirCodigo { get { return exibirCodigo; } set { exibirCodigo = value; } }
+		public bool ExibirNome { get { return exibirNome; } set { exibirNome = value; } }
+		public TipoOrdenacaoTreeView Ordenar { get { return ordenar; } set { ordenar = value; } }
+
+		/// <summary>The employee of the node chosen, or null.</summary>
+		public FuncionarioSimplificado FuncionarioSelecionado
+		{
+			get { return SelectedNode != null ? SelectedNode.Tag as FuncionarioSimplificado : null; }
+		}
+
+		private void OnEmpresa(object sender, EmpresaEventArgs e)
+		{
+			PopulateTree();
+		}
+
+		/// <summary>Lists the employees of the open company again.</summary>
+		public void PopulateTree()
+		{
+			TreeNode raiz = Nodes[0];
+			raiz.Nodes.Clear();
+			if (RadarInstance.TemEmpresaAberta)
+			{
+				FuncionarioSimplificado[] funcionarios = new FuncionarioBiz().BuscaSimplificado();
+				Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
+				foreach (FuncionarioSimplificado f in funcionarios)
+				{
+					string texto = (exibirCodigo ? f.Codigo.ToString() : string.Empty) + (exibirCodigo && exibirNome ? " - " : string.Empty) + (exibirNome ? f.Nome : string.Empty);
+					raiz.Nodes.Add(new TreeNode(texto) { Tag = f });
+				}
+			}
+			raiz.Expand();
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null) return;
+			if (e.Node.Tag is FuncionarioSimplificado)
+			{
+				if (SelecionouFuncionario != null) SelecionouFuncionario(this, new FuncionarioTreeViewEventArgs((FuncionarioSimplificado)e.Node.Tag));
+			}
+			else if (SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(OnEmpresa);
+				RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
