@@ -4,21 +4,17 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using WK;
-using WK.Core.Registry;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 using WK.Radar;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
-using WK.Radar.Data;
-using WK.Radar.Data.Collections;
 using WK.Radar.Folha;
 using WK.Radar.Folha.Data;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Windows;
-using WK.Radar.Windows.PropertyBrowser;
 
 namespace FPCmpINSS {
 	internal sealed class MainForm : WK.Radar.Windows.RadarDataForm {

@@ -5,7 +5,7 @@ namespace WK.Radar
 	{
 		Frequencia,
 		AutoImp,
-		Compensa,
+		CompensaçãoINSS,
 		ControleDeReajusteSalarial,
 		FOL,
 		FPCMaoObra,

@@ -1,8 +1,10 @@
 namespace WK.Radar.Windows
 {
-	/// <summary>What the user types in a MascaraTextBox: the digits only, the mask's separators coming by themselves.</summary>
+	/// <summary>What the user types in a MascaraTextBox: the digits only, the mask's separators coming by
+	/// themselves (Mascara), or a whole number (Inteiro).</summary>
 	public enum TipoDigito
 	{
-		Mascara
+		Mascara,
+		Inteiro
 	}
 }

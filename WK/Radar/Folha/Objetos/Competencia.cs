@@ -2,7 +2,8 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>The month and year a payroll entry belongs to; MinValue (0/0) is none.</summary>
+	/// <summary>The month and year a payroll entry belongs to; MinValue (0/0) is none. A year has a 13th
+	/// month, the 13th salary's, after December (its dates are December's).</summary>
 	[Serializable]
 	public class Competencia : IComparable
 	{
@@ -38,12 +39,19 @@ namespace WK.Radar.Folha.Objetos
 
 		public DateTime DataInicial
 		{
-			get { return mes == 0 ? DateTime.MinValue : new DateTime(ano, mes, 1); }
+			get { return mes == 0 ? DateTime.MinValue : new DateTime(ano, Math.Min(mes, 12), 1); }
 		}
 
 		public DateTime DataFinal
 		{
-			get { return mes == 0 ? DateTime.MinValue : new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes)); }
+			get { return mes == 0 ? DateTime.MinValue : new DateTime(ano, Math.Min(mes, 12), DateTime.DaysInMonth(ano, Math.Min(mes, 12))); }
+		}
+
+		/// <summary>The competência so many months on, counting the 13th.</summary>
+		public Competencia Adiciona(int meses)
+		{
+			int indice = ano * 13 + mes - 1 + meses;
+			return new Competencia(indice % 13 + 1, indice / 13);
 		}
 
 		public MesAno ParaMesAno()
