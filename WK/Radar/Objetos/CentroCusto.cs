@@ -1,10 +1,16 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>A cost centre of the company.</summary>
+	/// <summary>A cost centre of the company: its kind (a Centro de Custo characteristic of TipoTerceiro)
+	/// and the GPS payment code of what it receives.</summary>
 	public class CentroCusto
 	{
 		private uint id;
 		private string nome = string.Empty;
+		private WK.Radar.Folha.Objetos.TipoTerceiro tipoCentroCusto;
+		private ushort codigoPagamento;
+
+		public WK.Radar.Folha.Objetos.TipoTerceiro TipoCentroCusto { get { return tipoCentroCusto; } set { tipoCentroCusto = value; } }
+		public ushort CodigoPagamento { get { return codigoPagamento; } set { codigoPagamento = value; } }
 
 		public uint Id
 		{

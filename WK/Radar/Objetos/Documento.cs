@@ -1,16 +1,15 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>An identity document: its number, series, issuing body and state.</summary>
+	/// <summary>A kind of fiscal document a branch issues or receives (nota fiscal, nota de produtor…);
+	/// IdFilial 0: of every branch.</summary>
 	public class Documento
 	{
-		private string numero = string.Empty;
-		private string serie = string.Empty;
-		private string orgaoEmissor = string.Empty;
-		private string uf = string.Empty;
+		private uint id;
+		private ushort idFilial;
+		private string descricao = string.Empty;
 
-		public string Numero { get { return numero; } set { numero = value; } }
-		public string Serie { get { return serie; } set { serie = value; } }
-		public string OrgaoEmissor { get { return orgaoEmissor; } set { orgaoEmissor = value; } }
-		public string UF { get { return uf; } set { uf = value; } }
+		public uint Id { get { return id; } set { id = value; } }
+		public ushort IdFilial { get { return idFilial; } set { idFilial = value; } }
+		public string Descricao { get { return descricao; } set { descricao = value; } }
 	}
 }

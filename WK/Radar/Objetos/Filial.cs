@@ -1,6 +1,7 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>A branch of the company.</summary>
+	[System.Xml.Serialization.XmlInclude(typeof(WK.Radar.Folha.Objetos.FilialFolha))]
 	public class Filial
 	{
 		private ushort id;

@@ -7,9 +7,10 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>A tree of the months of a period (SetPeriodo): the root, the years, their months.
-	/// Choosing one raises SelecionouElementoRaiz, SelecionouAno or SelecionouMesAno; the months out of
-	/// the company's period of movement (PeriodosEmpresarial) are greyed.</summary>
+	/// <summary>A tree of the months of a period (SetPeriodo): the root, the years, their months, and,
+	/// where a form takes SelecionouData, their days. Choosing one raises SelecionouElementoRaiz,
+	/// SelecionouAno, SelecionouMesAno or SelecionouData; the months out of the company's period of
+	/// movement (PeriodosEmpresarial) are greyed.</summary>
 	public class RadarDataTreeView : TreeView
 	{
 		private string rootName = string.Empty;
@@ -19,6 +20,7 @@ namespace WK.Radar.Windows
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DataTreeViewAnoEventHandler SelecionouAno;
 		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
+		public event DataTreeViewDataEventHandler SelecionouData;
 
 		public RadarDataTreeView()
 		{
@@ -72,6 +74,9 @@ namespace WK.Radar.Windows
 					if (mesAno < inicio || mesAno > fim) continue;
 					TreeNode mes = ano.Nodes.Add(mostrarData ? mesAno.ToString() : cultura.TextInfo.ToTitleCase(cultura.DateTimeFormat.GetMonthName(m)));
 					mes.Tag = mesAno;
+					if (SelecionouData != null)
+						for (DateTime dia = mesAno.DataInicial; dia <= mesAno.DataFinal; dia = dia.AddDays(1))
+							mes.Nodes.Add(dia.ToString("dd/MM/yyyy")).Tag = dia;
 				}
 			}
 			PeriodosEmpresarial = periodosEmpresarial;
@@ -81,7 +86,11 @@ namespace WK.Radar.Windows
 		{
 			base.OnAfterSelect(e);
 			if (e.Node == null) return;
-			if (e.Node.Tag is MesAno)
+			if (e.Node.Tag is DateTime)
+			{
+				if (SelecionouData != null) SelecionouData(this, new DataSelecionadaEventArgs((DateTime)e.Node.Tag));
+			}
+			else if (e.Node.Tag is MesAno)
 			{
 				if (SelecionouMesAno != null) SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)e.Node.Tag));
 			}

@@ -33,12 +33,13 @@ namespace WK.Radar.Windows
 			set { descricaoLabel = value; }
 		}
 
-		/// <summary>Writes the description, the label grown to a line of its font where it was drawn shorter
-		/// (Mono draws no line that does not fit whole with its padding).</summary>
+		/// <summary>Writes the description, the label grown about its middle to a line of its font where it
+		/// was drawn shorter (Mono draws no line that does not fit whole with its padding).</summary>
 		internal static void MostraDescricao(Label label, string descricao)
 		{
 			label.Text = descricao;
-			if (label.Height < label.PreferredHeight) label.Height = label.PreferredHeight;
+			int falta = label.PreferredHeight - label.Height;
+			if (falta > 0) label.SetBounds(label.Left, label.Top - falta / 2, label.Width, label.PreferredHeight);
 		}
 
 		/// <summary>Whether the record's name is masculine, for "não encontrado" or "não encontrada".</summary>

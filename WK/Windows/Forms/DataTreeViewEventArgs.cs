@@ -4,6 +4,7 @@ namespace WK.Windows.Forms
 {
 	public delegate void DataTreeViewAnoEventHandler(object sender, AnoSelecionadoEventArgs e);
 	public delegate void DataTreeViewMesAnoEventHandler(object sender, MesAnoSelecionadoEventArgs e);
+	public delegate void DataTreeViewDataEventHandler(object sender, DataSelecionadaEventArgs e);
 
 	/// <summary>The year chosen in a tree of dates.</summary>
 	public class AnoSelecionadoEventArgs : EventArgs
@@ -29,5 +30,18 @@ namespace WK.Windows.Forms
 		}
 
 		public MesAno MesAno { get { return mesAno; } }
+	}
+
+	/// <summary>The day chosen in a tree of dates.</summary>
+	public class DataSelecionadaEventArgs : EventArgs
+	{
+		private DateTime data;
+
+		public DataSelecionadaEventArgs(DateTime data)
+		{
+			this.data = data;
+		}
+
+		public DateTime Data { get { return data; } }
 	}
 }

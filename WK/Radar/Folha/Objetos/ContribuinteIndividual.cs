@@ -9,8 +9,8 @@ namespace WK.Radar.Folha.Objetos
 	public class ContribuinteIndividual : Terceiro
 	{
 		private string cpf = string.Empty;
-		private Documento carteiraTrabalho = new Documento();
-		private Documento rg = new Documento();
+		private DocumentoIdentidade carteiraTrabalho = new DocumentoIdentidade();
+		private DocumentoIdentidade rg = new DocumentoIdentidade();
 		private uint idCargo;
 		private uint idDepartamento;
 		private TipoSexo sexo;
@@ -23,8 +23,8 @@ namespace WK.Radar.Folha.Objetos
 		private List<Dependente> dependentes = new List<Dependente>();
 
 		public string CPF { get { return cpf; } set { cpf = value; } }
-		public Documento CarteiraTrabalho { get { return carteiraTrabalho; } set { carteiraTrabalho = value; } }
-		public Documento RG { get { return rg; } set { rg = value; } }
+		public DocumentoIdentidade CarteiraTrabalho { get { return carteiraTrabalho; } set { carteiraTrabalho = value; } }
+		public DocumentoIdentidade RG { get { return rg; } set { rg = value; } }
 		public uint IdCargo { get { return idCargo; } set { idCargo = value; } }
 		public uint IdDepartamento { get { return idDepartamento; } set { idDepartamento = value; } }
 		public TipoSexo Sexo { get { return sexo; } set { sexo = value; } }
