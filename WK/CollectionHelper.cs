@@ -18,6 +18,14 @@ namespace WK
 			return lista;
 		}
 
+		/// <summary>A new list holding a copy of each item.</summary>
+		public static System.Collections.ArrayList CloneList(System.Collections.IEnumerable origem)
+		{
+			System.Collections.ArrayList lista = new System.Collections.ArrayList();
+			foreach (object item in origem) lista.Add(Clona(item));
+			return lista;
+		}
+
 		/// <summary>A copy of the object: its own Clone when it has one, else a deep copy through
 		/// XML serialization, else a field-by-field copy.</summary>
 		public static object Clona(object objeto)

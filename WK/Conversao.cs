@@ -19,6 +19,12 @@ namespace WK
 			return valor != null && decimal.TryParse(valor.ToString().Replace("%", string.Empty).Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out resultado) ? resultado : 0m;
 		}
 
+		/// <summary>The month of the date; MesAno.MinValue for DateTime.MinValue.</summary>
+		public static MesAno ParaMesAno(DateTime data)
+		{
+			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
+		}
+
 		/// <summary>A month from "MM/yyyy"; MesAno.MinValue when it is none.</summary>
 		public static MesAno ParaMesAno(object valor)
 		{

@@ -7,7 +7,6 @@ using System.Runtime.Remoting;
 using WK;
 using WK.Remoting;
 using WK.Windows.Forms;
-using WK.ConsistenciaObjeto;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Biz.Internal;
 using WK.Radar.Biz;

@@ -1,16 +1,16 @@
 namespace FPCompVal
 {
 	using System.Windows.Forms;
-	using ELDETEC;
-	using ELDETEC.Radar.Folha;
-	using ELDETEC.Radar.Folha.Biz;
-	using ELDETEC.Radar.Folha.Objetos;
-	using ELDETEC.Radar.Folha.Windows;
-	using ELDETEC.Windows.Forms.Validators;
-	using ELDETEC.Radar;
-	using ELDETEC.Radar.Biz;
-	using ELDETEC.Radar.Objetos;
-	using ELDETEC.Windows.Forms;
+	using WK;
+	using WK.Radar.Folha;
+	using WK.Radar.Folha.Biz;
+	using WK.Radar.Folha.Objetos;
+	using WK.Radar.Folha.Windows;
+	using WK.Windows.Forms.Validators;
+	using WK.Radar;
+	using WK.Radar.Biz;
+	using WK.Radar.Objetos;
+	using WK.Windows.Forms;
 
 	partial class ComposicaoValoresUserControl
 	{
@@ -57,7 +57,7 @@ namespace FPCompVal
 		/// <summary>
 		/// Propriedade que retorna o controle de grid.
 		/// </summary>
-		public ELDETEC.Windows.Forms.WKGrid Grid
+		public WK.Windows.Forms.WKGrid Grid
 		{
 			get
 			{
@@ -167,7 +167,7 @@ namespace FPCompVal
 		/// <summary>
 		/// Arvore que armazena os cálculos do empregado.
 		/// </summary>
-		public ELDETEC.Radar.Folha.Windows.CalculoTreeView CalculoTree
+		public WK.Radar.Folha.Windows.CalculoTreeView CalculoTree
 		{
 			get{return this.calculoTreeView;}
 		}
@@ -290,7 +290,7 @@ namespace FPCompVal
 		/// <summary>
 		/// Propriedade que informa ou retorna o cálculo que se está desenvolvendo.
 		/// </summary>
-		public ELDETEC.Radar.Folha.Objetos.Calculo CalculoEditado
+		public WK.Radar.Folha.Objetos.Calculo CalculoEditado
 		{
 			get{return this.calculoEditado;}
 			set{this.calculoEditado = value;}
@@ -299,7 +299,7 @@ namespace FPCompVal
 		/// <summary>
 		/// Propriedade que retorna a competencia selecionada na TreeView.
 		/// </summary>
-		public ELDETEC.Radar.Folha.Objetos.Competencia CompetenciaSelecionadaTreeview
+		public WK.Radar.Folha.Objetos.Competencia CompetenciaSelecionadaTreeview
 		{
 			get{return this.calculoTreeView.CompetenciaSelecionada;}
 		}

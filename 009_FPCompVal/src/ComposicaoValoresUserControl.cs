@@ -4,36 +4,36 @@ namespace FPCompVal
 	using System.Collections;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using ELDETEC;
-	using ELDETEC.Radar;
-	using ELDETEC.Radar.Folha;
-	using ELDETEC.Radar.Folha.Biz;
-	using ELDETEC.Radar.Folha.Biz.Comparers;
-	using ELDETEC.Radar.Folha.Objetos;
-	using ELDETEC.Radar.Folha.Windows;
-	using ELDETEC.Radar.Objetos;
-	using ELDETEC.Windows.Forms;
-	using ELDETEC.Windows.Forms.Validators;
+	using WK;
+	using WK.Radar;
+	using WK.Radar.Folha;
+	using WK.Radar.Folha.Biz;
+	using WK.Radar.Folha.Biz.Comparers;
+	using WK.Radar.Folha.Objetos;
+	using WK.Radar.Folha.Windows;
+	using WK.Radar.Objetos;
+	using WK.Windows.Forms;
+	using WK.Windows.Forms.Validators;
 	using Syncfusion.Windows.Forms;
 
 	/// <summary>
 	/// Classe que implementa o controle de composição dos valores da folha do empregado, ou seja realizar as manutenções na folha de pagamento do empregado no período.
 	/// </summary>
-	public partial class ComposicaoValoresUserControl : ELDETEC.Windows.Forms.DataUserControl
+	public partial class ComposicaoValoresUserControl : WK.Windows.Forms.DataUserControl
 	{
 		#region Controles
 
-		private ELDETEC.Windows.Forms.WKTabControl treesTabControl;
+		private WK.Windows.Forms.WKTabControl treesTabControl;
 		private System.Windows.Forms.TabPage calculoTabPage;
 		private System.Windows.Forms.TabPage empregadoTabPage;
-		private ELDETEC.Radar.Windows.FuncionarioTreeView funcionarioTreeView;
+		private WK.Radar.Windows.FuncionarioTreeView funcionarioTreeView;
 		private System.Windows.Forms.Label acaoLabel;
 		private System.Windows.Forms.Button cancelarButton;
 		private System.Windows.Forms.Button okButton;
-		private ELDETEC.Radar.Folha.Windows.CalculoTreeView calculoTreeView;
+		private WK.Radar.Folha.Windows.CalculoTreeView calculoTreeView;
 		private System.Windows.Forms.Panel gridPanel;
 		private System.Windows.Forms.Panel folhaPanel;
-		private ELDETEC.Radar.Folha.Windows.CalculoGrid calculoGrid;
+		private WK.Radar.Folha.Windows.CalculoGrid calculoGrid;
 		private FPCompVal.FuncionarioFolhaCalculoGrid funcGrid;
 		private System.Windows.Forms.Label calculoLabel;
 		private System.Windows.Forms.Label label1;
@@ -42,27 +42,27 @@ namespace FPCompVal
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
-		private ELDETEC.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
-		private ELDETEC.Radar.Windows.CargoTextBox cargoTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox depIRTextBox;
-		private ELDETEC.Windows.Forms.WKTextBox depSFTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox admissaoTextBox;
-		private ELDETEC.Windows.Forms.DataTextBox demissaoTextBox;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descFuncLabel;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descCargoLabel;
+		private WK.Radar.Windows.FuncionarioTextBox funcionarioTextBox;
+		private WK.Radar.Windows.CargoTextBox cargoTextBox;
+		private WK.Windows.Forms.WKTextBox depIRTextBox;
+		private WK.Windows.Forms.WKTextBox depSFTextBox;
+		private WK.Windows.Forms.DataTextBox admissaoTextBox;
+		private WK.Windows.Forms.DataTextBox demissaoTextBox;
+		private WK.Windows.Forms.WKToolTipLabel descFuncLabel;
+		private WK.Windows.Forms.WKToolTipLabel descCargoLabel;
 		private System.Windows.Forms.GroupBox eventosGroupBox;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Label label9;
-		private ELDETEC.Radar.Folha.Windows.EventoTextBox eventoTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox referenciaTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
+		private WK.Radar.Folha.Windows.EventoTextBox eventoTextBox;
+		private WK.Windows.Forms.WKValorTextBox referenciaTextBox;
+		private WK.Windows.Forms.WKValorTextBox valorTextBox;
 		private System.Windows.Forms.Button adicionarButton;
 		private System.Windows.Forms.Button alterarButton;
 		private System.Windows.Forms.Button removerButton;
-		private ELDETEC.Windows.Forms.WKToolTipLabel descEventoLabel;
+		private WK.Windows.Forms.WKToolTipLabel descEventoLabel;
 		private System.Windows.Forms.GroupBox totaisGroupBox;
-		private ELDETEC.Windows.Forms.WKGrid eventosCalculadosGrid;
+		private WK.Windows.Forms.WKGrid eventosCalculadosGrid;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label12;
@@ -73,16 +73,16 @@ namespace FPCompVal
 		private System.Windows.Forms.Label label17;
 		private System.Windows.Forms.Label label18;
 		private System.Windows.Forms.Label label19;
-		private ELDETEC.Windows.Forms.ItensEditor eventosCalculadosItensEditor;
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn tipoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn descricaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn referenciaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn valorGridColumn;
-		private ELDETEC.Windows.Forms.Validators.FormValidator formValidator;
+		private WK.Windows.Forms.ItensEditor eventosCalculadosItensEditor;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn tipoGridColumn;
+		private WK.Windows.Forms.WKGridColumn descricaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn referenciaGridColumn;
+		private WK.Windows.Forms.WKGridColumn valorGridColumn;
+		private WK.Windows.Forms.Validators.FormValidator formValidator;
 		private System.Windows.Forms.Panel treesPanel;
-		private ELDETEC.Windows.Forms.WKSplitter vertSplitter;
-		private ELDETEC.Windows.Forms.WKSplitter horizSplitter;
+		private WK.Windows.Forms.WKSplitter vertSplitter;
+		private WK.Windows.Forms.WKSplitter horizSplitter;
 
 		#endregion
 
@@ -90,37 +90,37 @@ namespace FPCompVal
 
 		
 		private FolhaFuncionarioCollection folhaFuncCollectionEditado;
-		private ELDETEC.Radar.Folha.Objetos.Calculo calculoEditado;
-		private ELDETEC.Radar.Objetos.Funcionario funcionarioEditado;
-		private ELDETEC.Radar.Folha.Objetos.FilialFolha filialFuncionarioEditado;
-		private ELDETEC.Radar.Folha.Objetos.FolhaFuncionario folhaFuncEditado;
-		private ELDETEC.Windows.Forms.WKValorTextBox valorLiqTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox aliqIRRFTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox baseIRRFTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox descontosTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox fgtsMesTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox baseFGTSTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox proventosTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox salContINSSTextBox;
-		private ELDETEC.Windows.Forms.WKValorTextBox salarioBaseTextBox;
-		private ELDETEC.Windows.Forms.Validators.FormValidator eventosFormValidator;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator eventoRequiredFieldValidator;
-		private ELDETEC.Windows.Forms.Validators.CompareValidator valorEventoCompareValidator;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator funcionarioRequiredFieldValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator calculoCustomValidator;
-		private ELDETEC.Radar.Folha.Biz.EventoBiz eventoBiz;
-		private ELDETEC.Radar.Biz.FuncionarioBiz funcionarioBiz;
-		private ELDETEC.Radar.Folha.Biz.FolhaFuncionarioBiz folhaFuncionarioBiz;
-		private ELDETEC.Radar.Folha.Biz.FilialFolhaBiz filialFolhaBiz;
-		private ELDETEC.Radar.Folha.Biz.CalculoBiz calculoBiz;
-		private ELDETEC.Radar.Folha.Biz.INSSBiz inssBiz;
-		private ELDETEC.Radar.Folha.Biz.IRRFBiz irrfBiz;
-		private ELDETEC.Radar.Folha.Biz.ParametrosComposicaoValores parametrosComposicao;
+		private WK.Radar.Folha.Objetos.Calculo calculoEditado;
+		private WK.Radar.Objetos.Funcionario funcionarioEditado;
+		private WK.Radar.Folha.Objetos.FilialFolha filialFuncionarioEditado;
+		private WK.Radar.Folha.Objetos.FolhaFuncionario folhaFuncEditado;
+		private WK.Windows.Forms.WKValorTextBox valorLiqTextBox;
+		private WK.Windows.Forms.WKValorTextBox aliqIRRFTextBox;
+		private WK.Windows.Forms.WKValorTextBox baseIRRFTextBox;
+		private WK.Windows.Forms.WKValorTextBox descontosTextBox;
+		private WK.Windows.Forms.WKValorTextBox fgtsMesTextBox;
+		private WK.Windows.Forms.WKValorTextBox baseFGTSTextBox;
+		private WK.Windows.Forms.WKValorTextBox proventosTextBox;
+		private WK.Windows.Forms.WKValorTextBox salContINSSTextBox;
+		private WK.Windows.Forms.WKValorTextBox salarioBaseTextBox;
+		private WK.Windows.Forms.Validators.FormValidator eventosFormValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator eventoRequiredFieldValidator;
+		private WK.Windows.Forms.Validators.CompareValidator valorEventoCompareValidator;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator funcionarioRequiredFieldValidator;
+		private WK.Windows.Forms.Validators.CustomValidator calculoCustomValidator;
+		private WK.Radar.Folha.Biz.EventoBiz eventoBiz;
+		private WK.Radar.Biz.FuncionarioBiz funcionarioBiz;
+		private WK.Radar.Folha.Biz.FolhaFuncionarioBiz folhaFuncionarioBiz;
+		private WK.Radar.Folha.Biz.FilialFolhaBiz filialFolhaBiz;
+		private WK.Radar.Folha.Biz.CalculoBiz calculoBiz;
+		private WK.Radar.Folha.Biz.INSSBiz inssBiz;
+		private WK.Radar.Folha.Biz.IRRFBiz irrfBiz;
+		private WK.Radar.Folha.Biz.ParametrosComposicaoValores parametrosComposicao;
 		private bool atualizando;
-		private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator empregadoRequiredFieldValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator eventosCalculadosCustomValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator baseINSSCustomValidator;
-		private ELDETEC.Windows.Forms.DataTextBox dataPagtoFeriasTextBox;
+		private WK.Windows.Forms.Validators.RequiredFieldValidator empregadoRequiredFieldValidator;
+		private WK.Windows.Forms.Validators.CustomValidator eventosCalculadosCustomValidator;
+		private WK.Windows.Forms.Validators.CustomValidator baseINSSCustomValidator;
+		private WK.Windows.Forms.DataTextBox dataPagtoFeriasTextBox;
 		private System.Windows.Forms.Label label20;
 
 		#endregion
@@ -173,28 +173,28 @@ namespace FPCompVal
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.treesTabControl = new ELDETEC.Windows.Forms.WKTabControl();
+			this.treesTabControl = new WK.Windows.Forms.WKTabControl();
 			this.calculoTabPage = new System.Windows.Forms.TabPage();
-			this.calculoTreeView = new ELDETEC.Radar.Folha.Windows.CalculoTreeView();
+			this.calculoTreeView = new WK.Radar.Folha.Windows.CalculoTreeView();
 			this.empregadoTabPage = new System.Windows.Forms.TabPage();
-			this.funcionarioTreeView = new ELDETEC.Radar.Windows.FuncionarioTreeView();
+			this.funcionarioTreeView = new WK.Radar.Windows.FuncionarioTreeView();
 			this.gridPanel = new System.Windows.Forms.Panel();
 			this.funcGrid = new FPCompVal.FuncionarioFolhaCalculoGrid();
-			this.calculoGrid = new ELDETEC.Radar.Folha.Windows.CalculoGrid();
+			this.calculoGrid = new WK.Radar.Folha.Windows.CalculoGrid();
 			this.folhaPanel = new System.Windows.Forms.Panel();
-			this.dataPagtoFeriasTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+			this.dataPagtoFeriasTextBox = new WK.Windows.Forms.DataTextBox();
 			this.label20 = new System.Windows.Forms.Label();
 			this.totaisGroupBox = new System.Windows.Forms.GroupBox();
 			this.label19 = new System.Windows.Forms.Label();
-			this.valorLiqTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.aliqIRRFTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.baseIRRFTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.descontosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.fgtsMesTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.baseFGTSTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.proventosTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.salContINSSTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.salarioBaseTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+			this.valorLiqTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.aliqIRRFTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.baseIRRFTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.descontosTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.fgtsMesTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.baseFGTSTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.proventosTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.salContINSSTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.salarioBaseTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label16 = new System.Windows.Forms.Label();
 			this.label17 = new System.Windows.Forms.Label();
 			this.label18 = new System.Windows.Forms.Label();
@@ -205,30 +205,30 @@ namespace FPCompVal
 			this.label11 = new System.Windows.Forms.Label();
 			this.label10 = new System.Windows.Forms.Label();
 			this.eventosGroupBox = new System.Windows.Forms.GroupBox();
-			this.descEventoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+			this.descEventoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.removerButton = new System.Windows.Forms.Button();
 			this.alterarButton = new System.Windows.Forms.Button();
 			this.adicionarButton = new System.Windows.Forms.Button();
-			this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.referenciaTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-			this.eventoTextBox = new ELDETEC.Radar.Folha.Windows.EventoTextBox();
+			this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.referenciaTextBox = new WK.Windows.Forms.WKValorTextBox();
+			this.eventoTextBox = new WK.Radar.Folha.Windows.EventoTextBox();
 			this.label9 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.label7 = new System.Windows.Forms.Label();
-			this.eventosCalculadosGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.descricaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.referenciaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.descCargoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.descFuncLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-			this.demissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.admissaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.depSFTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.depIRTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-			this.cargoTextBox = new ELDETEC.Radar.Windows.CargoTextBox();
-			this.funcionarioTextBox = new ELDETEC.Radar.Windows.FuncionarioTextBox();
+			this.eventosCalculadosGrid = new WK.Windows.Forms.WKGrid();
+			this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.descricaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.referenciaGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+			this.descCargoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.descFuncLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+			this.demissaoTextBox = new WK.Windows.Forms.DataTextBox();
+			this.admissaoTextBox = new WK.Windows.Forms.DataTextBox();
+			this.depSFTextBox = new WK.Windows.Forms.WKTextBox();
+			this.depIRTextBox = new WK.Windows.Forms.WKTextBox();
+			this.cargoTextBox = new WK.Radar.Windows.CargoTextBox();
+			this.funcionarioTextBox = new WK.Radar.Windows.FuncionarioTextBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
@@ -239,19 +239,19 @@ namespace FPCompVal
 			this.cancelarButton = new System.Windows.Forms.Button();
 			this.okButton = new System.Windows.Forms.Button();
 			this.acaoLabel = new System.Windows.Forms.Label();
-			this.eventosCalculadosItensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-			this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.empregadoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.eventosCalculadosCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.baseINSSCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.eventosCalculadosItensEditor = new WK.Windows.Forms.ItensEditor();
+			this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.empregadoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.eventosCalculadosCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.baseINSSCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			this.treesPanel = new System.Windows.Forms.Panel();
-			this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-			this.horizSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-			this.eventosFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.calculoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.funcionarioRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.eventoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-			this.valorEventoCompareValidator = new ELDETEC.Windows.Forms.Validators.CompareValidator();
+			this.vertSplitter = new WK.Windows.Forms.WKSplitter();
+			this.horizSplitter = new WK.Windows.Forms.WKSplitter();
+			this.eventosFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.calculoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.funcionarioRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.eventoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+			this.valorEventoCompareValidator = new WK.Windows.Forms.Validators.CompareValidator();
 			this.treesTabControl.SuspendLayout();
 			this.calculoTabPage.SuspendLayout();
 			this.empregadoTabPage.SuspendLayout();
@@ -292,14 +292,14 @@ namespace FPCompVal
 			this.calculoTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.calculoTreeView.HideSelection = false;
 			this.calculoTreeView.Location = new System.Drawing.Point(0, 0);
-			this.calculoTreeView.MostrarTipoFolhaGerada = ELDETEC.Radar.Folha.Objetos.TipoFolhaGerada.FolhaExterna;
+			this.calculoTreeView.MostrarTipoFolhaGerada = WK.Radar.Folha.Objetos.TipoFolhaGerada.FolhaExterna;
 			this.calculoTreeView.Name = "calculoTreeView";
-			this.calculoTreeView.Ordenacao = ELDETEC.TipoOrdenacao.DataCadastroCrescente;
+			this.calculoTreeView.Ordenacao = WK.TipoOrdenacao.DataCadastroCrescente;
 			this.calculoTreeView.Size = new System.Drawing.Size(156, 474);
 			this.calculoTreeView.TabIndex = 0;
-			this.calculoTreeView.SelecionouCalculos += new ELDETEC.Radar.Folha.Windows.CalculoTreeViewEventHandler(this.calculoTreeView_SelecionouCalculos);
-			this.calculoTreeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.calculoTreeView_SelecionouAno);
-			this.calculoTreeView.SelecionouCompetencia += new ELDETEC.Radar.Folha.Windows.CompetenciaTreeViewEventHandler(this.calculoTreeView_SelecionouCompetencia);
+			this.calculoTreeView.SelecionouCalculos += new WK.Radar.Folha.Windows.CalculoTreeViewEventHandler(this.calculoTreeView_SelecionouCalculos);
+			this.calculoTreeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.calculoTreeView_SelecionouAno);
+			this.calculoTreeView.SelecionouCompetencia += new WK.Radar.Folha.Windows.CompetenciaTreeViewEventHandler(this.calculoTreeView_SelecionouCompetencia);
 			// 
 			// empregadoTabPage
 			// 
@@ -317,11 +317,11 @@ namespace FPCompVal
 			this.funcionarioTreeView.HideSelection = false;
 			this.funcionarioTreeView.Location = new System.Drawing.Point(0, 0);
 			this.funcionarioTreeView.Name = "funcionarioTreeView";
-			this.funcionarioTreeView.Ordenar = ELDETEC.Radar.Windows.TipoOrdenacaoTreeView.Codigo;
+			this.funcionarioTreeView.Ordenar = WK.Radar.Windows.TipoOrdenacaoTreeView.Codigo;
 			this.funcionarioTreeView.RootName = "Empregados";
 			this.funcionarioTreeView.Size = new System.Drawing.Size(156, 474);
 			this.funcionarioTreeView.TabIndex = 0;
-			this.funcionarioTreeView.SelecionouFuncionario += new ELDETEC.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_SelecionouFuncionario);
+			this.funcionarioTreeView.SelecionouFuncionario += new WK.Radar.Windows.FuncionarioTreeViewEventHandler(this.funcionarioTreeView_SelecionouFuncionario);
 			// 
 			// gridPanel
 			// 
@@ -355,7 +355,7 @@ namespace FPCompVal
 			this.calculoGrid.Name = "calculoGrid";
 			this.calculoGrid.Size = new System.Drawing.Size(549, 72);
 			this.calculoGrid.TabIndex = 0;
-			this.calculoGrid.RowSelectionChanged += new ELDETEC.Windows.Forms.RowSelectionChangedEventHandler(this.calculoGrid_RowSelectionChanged);
+			this.calculoGrid.RowSelectionChanged += new WK.Windows.Forms.RowSelectionChangedEventHandler(this.calculoGrid_RowSelectionChanged);
 			// 
 			// folhaPanel
 			// 
@@ -722,7 +722,7 @@ namespace FPCompVal
 			this.eventoTextBox.Name = "eventoTextBox";
 			this.eventoTextBox.Size = new System.Drawing.Size(80, 20);
 			this.eventoTextBox.TabIndex = 0;
-			this.eventoTextBox.TiposEvento = new ELDETEC.Radar.Folha.Objetos.TipoEvento[0];
+			this.eventoTextBox.TiposEvento = new WK.Radar.Folha.Objetos.TipoEvento[0];
 			// 
 			// label9
 			// 
@@ -756,7 +756,7 @@ namespace FPCompVal
 			this.eventosCalculadosGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.eventosCalculadosGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.eventosCalculadosGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.tipoGridColumn,
             this.descricaoGridColumn,
@@ -766,7 +766,7 @@ namespace FPCompVal
 			this.eventosCalculadosGrid.Name = "eventosCalculadosGrid";
 			this.eventosCalculadosGrid.Size = new System.Drawing.Size(516, 72);
 			this.eventosCalculadosGrid.TabIndex = 10;
-			this.eventosCalculadosGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.eventosCalculadosGrid_LoadCellStyle);
+			this.eventosCalculadosGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.eventosCalculadosGrid_LoadCellStyle);
 			// 
 			// codigoGridColumn
 			// 
@@ -967,11 +967,11 @@ namespace FPCompVal
 			this.eventosCalculadosItensEditor.Grid = this.eventosCalculadosGrid;
 			this.eventosCalculadosItensEditor.RemoverButton = this.removerButton;
 			this.eventosCalculadosItensEditor.TipoDadoEdicao = null;
-			this.eventosCalculadosItensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.eventosCalculadosItensEditor_Acao);
+			this.eventosCalculadosItensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.eventosCalculadosItensEditor_Acao);
 			// 
 			// formValidator
 			// 
-			this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.empregadoRequiredFieldValidator,
             this.eventosCalculadosCustomValidator,
             this.baseINSSCustomValidator});
@@ -989,7 +989,7 @@ namespace FPCompVal
 			this.eventosCalculadosCustomValidator.CustomMessage = false;
 			this.eventosCalculadosCustomValidator.Enabled = true;
 			this.eventosCalculadosCustomValidator.ErrorMessage = "Nenhum evento calculado foi informado.";
-			this.eventosCalculadosCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.eventosCalculadosCustomValidator_CustomValidation);
+			this.eventosCalculadosCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.eventosCalculadosCustomValidator_CustomValidation);
 			// 
 			// baseINSSCustomValidator
 			// 
@@ -997,7 +997,7 @@ namespace FPCompVal
 			this.baseINSSCustomValidator.CustomMessage = false;
 			this.baseINSSCustomValidator.Enabled = true;
 			this.baseINSSCustomValidator.ErrorMessage = "O valor do Sal. Contr. INSS está ultrapassando o teto permitido.";
-			this.baseINSSCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.baseINSSCustomValidator_CustomValidation);
+			this.baseINSSCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.baseINSSCustomValidator_CustomValidation);
 			// 
 			// treesPanel
 			// 
@@ -1028,7 +1028,7 @@ namespace FPCompVal
 			// 
 			// eventosFormValidator
 			// 
-			this.eventosFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.eventosFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.calculoCustomValidator,
             this.funcionarioRequiredFieldValidator,
             this.eventoRequiredFieldValidator,
@@ -1040,7 +1040,7 @@ namespace FPCompVal
 			this.calculoCustomValidator.CustomMessage = false;
 			this.calculoCustomValidator.Enabled = true;
 			this.calculoCustomValidator.ErrorMessage = "O cálculo não foi selecionado";
-			this.calculoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.calculoCustomValidator_CustomValidation);
+			this.calculoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.calculoCustomValidator_CustomValidation);
 			// 
 			// funcionarioRequiredFieldValidator
 			// 
@@ -1111,7 +1111,7 @@ namespace FPCompVal
 				this.funcGrid.DataSource = null;
 			}
 
-			this.folhaFuncEditado = e.Registros[0].Editado as ELDETEC.Radar.Folha.Objetos.FolhaFuncionario;
+			this.folhaFuncEditado = e.Registros[0].Editado as WK.Radar.Folha.Objetos.FolhaFuncionario;
 
 			if (this.calculoEditado!=null)
 				this.calculoLabel.Text = string.Format("Cálculo {0} de {1}", EnumHelper.GetDescricao(calculoEditado.TipoFolha), calculoEditado.Competencia);
@@ -1165,7 +1165,7 @@ namespace FPCompVal
 			this.LimpaCamposControl();
 
 			// Only the first selected node is used as the calculation.
-			this.calculoEditado = (ELDETEC.Radar.Folha.Objetos.Calculo)e.Nodes[0].Tag;
+			this.calculoEditado = (WK.Radar.Folha.Objetos.Calculo)e.Nodes[0].Tag;
 			this.calculoLabel.Text = string.Format("Cálculo {0} de {1}", EnumHelper.GetDescricao(calculoEditado.TipoFolha), calculoEditado.Competencia);
 
 			this.folhaFuncCollectionEditado = (FolhaFuncionarioCollection)e.Folhas;
@@ -1215,7 +1215,7 @@ namespace FPCompVal
 				this.admissaoTextBox.Data             = this.funcionarioEditado.DataAdmissao;
 				this.demissaoTextBox.Data             = this.funcionarioEditado.DataDemissao;
 
-				FuncionarioFolhaInformacaoAdicional infoFolha = funcionarioEditado.GetInformacaoAdicional(ELDETEC.Radar.Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
+				FuncionarioFolhaInformacaoAdicional infoFolha = funcionarioEditado.GetInformacaoAdicional(WK.Radar.Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
 				
 				// IR dependants are counted at the period's final date. Without folha information
 				// both counts show "0".
@@ -1590,7 +1590,7 @@ namespace FPCompVal
 
 					// Dates are compared at month/year level. An admission on any day inside the
 					// period is therefore accepted, and only a later month is refused.
-					if( ELDETEC.Conversao.ParaMesAno( funcionarioTextBox.FuncionarioSelecionado.DataAdmissao ) > CalculoEditado.Competencia.ParaMesAno() )
+					if( WK.Conversao.ParaMesAno( funcionarioTextBox.FuncionarioSelecionado.DataAdmissao ) > CalculoEditado.Competencia.ParaMesAno() )
 					{
 						MessageBox.Show( this, string.Format( "O {0} selecionado não pode ter folhas importadas neste cálculo," + System.Environment.NewLine +
 							"pois o mesmo foi admitido após a competência informada.", Funcionario.DescricaoTela ), "Composição de Valores", 
@@ -1649,7 +1649,7 @@ namespace FPCompVal
 				this.funcGrid.BringToFront();
 		}
 
-		private void funcionarioTreeView_SelecionouFuncionario(object sender, ELDETEC.Radar.Windows.FuncionarioTreeViewEventArgs e)
+		private void funcionarioTreeView_SelecionouFuncionario(object sender, WK.Radar.Windows.FuncionarioTreeViewEventArgs e)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
@@ -1675,20 +1675,20 @@ namespace FPCompVal
 				filtro.TipoFolhaGerada = TipoFolhaGerada.FolhaExterna;
 				
 				calculos = this.CalculoBiz.Busca(filtro);
-				Array.Sort(calculos, new ELDETEC.Comparers.ReflectionComparer(typeof(ELDETEC.Radar.Folha.Objetos.Calculo), "Competencia", TipoOrdenacao.DataCadastroCrescente));
+				Array.Sort(calculos, new WK.Comparers.ReflectionComparer(typeof(WK.Radar.Folha.Objetos.Calculo), "Competencia", TipoOrdenacao.DataCadastroCrescente));
 			}
 
 			return calculos;
 		}
 
-		private void calculoGrid_RowSelectionChanged(object sender, ELDETEC.Windows.Forms.RowSelectionChangedEventArgs e)
+		private void calculoGrid_RowSelectionChanged(object sender, WK.Windows.Forms.RowSelectionChangedEventArgs e)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
 			System.Collections.IList calculos = this.calculoGrid.DataSource as System.Collections.IList;
 			// Grid rows are numbered from 1, so one is subtracted to index the bound list. Only
 			// the first selected row is used.
-			this.calculoEditado  = calculos[e.SelectedRows[0] - 1] as ELDETEC.Radar.Folha.Objetos.Calculo;
+			this.calculoEditado  = calculos[e.SelectedRows[0] - 1] as WK.Radar.Folha.Objetos.Calculo;
 			this.calculoLabel.Text = string.Format("Cálculo {0} de {1}", EnumHelper.GetDescricao(calculoEditado.TipoFolha), calculoEditado.Competencia);
 			this.folhaFuncCollectionEditado = this.FolhaFuncionarioBiz.Busca(this.calculoEditado);
 			
@@ -1719,7 +1719,7 @@ namespace FPCompVal
 		/// <summary>
 		/// Limpa os campos ao selecionar um ano na árvore.
 		/// </summary>
-		private void calculoTreeView_SelecionouAno(object sender, ELDETEC.Windows.Forms.AnoSelecionadoEventArgs e)
+		private void calculoTreeView_SelecionouAno(object sender, WK.Windows.Forms.AnoSelecionadoEventArgs e)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			this.LimpaCamposControl();
@@ -1736,7 +1736,7 @@ namespace FPCompVal
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			// Window painting is locked until UnlockWindowUpdate below, so the reload does not
 			// flicker.
-			ELDETEC.Windows.Win32.LockWindowUpdate( this );
+			WK.Windows.Win32.LockWindowUpdate( this );
 			
 			// The selected period is kept before Reload and restored after it, so the user's
 			// position survives the refresh.
@@ -1749,7 +1749,7 @@ namespace FPCompVal
 			this.calculoGrid.DataSource = GetCalculosDoFuncionario();
 			this.calculoGrid.Reload();
 
-			ELDETEC.Windows.Win32.UnlockWindowUpdate();
+			WK.Windows.Win32.UnlockWindowUpdate();
 
 			this.Cursor = System.Windows.Forms.Cursors.Default;
 		}

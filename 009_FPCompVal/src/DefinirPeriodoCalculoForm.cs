@@ -356,7 +356,7 @@ namespace FPCompVal
                 {
                     // Consistency failures are shown as information and focus returns to the
                     // competência, since most rules here depend on that field.
-                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    System.Windows.Forms.MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     competenciaTextBox.Focus();
                 }
                 finally

@@ -1,7 +1,5 @@
 using System;
-using WK.Configuration;
 using WK.Radar.Windows;
-using WK.Security;
 using WK.Radar;
 
 namespace FPCompVal

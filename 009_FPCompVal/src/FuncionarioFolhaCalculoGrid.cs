@@ -6,12 +6,12 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using Microsoft.Win32;
 
-using ELDETEC.Radar;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Windows.Internal;
-using ELDETEC.Radar.Folha.Objetos;
+using WK.Radar;
+using WK.Radar.Objetos;
+using WK.Radar.Windows.Internal;
+using WK.Radar.Folha.Objetos;
 
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 using Grid = Syncfusion.Windows.Forms.Grid;
 
 namespace FPCompVal
@@ -21,7 +21,7 @@ namespace FPCompVal
 	/// filled from the simplified employee record looked up by IdFuncionario.
 	/// </summary>
 	[ToolboxBitmap(typeof(WKGrid))]
-	public class FuncionarioFolhaCalculoGrid : ELDETEC.Windows.Forms.WKGrid
+	public class FuncionarioFolhaCalculoGrid : WK.Windows.Forms.WKGrid
 	{
 		/// <summary>
 		/// Registry value name under the control's key holding the last chosen Exibicao as its enum
@@ -44,14 +44,14 @@ namespace FPCompVal
 		private bool editarFuncionarioCompleto = false;
 		private bool exibirContextMenuDemitidos = true;
 
-		private ELDETEC.Windows.Forms.WKGridColumn codigoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn nomeGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn dataAdmissaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn dataDemissaoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn deptoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn cargoGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn escalaGridColumn;
-		private ELDETEC.Windows.Forms.WKGridColumn filialGridColumn;
+		private WK.Windows.Forms.WKGridColumn codigoGridColumn;
+		private WK.Windows.Forms.WKGridColumn nomeGridColumn;
+		private WK.Windows.Forms.WKGridColumn dataAdmissaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn dataDemissaoGridColumn;
+		private WK.Windows.Forms.WKGridColumn deptoGridColumn;
+		private WK.Windows.Forms.WKGridColumn cargoGridColumn;
+		private WK.Windows.Forms.WKGridColumn escalaGridColumn;
+		private WK.Windows.Forms.WKGridColumn filialGridColumn;
 		private AbreEmpresaResult empresa;
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace FPCompVal
 			// read employee data.
 			if (!base.DesignMode)
 			{
-				base.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(OnLoadCellStyle);
+				base.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(OnLoadCellStyle);
 			}
 
 			this.empresa = empresa;
@@ -112,7 +112,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (codigoGridColumn == null)
-						codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -136,7 +136,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (nomeGridColumn == null)
-						nomeGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						nomeGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -160,7 +160,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (cargoGridColumn == null)
-						cargoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						cargoGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -184,7 +184,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (filialGridColumn == null)
-						filialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						filialGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -208,7 +208,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (escalaGridColumn == null)
-						escalaGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						escalaGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -232,7 +232,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (deptoGridColumn == null)
-						deptoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						deptoGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -256,7 +256,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (dataAdmissaoGridColumn == null)
-						dataAdmissaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						dataAdmissaoGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -280,7 +280,7 @@ namespace FPCompVal
 				if (value)
 				{
 					if (dataDemissaoGridColumn == null)
-						dataDemissaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+						dataDemissaoGridColumn = new WK.Windows.Forms.WKGridColumn();
 				}
 				else
 				{
@@ -316,7 +316,7 @@ namespace FPCompVal
 				{
 					func = GridDataSource.FuncionarioBiz.Le(funcSimpl.Id);
 					if (func == null)
-						throw new ELDETEC.WKBizException("Não foi possível localizar os dados do " + Funcionario.DescricaoTela + " " + funcSimpl.Nome + ". O arquivo com os dados deste " + Funcionario.DescricaoTela + " não está completo ou o arquivo de índices não está correto. Contate o suporte do fornecedor para obter a solução.");
+						throw new WK.WKBizException("Não foi possível localizar os dados do " + Funcionario.DescricaoTela + " " + funcSimpl.Nome + ". O arquivo com os dados deste " + Funcionario.DescricaoTela + " não está completo ou o arquivo de índices não está correto. Contate o suporte do fornecedor para obter a solução.");
 				}
 				return func;
 			}
@@ -329,7 +329,7 @@ namespace FPCompVal
 		/// </summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public override ELDETEC.Windows.Forms.WKGridColumnCollection Columns
+		public override WK.Windows.Forms.WKGridColumnCollection Columns
 		{
 			get
 			{
@@ -420,7 +420,7 @@ namespace FPCompVal
 		/// Red text marks dismissed employees; set before the base call so the base style logic
 		/// runs after it.
 		/// </summary>
-		protected override void GetCellStyle(ELDETEC.Windows.Forms.WKGridColumn column, object source, int rowIndex, Grid.GridStyleInfo style)
+		protected override void GetCellStyle(WK.Windows.Forms.WKGridColumn column, object source, int rowIndex, Grid.GridStyleInfo style)
 		{
 			FuncionarioSimplificado fs = source as FuncionarioSimplificado;
 
@@ -432,7 +432,7 @@ namespace FPCompVal
 			base.GetCellStyle(column, source, rowIndex, style);
 		}
 
-		private void OnLoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+		private void OnLoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
 		{
 			// Without a company there is no data source to read from, so cells are left untouched.
 			if (Empresa != null)
@@ -455,11 +455,11 @@ namespace FPCompVal
 					}
 					else if (e.Column == this.dataAdmissaoGridColumn)
 					{
-						e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(funcionario.DataAdmissao);
+						e.Style.Text = WK.StringHelper.FormatDateTimeToString(funcionario.DataAdmissao);
 					}
 					else if (e.Column == this.dataDemissaoGridColumn)
 					{
-						e.Style.Text = ELDETEC.StringHelper.FormatDateTimeToString(funcionario.DataDemissao);
+						e.Style.Text = WK.StringHelper.FormatDateTimeToString(funcionario.DataDemissao);
 					}
 					else if (e.Column == this.deptoGridColumn)
 					{

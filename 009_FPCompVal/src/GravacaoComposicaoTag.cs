@@ -1,7 +1,7 @@
 using System;
 
-using ELDETEC.Remoting;
-using ELDETEC.Radar.Folha.Objetos;
+using WK.Remoting;
+using WK.Radar.Folha.Objetos;
 
 namespace FPCompVal
 {

@@ -1,7 +1,6 @@
 using System;
 using WK.Radar.Importacao;
 using WK.Importacao;
-using WK.Importacao.Exceptions;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Folha.Objetos;

@@ -10,6 +10,10 @@ namespace WK.Radar.Biz
 		{
 		}
 
+		public CargoBiz(AbreEmpresaResult empresa) : base(empresa)
+		{
+		}
+
 		/// <summary>The job position of this Id, or null.</summary>
 		public Cargo Le(uint id)
 		{

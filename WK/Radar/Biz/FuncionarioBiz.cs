@@ -35,9 +35,15 @@ namespace WK.Radar.Biz
 		}
 
 		/// <summary>The employee of this Id, or null.</summary>
+		public Funcionario Le(uint id)
+		{
+			return System.Array.Find(Busca(), delegate(Funcionario f) { return f.Id == id; });
+		}
+
+		/// <summary>The employee of this Id, or null.</summary>
 		public FuncionarioSimplificado LeSimplificado(uint id)
 		{
-			Funcionario funcionario = System.Array.Find(Busca(), delegate(Funcionario f) { return f.Id == id; });
+			Funcionario funcionario = Le(id);
 			return funcionario != null ? new FuncionarioSimplificado(funcionario) : null;
 		}
 	}

@@ -17,6 +17,7 @@ namespace WK.Radar.Importacao
 		private string tipoBiz;
 		private string separador = ";";
 		private List<string> erros = new List<string>();
+		private ISupportImportacao importacao;
 
 		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
 		{
@@ -47,6 +48,13 @@ namespace WK.Radar.Importacao
 			ValorReflection.Escreve(objeto, campo.Propriedade, valor);
 		}
 
+		/// <summary>Drops the business object that saves the records, and with it what it read once for the
+		/// file (its indices of codes): the next record takes a new one, which reads them again.</summary>
+		protected void LimpaIndices()
+		{
+			importacao = null;
+		}
+
 		protected virtual void GravaRegistro(ISupportImportacao importacao, object registro)
 		{
 			importacao.Importa(registro);
@@ -57,8 +65,7 @@ namespace WK.Radar.Importacao
 		{
 			erros.Clear();
 			Assembly assemblyObjeto = Type.GetType(tipoObjeto, true).Assembly;
-			ISupportImportacao importacao = string.IsNullOrEmpty(tipoBiz) ? null
-				: (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
+			importacao = null;
 			int gravados = 0, numero = 0;
 			foreach (string linha in File.ReadAllLines(arquivo, Encoding.UTF8))
 			{
@@ -84,6 +91,8 @@ namespace WK.Radar.Importacao
 						}
 						SetValorReflection(registro, camposDisponiveis[i], valor);
 					}
+					if (importacao == null && !string.IsNullOrEmpty(tipoBiz))
+						importacao = (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
 					GravaRegistro(importacao, registro);
 					gravados++;
 				}

@@ -13,6 +13,7 @@ namespace WK.Radar.Objetos
 		private ushort idFilial;
 		private DateTime dataAdmissao;
 		private DateTime dataDemissao;
+		private uint idEscala;
 
 		public FuncionarioSimplificado()
 		{
@@ -28,6 +29,7 @@ namespace WK.Radar.Objetos
 			idFilial = funcionario.IdFilial;
 			dataAdmissao = funcionario.DataAdmissao;
 			dataDemissao = funcionario.DataDemissao;
+			idEscala = funcionario.IdEscala;
 		}
 
 		public uint Id { get { return id; } set { id = value; } }
@@ -39,6 +41,19 @@ namespace WK.Radar.Objetos
 		public DateTime DataAdmissao { get { return dataAdmissao; } set { dataAdmissao = value; } }
 		/// <summary>DateTime.MinValue while employed.</summary>
 		public DateTime DataDemissao { get { return dataDemissao; } set { dataDemissao = value; } }
+		/// <summary>The employee's working schedule.</summary>
+		public uint IdEscala { get { return idEscala; } set { idEscala = value; } }
+
+		public bool EstaDemitido()
+		{
+			return dataDemissao != DateTime.MinValue;
+		}
+
+		/// <summary>Whether the employee was dismissed by the date.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return dataDemissao != DateTime.MinValue && dataDemissao <= data;
+		}
 
 		/// <summary>Orders employees by code.</summary>
 		public class CodigoComparer : System.Collections.IComparer

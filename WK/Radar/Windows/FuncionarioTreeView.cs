@@ -26,7 +26,7 @@ namespace WK.Radar.Windows
 	}
 
 	/// <summary>The employees of the open company under a root node (PopulateTree), by code, with
-	/// their code and name as asked. Choosing one raises SelecionouFuncionario; the root,
+	/// their code and name (the code alone with ExibirCodigo only, the name alone with ExibirNome only). Choosing one raises SelecionouFuncionario; the root,
 	/// SelecionouElementoRaiz.</summary>
 	public class FuncionarioTreeView : TreeView
 	{
@@ -77,7 +77,7 @@ namespace WK.Radar.Windows
 				Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
 				foreach (FuncionarioSimplificado f in funcionarios)
 				{
-					string texto = (exibirCodigo ? f.Codigo.ToString() : string.Empty) + (exibirCodigo && exibirNome ? " - " : string.Empty) + (exibirNome ? f.Nome : string.Empty);
+					string texto = exibirCodigo == exibirNome ? f.Codigo + " - " + f.Nome : exibirCodigo ? f.Codigo.ToString() : f.Nome;
 					raiz.Nodes.Add(new TreeNode(texto) { Tag = f });
 				}
 			}

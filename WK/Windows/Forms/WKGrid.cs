@@ -27,6 +27,7 @@ namespace WK.Windows.Forms
 		private ListSortDirection direcaoOrdem;
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
+		/// <summary>Raised when the rows selected change to some rows.</summary>
 		public event RowSelectionChangedEventHandler RowSelectionChanged;
 
 		public WKGrid()
@@ -35,7 +36,11 @@ namespace WK.Windows.Forms
 			gridControl.Dock = DockStyle.Fill;
 			gridControl.QueryCellInfo += new GridQueryCellInfoEventHandler(OnQueryCellInfo);
 			gridControl.CellClick += new GridCellClickEventHandler(OnCellClick);
-			gridControl.SelectionChanged += delegate { if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(gridControl.GetSelectedRows())); };
+			gridControl.SelectionChanged += delegate
+			{
+				int[] linhas = gridControl.GetSelectedRows();
+				if (linhas.Length > 0 && RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(linhas));
+			};
 			gridControl.ContextMenu = new ContextMenu();
 			gridControl.ContextMenu.Popup += delegate
 			{

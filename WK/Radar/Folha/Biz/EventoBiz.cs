@@ -17,7 +17,14 @@ namespace WK.Radar.Folha.Biz
 		/// <summary>Raised as SincronizaTabela goes through each action.</summary>
 		public event EventHandler RealizaPassoNaProgressGravacao;
 
+		/// <summary>The table of events (TabelaEventoBiz) whose codes an import takes: the system's or the company's.</summary>
+		public static ushort idTabelaImportacao = TabelaEventoBiz.IdTabelaEmpresa;
+
 		public EventoBiz(AbreEmpresaResult empresa) : base(empresa)
+		{
+		}
+
+		public EventoBiz()
 		{
 		}
 

@@ -14,6 +14,17 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio.Le<IRRF>(null).ToArray();
 		}
 
+		/// <summary>The table of the latest competência up to the month, of the latest vigência up to the date; null when none.</summary>
+		public IRRF BuscaTabelaVigente(MesAno competencia, System.DateTime data)
+		{
+			IRRF vigente = null;
+			foreach (IRRF t in Repositorio.Le<IRRF>(null))
+				if (t.Competencia <= competencia && t.Vigencia <= data
+					&& (vigente == null || t.Competencia > vigente.Competencia || (t.Competencia == vigente.Competencia && t.Vigencia > vigente.Vigencia)))
+					vigente = t;
+			return vigente;
+		}
+
 		public void Grava(ref IRRF tabela)
 		{
 			IRRF nova = tabela;

@@ -10,10 +10,12 @@ namespace WK.Radar.Folha.Objetos
 		private Competencia competenciaInicial = Competencia.MinValue;
 		private Competencia competenciaFinal = Competencia.MinValue;
 		private TipoSituacaoCalculo? tipoSituacaoCalculo;
+		private TipoFolhaGerada? tipoFolhaGerada;
 
 		public Competencia CompetenciaInicial { get { return competenciaInicial; } set { competenciaInicial = value; } }
 		public Competencia CompetenciaFinal { get { return competenciaFinal; } set { competenciaFinal = value; } }
 		public TipoSituacaoCalculo? TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
+		public TipoFolhaGerada? TipoFolhaGerada { get { return tipoFolhaGerada; } set { tipoFolhaGerada = value; } }
 
 		public void AdicionaFuncionario(uint idFuncionario)
 		{
@@ -26,6 +28,7 @@ namespace WK.Radar.Folha.Objetos
 				return false;
 			if (competenciaInicial != Competencia.MinValue && calculo.Competencia < competenciaInicial) return false;
 			if (competenciaFinal != Competencia.MinValue && calculo.Competencia > competenciaFinal) return false;
+			if (tipoFolhaGerada != null && calculo.TipoFolhaGerada != tipoFolhaGerada.Value) return false;
 			return tipoSituacaoCalculo == null || calculo.TipoSituacaoCalculo == tipoSituacaoCalculo.Value;
 		}
 	}

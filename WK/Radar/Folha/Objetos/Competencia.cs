@@ -56,7 +56,7 @@ namespace WK.Radar.Folha.Objetos
 
 		public MesAno ParaMesAno()
 		{
-			return mes == 0 ? MesAno.MinValue : new MesAno(mes, ano);
+			return mes == 0 ? MesAno.MinValue : new MesAno(Math.Min(mes, 12), ano);
 		}
 
 		public override string ToString()

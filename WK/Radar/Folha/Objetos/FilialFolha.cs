@@ -22,6 +22,10 @@ namespace WK.Radar.Folha.Objetos
 	{
 		private TipoCaracteristica tipoCaracteristica;
 		private TipoPessoa tipoPessoa;
+		private ushort idTabelaEventos = 2;
+
+		/// <summary>The table of events of the branch's sheets (TabelaEventoBiz: 1 the system's, 2 the company's).</summary>
+		public ushort IdTabelaEventos { get { return idTabelaEventos; } set { idTabelaEventos = value; } }
 
 		public TipoCaracteristica TipoCaracteristica { get { return tipoCaracteristica; } set { tipoCaracteristica = value; } }
 		public TipoPessoa TipoPessoa { get { return tipoPessoa; } set { tipoPessoa = value; } }

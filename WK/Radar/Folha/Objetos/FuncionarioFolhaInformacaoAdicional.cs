@@ -3,10 +3,25 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>The payroll's data of an employee: its salary history, in date order.</summary>
+	/// <summary>The payroll's data of an employee: its salary history, in date order, and its dependants.</summary>
 	public class FuncionarioFolhaInformacaoAdicional
 	{
 		private List<Salario> salarios = new List<Salario>();
+		private List<Dependente> dependentes = new List<Dependente>();
+
+		public List<Dependente> Dependentes { get { return dependentes; } set { dependentes = value; } }
+
+		/// <summary>The dependants for the income tax born by the date.</summary>
+		public int GetQuantidadeDependentesIR(System.DateTime data)
+		{
+			return dependentes.FindAll(delegate(Dependente d) { return d.DependenteIRRF && d.DataNascimento <= data; }).Count;
+		}
+
+		/// <summary>The dependants for the family allowance (salário-família).</summary>
+		public int QuantidadeDependentesSalarioFamilia
+		{
+			get { return dependentes.FindAll(delegate(Dependente d) { return d.DependenteSalarioFamilia; }).Count; }
+		}
 
 		public FuncionarioFolhaInformacaoAdicional()
 		{

@@ -15,6 +15,7 @@ namespace WK.Radar.Folha.Objetos
 		FolhaSemanal,
 		[Description("Férias")]
 		Ferias,
+		FolhaFerias = Ferias,
 		[Description("13º Salário")]
 		FolhaDecimoTerceiro,
 		[Description("Adiantamento 13º")]

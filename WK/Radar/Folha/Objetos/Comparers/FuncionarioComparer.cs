@@ -3,12 +3,6 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos.Comparers
 {
-	/// <summary>How employees are ordered.</summary>
-	public enum TipoOrdenacaoFuncionario
-	{
-		CrescenteCodigo
-	}
-
 	/// <summary>Orders employees (simplified or not) as TipoOrdenacaoFuncionario says: by ascending code.</summary>
 	public class FuncionarioComparer : IComparer
 	{
