@@ -51,6 +51,18 @@ namespace WK
 			return valor == DateTime.MinValue ? string.Empty : valor.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The number written with so many decimal places, in the user's notation.</summary>
+		public static string ParaString(decimal valor, int casas)
+		{
+			return valor.ToString("N" + casas, CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>An amount of hours in decimal form (1.5 is 1:30).</summary>
+		public static Hora ParaHora(decimal horas)
+		{
+			return new Hora((double)horas);
+		}
+
 		public static uint ParaUint(object valor)
 		{
 			uint resultado;

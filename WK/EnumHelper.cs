@@ -29,6 +29,14 @@ namespace WK
 			return detalhes.ToArray();
 		}
 
+		/// <summary>The value of the enum of this description (or name); null when none.</summary>
+		public static object GetValor(Type tipo, string descricao)
+		{
+			foreach (EnumDetalhes d in GetDetalhes(tipo))
+				if (d.Descricao == descricao || d.Value.ToString() == descricao) return d.Value;
+			return null;
+		}
+
 		/// <summary>The descriptions of the enum's values, in its order.</summary>
 		public static string[] GetDescricoes(Type tipo)
 		{

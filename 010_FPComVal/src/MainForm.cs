@@ -1274,9 +1274,9 @@ namespace FPComVal
 				// other tool.
 				proc.StartInfo = new ProcessStartInfo(pathFpCompVal, string.Format(@"-E""{0}"" -U{1} -L{2}", WK.Radar.RadarInstance.EmpresaAtual.Empresa, WK.Radar.RadarInstance.EmpresaAtual.IdUsuario, WK.Radar.RadarInstance.EmpresaAtual.NumeroSessao));
 				proc.Start();
-				// Repeats until the new process reports it is idle for input. Only then does this
-				// form close, handing over to the other tool.
-				while(!proc.WaitForInputIdle()){}
+				// Waits until the new process is idle for input (where the platform tells it; Mono
+				// answers at once). Only then does this form close, handing over to the other tool.
+				proc.WaitForInputIdle();
 				this.Close();
 			}
 			else

@@ -1,14 +1,11 @@
 using System;
 using System.Collections;
-using ELDETEC;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Windows.Comum.Formularios.Visualizar;
-using ELDETEC.Windows.Forms.Formularios;
-using ELDETEC.Radar.Windows.EditRegistro;
-using ELDETEC.Radar.Folha.Biz;
+using WK;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Folha.Biz;
 
 namespace FPComVal
 {
@@ -24,11 +21,11 @@ namespace FPComVal
 		private WKGridColumn horasDiurnasColumn;
 		private WKGridColumn horasNoturnasColumn;
 
-		private ELDETEC.Windows.Forms.Validators.FormValidator mediasFormValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator valorBaseValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator referenciaValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator percentualValidator;
-		private ELDETEC.Windows.Forms.Validators.CustomValidator valorAcumuladoValidator;
+		private WK.Windows.Forms.Validators.FormValidator mediasFormValidator;
+		private WK.Windows.Forms.Validators.CustomValidator valorBaseValidator;
+		private WK.Windows.Forms.Validators.CustomValidator referenciaValidator;
+		private WK.Windows.Forms.Validators.CustomValidator percentualValidator;
+		private WK.Windows.Forms.Validators.CustomValidator valorAcumuladoValidator;
 		private ValoresInformacaoControl valoresInformacaoControl;
 		/// <summary>
 		/// Variável de designer necessária.
@@ -59,12 +56,12 @@ namespace FPComVal
 		/// </summary>
 		private void InicializarNovosComponentes()
 		{
-			this.percentualColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorBaseColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.referenciaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.valorAcumuladoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.horasDiurnasColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.horasNoturnasColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+			this.percentualColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorBaseColumn = new WK.Windows.Forms.WKGridColumn();
+			this.referenciaColumn = new WK.Windows.Forms.WKGridColumn();
+			this.valorAcumuladoColumn = new WK.Windows.Forms.WKGridColumn();
+			this.horasDiurnasColumn = new WK.Windows.Forms.WKGridColumn();
+			this.horasNoturnasColumn = new WK.Windows.Forms.WKGridColumn();
 
 			((System.ComponentModel.ISupportInitialize)(this.valoresGrid)).BeginInit();
 			// Layout and grid initialisation stay suspended while the columns are added, so the
@@ -149,11 +146,11 @@ namespace FPComVal
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.mediasFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.valorBaseValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.percentualValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.referenciaValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.valorAcumuladoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.mediasFormValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.valorBaseValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.percentualValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.referenciaValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.valorAcumuladoValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			this.valoresInformacaoControl = new FPComVal.ValoresInformacaoControl();
 			((System.ComponentModel.ISupportInitialize)(this.valoresGrid)).BeginInit();
 			this.SuspendLayout();
@@ -184,7 +181,7 @@ namespace FPComVal
 			// 
 			// mediasFormValidator
 			// 
-			this.mediasFormValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.mediasFormValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
 																											  this.valorBaseValidator,
 																											  this.percentualValidator,
 																											  this.referenciaValidator,
@@ -196,7 +193,7 @@ namespace FPComVal
 			this.valorBaseValidator.CustomMessage = false;
 			this.valorBaseValidator.Enabled = true;
 			this.valorBaseValidator.ErrorMessage = "O valor base deve ser informado.";
-			this.valorBaseValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
+			this.valorBaseValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
 			// 
 			// percentualValidator
 			// 
@@ -204,7 +201,7 @@ namespace FPComVal
 			this.percentualValidator.CustomMessage = false;
 			this.percentualValidator.Enabled = true;
 			this.percentualValidator.ErrorMessage = "O valor do percentual deve ser informado.";
-			this.percentualValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
+			this.percentualValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
 			// 
 			// referenciaValidator
 			// 
@@ -212,7 +209,7 @@ namespace FPComVal
 			this.referenciaValidator.CustomMessage = false;
 			this.referenciaValidator.Enabled = true;
 			this.referenciaValidator.ErrorMessage = "O valor da referência deve ser informado.";
-			this.referenciaValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
+			this.referenciaValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
 			// 
 			// valorAcumuladoValidator
 			// 
@@ -220,7 +217,7 @@ namespace FPComVal
 			this.valorAcumuladoValidator.CustomMessage = false;
 			this.valorAcumuladoValidator.Enabled = true;
 			this.valorAcumuladoValidator.ErrorMessage = "O valor acumulado deve ser informado.";
-			this.valorAcumuladoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
+			this.valorAcumuladoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.ValidacaoValores);
 			// 
 			// valoresInformacaoControl
 			// 
@@ -261,7 +258,7 @@ namespace FPComVal
 		protected override void valoresGrid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)
 		{
 			// Nothing is drawn, not even the base styling, while no company is open.
-			if(ELDETEC.Radar.RadarInstance.TemEmpresaAberta) 
+			if(WK.Radar.RadarInstance.TemEmpresaAberta) 
 			{
 				base.valoresGrid_LoadCellStyle(sender, e);
 				ValorComposicaoMedia valorMedia = e.DataSource as ValorComposicaoMedia;

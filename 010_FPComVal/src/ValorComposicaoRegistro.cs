@@ -1,14 +1,13 @@
 using System;
 using System.Collections;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar.Windows.EditRegistro;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Radar.Windows;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
 
 namespace FPComVal
 {

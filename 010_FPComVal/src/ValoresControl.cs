@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC;
-using ELDETEC.Radar;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Objetos;
+using WK;
+using WK.Radar;
 
 namespace FPComVal
 {
@@ -230,21 +230,21 @@ namespace FPComVal
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
-			this.valoresGrid = new ELDETEC.Windows.Forms.WKGrid();
-			this.competenciaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.acumuladorColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-			this.adicionarButton = new ELDETEC.Windows.Forms.WKButton();
-			this.alterarButton = new ELDETEC.Windows.Forms.WKButton();
-			this.removerButton = new ELDETEC.Windows.Forms.WKButton();
-			this.competenciaInicialTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.competenciaFinalTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-			this.valoresControlValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-			this.competenciaInicialValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.competenciaFinalValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.acumuladorValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-			this.acumuladorComposicaoComboBox = new ELDETEC.Radar.Folha.Windows.AcumuladorComposicaoComboBox();
-			this.itensEditor = new ELDETEC.Windows.Forms.ItensEditor();
-			this.dataAdmissaoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+			this.valoresGrid = new WK.Windows.Forms.WKGrid();
+			this.competenciaColumn = new WK.Windows.Forms.WKGridColumn();
+			this.acumuladorColumn = new WK.Windows.Forms.WKGridColumn();
+			this.adicionarButton = new WK.Windows.Forms.WKButton();
+			this.alterarButton = new WK.Windows.Forms.WKButton();
+			this.removerButton = new WK.Windows.Forms.WKButton();
+			this.competenciaInicialTextBox = new WK.Windows.Forms.DataTextBox();
+			this.competenciaFinalTextBox = new WK.Windows.Forms.DataTextBox();
+			this.valoresControlValidator = new WK.Windows.Forms.Validators.FormValidator();
+			this.competenciaInicialValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.competenciaFinalValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.acumuladorValidator = new WK.Windows.Forms.Validators.CustomValidator();
+			this.acumuladorComposicaoComboBox = new WK.Radar.Folha.Windows.AcumuladorComposicaoComboBox();
+			this.itensEditor = new WK.Windows.Forms.ItensEditor();
+			this.dataAdmissaoValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			((System.ComponentModel.ISupportInitialize)(this.valoresGrid)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -276,15 +276,15 @@ namespace FPComVal
 			// 
 			this.valoresGrid.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));
-			this.valoresGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+			this.valoresGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
 																					  this.competenciaColumn,
 																					  this.acumuladorColumn});
 			this.valoresGrid.Location = new System.Drawing.Point(7, 7);
 			this.valoresGrid.Name = "valoresGrid";
 			this.valoresGrid.Size = new System.Drawing.Size(473, 113);
 			this.valoresGrid.TabIndex = 0;
-			this.valoresGrid.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
-			this.valoresGrid.RowSelectionChanged += new ELDETEC.Windows.Forms.RowSelectionChangedEventHandler(this.valoresGrid_RowSelectionChanged);
+			this.valoresGrid.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.valoresGrid_LoadCellStyle);
+			this.valoresGrid.RowSelectionChanged += new WK.Windows.Forms.RowSelectionChangedEventHandler(this.valoresGrid_RowSelectionChanged);
 			// 
 			// competenciaColumn
 			// 
@@ -333,7 +333,7 @@ namespace FPComVal
 			this.competenciaInicialTextBox.Size = new System.Drawing.Size(80, 20);
 			this.competenciaInicialTextBox.TabIndex = 2;
 			this.competenciaInicialTextBox.Text = "00/0000";
-			this.competenciaInicialTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+			this.competenciaInicialTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
 			this.competenciaInicialTextBox.TextChanged += new System.EventHandler(this.competenciaInicialTextBox_TextChanged);
 			// 
 			// competenciaFinalTextBox
@@ -345,11 +345,11 @@ namespace FPComVal
 			this.competenciaFinalTextBox.Size = new System.Drawing.Size(80, 20);
 			this.competenciaFinalTextBox.TabIndex = 4;
 			this.competenciaFinalTextBox.Text = "00/0000";
-			this.competenciaFinalTextBox.Tipo = ELDETEC.Windows.Forms.TipoDataTextBox.MesAno;
+			this.competenciaFinalTextBox.Tipo = WK.Windows.Forms.TipoDataTextBox.MesAno;
 			// 
 			// valoresControlValidator
 			// 
-			this.valoresControlValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+			this.valoresControlValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
 																												 this.competenciaInicialValidator,
 																												 this.competenciaFinalValidator,
 																												 this.acumuladorValidator,
@@ -361,7 +361,7 @@ namespace FPComVal
 			this.competenciaInicialValidator.CustomMessage = false;
 			this.competenciaInicialValidator.Enabled = true;
 			this.competenciaInicialValidator.ErrorMessage = null;
-			this.competenciaInicialValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaValidator);
+			this.competenciaInicialValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaValidator);
 			// 
 			// competenciaFinalValidator
 			// 
@@ -369,7 +369,7 @@ namespace FPComVal
 			this.competenciaFinalValidator.CustomMessage = false;
 			this.competenciaFinalValidator.Enabled = true;
 			this.competenciaFinalValidator.ErrorMessage = null;
-			this.competenciaFinalValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaValidator);
+			this.competenciaFinalValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.competenciaValidator);
 			// 
 			// acumuladorValidator
 			// 
@@ -377,7 +377,7 @@ namespace FPComVal
 			this.acumuladorValidator.CustomMessage = false;
 			this.acumuladorValidator.Enabled = true;
 			this.acumuladorValidator.ErrorMessage = null;
-			this.acumuladorValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.acumuladorValidator_CustomValidation);
+			this.acumuladorValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.acumuladorValidator_CustomValidation);
 			// 
 			// acumuladorComposicaoComboBox
 			// 
@@ -396,7 +396,7 @@ namespace FPComVal
 			this.itensEditor.Grid = this.valoresGrid;
 			this.itensEditor.RemoverButton = this.removerButton;
 			this.itensEditor.TipoDadoEdicao = null;
-			this.itensEditor.Acao += new ELDETEC.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
+			this.itensEditor.Acao += new WK.Windows.Forms.ItensEditorEventHandler(this.itensEditor_Acao);
 			// 
 			// dataAdmissaoValidator
 			// 
@@ -405,7 +405,7 @@ namespace FPComVal
 			this.dataAdmissaoValidator.Enabled = true;
 			this.dataAdmissaoValidator.ErrorMessage = "A competência inicial não pode ser menor do que o mês de admissão do emp" +
 				"regado.";
-			this.dataAdmissaoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAdmissaoValidator_CustomValidation);
+			this.dataAdmissaoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAdmissaoValidator_CustomValidation);
 			// 
 			// ValoresControl
 			// 

@@ -24,6 +24,12 @@ namespace WK.Radar.Biz
 			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();
 		}
 
+		/// <summary>The employees of the department.</summary>
+		public Funcionario[] BuscaFuncionariosDepartamento(Departamento departamento)
+		{
+			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(delegate(Funcionario f) { return f.IdDepartamento == departamento.Id; }).ToArray();
+		}
+
 		public FuncionarioSimplificado[] BuscaSimplificado()
 		{
 			return System.Array.ConvertAll(Busca(), delegate(Funcionario f) { return new FuncionarioSimplificado(f); });

@@ -19,7 +19,7 @@ namespace WK.Radar.Objetos
 		{
 		}
 
-		public FuncionarioSimplificado(Funcionario funcionario)
+		public FuncionarioSimplificado(FuncionarioSimplificado funcionario)
 		{
 			id = funcionario.Id;
 			codigo = funcionario.Codigo;

@@ -33,10 +33,15 @@ namespace WK.Radar.Windows
 
 		public DepartamentoTreeView()
 		{
-			Nodes.Add(new TreeNode("Departamentos"));
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
 			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
-			if (RadarInstance.TemEmpresaAberta) OnEmpresa(this, null);
+			PopulateTree();
+		}
+
+		/// <summary>The department of the node chosen; null for the root or none.</summary>
+		public Departamento DepartamentoSelecionado
+		{
+			get { return SelectedNode != null ? SelectedNode.Tag as Departamento : null; }
 		}
 
 		public bool IncluirNodosFilhos
@@ -47,8 +52,14 @@ namespace WK.Radar.Windows
 
 		private void OnEmpresa(object sender, EmpresaEventArgs e)
 		{
-			TreeNode raiz = Nodes[0];
-			raiz.Nodes.Clear();
+			PopulateTree();
+		}
+
+		/// <summary>Lists the departments of the open company again, under the root.</summary>
+		public void PopulateTree()
+		{
+			Nodes.Clear();
+			TreeNode raiz = Nodes.Add("Departamentos");
 			if (RadarInstance.TemEmpresaAberta)
 				foreach (Departamento d in Repositorio.Le<Departamento>(RadarInstance.EmpresaAtual.Empresa))
 					raiz.Nodes.Add(new TreeNode(d.Descricao) { Tag = d });

@@ -6,14 +6,15 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>A list of employees (FuncionarioSimplificado): code and name, and their job position,
-	/// admission date, department and branch when asked for.</summary>
+	/// admission and dismissal dates, department, schedule and branch when asked for.</summary>
 	public class FuncionarioSimplificadoGrid : WKGrid
 	{
 		private WKGridColumn cargoColumn = new WKGridColumn("Cargo", 150, GridHorizontalAlignment.Left);
 		private WKGridColumn admissaoColumn = new WKGridColumn("Admissão", 80, GridHorizontalAlignment.Left);
 		private WKGridColumn departamentoColumn = new WKGridColumn("Departamento", 120, GridHorizontalAlignment.Left);
 		private WKGridColumn filialColumn = new WKGridColumn("Filial", 120, GridHorizontalAlignment.Left);
-		private bool exibirEscalaFuncionario;
+		private WKGridColumn demissaoColumn = new WKGridColumn("Demissão", 80, "DataDemissao");
+		private WKGridColumn escalaColumn = new WKGridColumn("Escala", 120, GridHorizontalAlignment.Left);
 
 		public FuncionarioSimplificadoGrid()
 		{
@@ -22,8 +23,8 @@ namespace WK.Radar.Windows
 			WKGridColumn nome = new WKGridColumn("Nome", 250, GridHorizontalAlignment.Left);
 			nome.MappingName = "Nome";
 			admissaoColumn.MappingName = "DataAdmissao";
-			cargoColumn.Visible = admissaoColumn.Visible = departamentoColumn.Visible = filialColumn.Visible = false;
-			Columns.AddRange(new WKGridColumn[] { codigo, nome, cargoColumn, admissaoColumn, departamentoColumn, filialColumn });
+			cargoColumn.Visible = admissaoColumn.Visible = demissaoColumn.Visible = departamentoColumn.Visible = escalaColumn.Visible = filialColumn.Visible = false;
+			Columns.AddRange(new WKGridColumn[] { codigo, nome, cargoColumn, admissaoColumn, demissaoColumn, departamentoColumn, escalaColumn, filialColumn });
 		}
 
 		public bool ExibirCargoFuncionario
@@ -50,11 +51,16 @@ namespace WK.Radar.Windows
 			set { filialColumn.Visible = value; }
 		}
 
-		/// <summary>Whether the work schedule is asked for; the employees carry none here, so no column shows it.</summary>
+		public bool ExibirDataDemissaoFuncionario
+		{
+			get { return demissaoColumn.Visible; }
+			set { demissaoColumn.Visible = value; }
+		}
+
 		public bool ExibirEscalaFuncionario
 		{
-			get { return exibirEscalaFuncionario; }
-			set { exibirEscalaFuncionario = value; }
+			get { return escalaColumn.Visible; }
+			set { escalaColumn.Visible = value; }
 		}
 
 		protected override void GetCellStyle(WKGridColumn column, object source, int rowIndex, GridStyleInfo style)
@@ -71,6 +77,11 @@ namespace WK.Radar.Windows
 			{
 				Departamento departamento = Repositorio.Le<Departamento>(RadarInstance.EmpresaAtual.Empresa).Find(delegate(Departamento d) { return d.Id == funcionario.IdDepartamento; });
 				if (departamento != null) style.Text = departamento.Descricao;
+			}
+			else if (column == escalaColumn)
+			{
+				Escala escala = new EscalaBiz(RadarInstance.EmpresaAtual).Le(funcionario.IdEscala);
+				if (escala != null) style.Text = escala.Descricao;
 			}
 			else if (column == filialColumn)
 			{

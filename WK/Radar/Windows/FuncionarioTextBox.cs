@@ -33,9 +33,11 @@ namespace WK.Radar.Windows
 			get { return (Funcionario)Registro; }
 		}
 
+		/// <summary>The employee in the box; setting one puts in the box the employee of its Id.</summary>
 		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
 		{
 			get { return (FuncionarioSimplificado)Registro; }
+			set { IdFuncionario = value != null ? value.Id : 0; }
 		}
 
 		/// <summary>The Id of the employee in the box; 0 when none.</summary>

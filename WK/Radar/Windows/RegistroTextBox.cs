@@ -116,6 +116,13 @@ namespace WK.Radar.Windows
 			}
 		}
 
+		/// <summary>Empties the box, and its description.</summary>
+		public new void Clear()
+		{
+			Registro = null;
+			Text = string.Empty;
+		}
+
 		/// <summary>The name of the kind of record, as in "Evento não encontrado".</summary>
 		protected abstract string NomeRegistro { get; }
 

@@ -12,6 +12,14 @@ namespace WK.Windows.Forms
 			if (dados != null) dados.LimpaCampos();
 		}
 
+		/// <summary>Presses the button when Enter is pressed in the box (the button the box accepts with).</summary>
+		public static void AceitaComEnter(KeyEventArgs e, IButtonControl botao)
+		{
+			if (e.KeyCode != Keys.Enter || botao == null) return;
+			botao.PerformClick();
+			e.Handled = e.SuppressKeyPress = true;
+		}
+
 		/// <summary>The user's registry key where the control keeps its settings: one per program, form and control.</summary>
 		public static RegistryKey GetControlRegistryKey(Control control)
 		{

@@ -7,6 +7,21 @@ namespace WK.Windows.Forms
 	{
 		private bool numerico;
 
+		private IButtonControl acceptButton;
+
+		/// <summary>The button Enter in the box presses.</summary>
+		public IButtonControl AcceptButton
+		{
+			get { return acceptButton; }
+			set { acceptButton = value; }
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			ControlHelper.AceitaComEnter(e, acceptButton);
+		}
+
 		public bool Numerico
 		{
 			get { return numerico; }

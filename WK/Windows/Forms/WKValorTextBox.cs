@@ -13,6 +13,21 @@ namespace WK.Windows.Forms
 		private TipoValor tipoValor = TipoValor.Monetario;
 		private OpcoesValorTextBox opcoes = OpcoesValorTextBox.Nenhuma;
 
+		private IButtonControl acceptButton;
+
+		/// <summary>The button Enter in the box presses.</summary>
+		public IButtonControl AcceptButton
+		{
+			get { return acceptButton; }
+			set { acceptButton = value; }
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			ControlHelper.AceitaComEnter(e, acceptButton);
+		}
+
 		public event EventHandler TipoValorChanged;
 
 		public WKValorTextBox()

@@ -10,7 +10,9 @@ namespace WK.Radar.Folha.Objetos
 	{
 		[Description("(Nenhum)")] SemTipo,
 		[Description("Folha externa")] Definitiva,
-		FolhaExterna = Definitiva
+		FolhaExterna = Definitiva,
+		/// <summary>In a filter of values of sheets: of every kind.</summary>
+		[Description("Todos")] GerarParaTodosFuncionarios
 	}
 
 	/// <summary>A payroll calculation of a competência for some employees: of a kind of sheet, the

@@ -47,6 +47,16 @@ namespace WK.Radar.Folha.Objetos
 			get { return mes == 0 ? DateTime.MinValue : new DateTime(ano, Math.Min(mes, 12), DateTime.DaysInMonth(ano, Math.Min(mes, 12))); }
 		}
 
+		/// <summary>Reads "MM/yyyy" (the 13th month taken); "00/0000" or a blank is MinValue.</summary>
+		public static Competencia Parse(string texto)
+		{
+			string[] partes = (texto ?? string.Empty).Trim().Split('/');
+			int mes, ano;
+			if (partes.Length != 2 || !int.TryParse(partes[0], out mes) || !int.TryParse(partes[1], out ano) || mes < 0 || mes > 13)
+				return MinValue;
+			return mes == 0 ? MinValue : new Competencia(mes, ano);
+		}
+
 		/// <summary>The competência so many months on, counting the 13th.</summary>
 		public Competencia Adiciona(int meses)
 		{

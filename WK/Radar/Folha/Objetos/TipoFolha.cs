@@ -7,8 +7,10 @@ namespace WK.Radar.Folha.Objetos
 	{
 		[Description("(Nenhum)")]
 		NaoSelecionado,
+		NaoDefinido = NaoSelecionado,
 		[Description("Mensal")]
 		FolhaMensal,
+		Normal = FolhaMensal,
 		[Description("Adiantamento")]
 		Adiantamento,
 		[Description("Semanal")]

@@ -20,6 +20,20 @@ namespace WK.Radar.Folha.Objetos
 		[Description("Valor Acumulado")]
 		ValorAcumulado,
 		[Description("Outros")]
-		Outros
+		Outros,
+		[Description("Percentual")]
+		Percentual,
+		[Description("Valor Base")]
+		ValorBase,
+		[Description("Valor Calculado")]
+		ValorCalculado,
+		[Description("Referência")]
+		Referencia,
+		NaoDefinido = Nenhum,
+		PercentualAdicional = Percentual,
+		ValotAcumulado = ValorAcumulado,
+		HorasDiurnas = Horas,
+		HorasDiurnasTrabalhadas = Horas,
+		HorasNoturnasTrabalhadas = HorasNoturnas
 	}
 }

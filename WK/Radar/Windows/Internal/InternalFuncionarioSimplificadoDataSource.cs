@@ -25,7 +25,7 @@ namespace WK.Radar.Windows.Internal
 
 		public Departamento LeDepartamento(uint id)
 		{
-			return Repositorio.Le<Departamento>(empresa.Empresa).Find(delegate(Departamento d) { return d.Id == id; });
+			return new DepartamentoBiz(empresa).Le(id);
 		}
 
 		public Filial LeFilial(ushort id)
@@ -40,7 +40,7 @@ namespace WK.Radar.Windows.Internal
 
 		public Escala LeEscala(uint id)
 		{
-			return Repositorio.Le<Escala>(empresa.Empresa).Find(delegate(Escala e) { return e.Id == id; });
+			return new EscalaBiz(empresa).Le(id);
 		}
 	}
 }
