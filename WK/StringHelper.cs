@@ -26,6 +26,14 @@ namespace WK
 			return DateTimeHelper.EhDataZerada(data) ? string.Empty : data.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The value with the decimals given, in the user's notation, with or without the
+		/// thousands' and the decimal separators.</summary>
+		public static string FormatDecimalToString(decimal valor, int casasDecimais, bool separadorMilhar, bool separadorDecimal)
+		{
+			string texto = valor.ToString((separadorMilhar ? "N" : "F") + casasDecimais, System.Globalization.CultureInfo.CurrentCulture);
+			return separadorDecimal ? texto : texto.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, string.Empty);
+		}
+
 		/// <summary>The value with the decimals given, in the user's notation.</summary>
 		public static string FormatDecimalToString(decimal valor, int casasDecimais)
 		{

@@ -6,7 +6,7 @@ using WK;
 using WK.Windows.Forms;
 using WK.Radar.Windows;
 using WK.Radar.Biz;
-using WK.Radar.Folha.Windows.VisualizaFolhasControlBase;
+using WK.Radar.Folha.Windows;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 

@@ -54,15 +54,15 @@ namespace FPConInd
 
 		private TextWriter CriaTextWriter(string caminho)
 		{
-			// Trailing backslashes are trimmed before the company folder is appended. For example,
-			// "C:\Exp\" with company 12 gives "C:\Exp\12\Folhas.txt".
-			DirectoryInfo path = new DirectoryInfo(string.Format("{0}\\{1}", caminho.TrimEnd("\\".ToCharArray()), RadarInstance.EmpresaAtual.Empresa) );
+			// Trailing backslashes are trimmed before the company folder is appended with the
+			// platform's separator. For example, "C:\Exp\" with company 12 gives "C:\Exp\12\Folhas.txt".
+			DirectoryInfo path = new DirectoryInfo(Path.Combine(caminho.TrimEnd("\\".ToCharArray()), RadarInstance.EmpresaAtual.Empresa) );
 			// Cria o diretório se não existir
 			if (!path.Exists)
 				path.Create();
 
 			// Cria o arquivo 
-			FileInfo fileIn = new FileInfo(string.Format("{0}\\{1}", path.FullName.TrimEnd("\\".ToCharArray()), "Folhas.txt"));
+			FileInfo fileIn = new FileInfo(Path.Combine(path.FullName.TrimEnd("\\".ToCharArray()), "Folhas.txt"));
 
 			// FileMode.Create truncates any earlier Folhas.txt, so each export replaces the
 			// previous one. FileShare.ReadWrite lets other programs open the file while it is

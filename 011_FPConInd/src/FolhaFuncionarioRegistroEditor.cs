@@ -4,7 +4,7 @@ using WK.Radar.Biz;
 using WK.Radar.Windows;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Folha.Windows.VisualizaFolhasControlBase;
+using WK.Radar.Folha.Windows;
 
 namespace FPConInd
 {

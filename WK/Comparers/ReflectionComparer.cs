@@ -7,25 +7,30 @@ namespace WK
 	/// <summary>The order of records by a property.</summary>
 	public enum TipoOrdenacao
 	{
-		DataCadastroCrescente
+		DataCadastroCrescente,
+		Crescente,
+		Decrescente
 	}
 }
 
 namespace WK.Comparers
 {
-	/// <summary>Orders records of a type by one of their properties (comparable), ascending.</summary>
+	/// <summary>Orders records of a type by one of their properties (comparable), ascending or descending.</summary>
 	public class ReflectionComparer : IComparer
 	{
 		private PropertyInfo propriedade;
+		private TipoOrdenacao ordenacao;
 
 		public ReflectionComparer(Type tipo, string propriedade, TipoOrdenacao ordenacao)
 		{
 			this.propriedade = tipo.GetProperty(propriedade);
+			this.ordenacao = ordenacao;
 		}
 
 		public int Compare(object x, object y)
 		{
-			return Comparer.Default.Compare(propriedade.GetValue(x, null), propriedade.GetValue(y, null));
+			int comparacao = Comparer.Default.Compare(propriedade.GetValue(x, null), propriedade.GetValue(y, null));
+			return ordenacao == TipoOrdenacao.Decrescente ? -comparacao : comparacao;
 		}
 	}
 }

@@ -9,9 +9,11 @@ namespace WK.Radar.Biz
 		private AbreEmpresaResult empresa;
 		private bool empresaAtual;
 
+		/// <summary>For the given company; made before any is open (null), for the one opened later.</summary>
 		protected RadarBiz(AbreEmpresaResult empresa)
 		{
 			this.empresa = empresa;
+			empresaAtual = empresa == null;
 		}
 
 		/// <summary>For the company open at each call, whichever it is.</summary>

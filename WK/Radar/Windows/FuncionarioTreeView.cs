@@ -8,7 +8,8 @@ namespace WK.Radar.Windows
 	/// <summary>How a tree orders its records.</summary>
 	public enum TipoOrdenacaoTreeView
 	{
-		Codigo
+		Codigo,
+		Numero = Codigo
 	}
 
 	public delegate void FuncionarioTreeViewEventHandler(object sender, FuncionarioTreeViewEventArgs e);

@@ -7,7 +7,7 @@ namespace WK.Radar.Windows
 {
 	/// <summary>
 	/// A program of the payroll: reads the command line (-E"&lt;empresa&gt;" -U&lt;usuário&gt;
-	/// -L&lt;sessão&gt;), creates the main form, opens the named company once the form shows, and
+	/// -L&lt;sessão&gt;; the first -E names the company, as a program's own options may begin with it), creates the main form, opens the named company once the form shows, and
 	/// runs the message loop. Without -E the user opens a company through Arquivo &gt; Abrir Empresa.
 	/// </summary>
 	public class RadarWinApp : WinApp
@@ -24,7 +24,7 @@ namespace WK.Radar.Windows
 				string valor = arg.Substring(2).Trim('"', ' ');
 				switch (char.ToUpper(arg[1]))
 				{
-					case 'E': empresaInicial = valor; break;
+					case 'E': if (empresaInicial == null) empresaInicial = valor; break;
 					case 'U': int.TryParse(valor, out idUsuario); break;
 					case 'L': int.TryParse(valor, out numeroSessao); break;
 				}

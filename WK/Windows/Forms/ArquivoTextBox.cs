@@ -3,10 +3,24 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>A box for the path of a file, with a button at its right that chooses the file.</summary>
+	/// <summary>What an ArquivoTextBox chooses.</summary>
+	public enum TipoArquivoTextBox
+	{
+		Arquivo,
+		Pasta
+	}
+
+	/// <summary>A box for the path of a file (or a folder, by Tipo), with a button at its right that chooses it.</summary>
 	public class ArquivoTextBox : WKTextBox
 	{
 		private Button procurarButton = new Button();
+		private TipoArquivoTextBox tipo;
+
+		public TipoArquivoTextBox Tipo
+		{
+			get { return tipo; }
+			set { tipo = value; }
+		}
 
 		public ArquivoTextBox()
 		{
@@ -20,6 +34,15 @@ namespace WK.Windows.Forms
 
 		private void procurarButton_Click(object sender, EventArgs e)
 		{
+			if (tipo == TipoArquivoTextBox.Pasta)
+			{
+				using (FolderBrowserDialog pasta = new FolderBrowserDialog())
+				{
+					pasta.SelectedPath = Text;
+					if (pasta.ShowDialog(FindForm()) == DialogResult.OK) Text = pasta.SelectedPath;
+				}
+				return;
+			}
 			using (OpenFileDialog dialogo = new OpenFileDialog())
 			{
 				dialogo.FileName = Text;

@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's payroll calculations.</summary>
-	public class CalculoBiz : FolhaBiz
+	public class CalculoBiz : FolhaBaseBiz
 	{
 		public CalculoBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

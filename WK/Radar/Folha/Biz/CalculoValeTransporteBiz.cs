@@ -10,7 +10,7 @@ namespace WK.Radar.Folha.Biz
 	/// employees: for each voucher of his entry in force in the delivery period, the passes (the fixed
 	/// quantity, or each weekday's quantity summed over the days of the period it covers) at the line's
 	/// fare, in place of his previous result.</summary>
-	public class CalculoValeTransporteBiz : FolhaBiz
+	public class CalculoValeTransporteBiz : FolhaBaseBiz
 	{
 		public CalculoValeTransporteBiz(AbreEmpresaResult empresa) : base(empresa)
 		{
@@ -115,7 +115,7 @@ namespace WK.Radar.Folha.Biz
 	}
 
 	/// <summary>The employees' results of the company's transport-voucher calculations.</summary>
-	public class CalculoValeTransporteFuncionarioBiz : FolhaBiz
+	public class CalculoValeTransporteFuncionarioBiz : FolhaBaseBiz
 	{
 		public CalculoValeTransporteFuncionarioBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

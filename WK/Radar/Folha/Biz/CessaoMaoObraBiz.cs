@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's labour assignments.</summary>
-	public class CessaoMaoObraBiz : FolhaBiz
+	public class CessaoMaoObraBiz : FolhaBaseBiz
 	{
 		public CessaoMaoObraBiz(AbreEmpresaResult empresa) : base(empresa)
 		{
@@ -41,7 +41,7 @@ namespace WK.Radar.Folha.Biz
 	}
 
 	/// <summary>The company's kinds of situation.</summary>
-	public class SituacaoBiz : FolhaBiz
+	public class SituacaoBiz : FolhaBaseBiz
 	{
 		public SituacaoBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -7,7 +7,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's compensations of INSS.</summary>
-	public class CmpINSSBiz : FolhaBiz
+	public class CmpINSSBiz : FolhaBaseBiz
 	{
 		public CmpINSSBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -8,7 +8,7 @@ namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The employees' values of past sheets (the history of their averages and totals), and the
 	/// accumulators they may be of.</summary>
-	public class ComposicaoValoresBiz : FolhaBiz
+	public class ComposicaoValoresBiz : FolhaBaseBiz
 	{
 		public ComposicaoValoresBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

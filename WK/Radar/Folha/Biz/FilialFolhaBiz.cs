@@ -5,7 +5,7 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's branches as the payroll sees them.</summary>
-	public class FilialFolhaBiz : FolhaBiz
+	public class FilialFolhaBiz : FolhaBaseBiz
 	{
 		public FilialFolhaBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -9,7 +9,7 @@ using WK.Remoting;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The employees' sheets of the company's calculations, and the sums shown of a sheet.</summary>
-	public class FolhaFuncionarioBiz : FolhaBiz, ISupportImportacao
+	public class FolhaFuncionarioBiz : FolhaBaseBiz, ISupportImportacao
 	{
 		/// <summary>The FGTS deposit, % of its base.</summary>
 		public const decimal AliquotaFGTS = 8m;
@@ -22,13 +22,47 @@ namespace WK.Radar.Folha.Biz
 		{
 		}
 
-		/// <summary>The sheets of the calculation.</summary>
+		/// <summary>The employees' sheets of the calculation (not those of their cost centres).</summary>
 		public FolhaFuncionarioCollection Busca(Calculo calculo)
 		{
 			FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection();
 			foreach (FolhaFuncionario f in Repositorio.Le<FolhaFuncionario>(NomeEmpresa))
-				if (f.IdCalculo == calculo.Id) folhas.Add(f);
+				if (f.IdCalculo == calculo.Id && f.IdCentroCusto == 0) folhas.Add(f);
 			return folhas;
+		}
+
+		/// <summary>The sheets the filter takes, per calculation: one collection of the employees' sheets
+		/// and one of the sheets of their cost centres (where there are any).</summary>
+		public FolhaFuncionarioCollection[] Busca(FolhaFuncionarioFiltro filtro)
+		{
+			Dictionary<string, FolhaFuncionarioCollection> grupos = new Dictionary<string, FolhaFuncionarioCollection>();
+			List<FolhaFuncionarioCollection> colecoes = new List<FolhaFuncionarioCollection>();
+			foreach (FolhaFuncionario f in Repositorio.Le<FolhaFuncionario>(NomeEmpresa))
+			{
+				if (!filtro.Aceita(f)) continue;
+				string chave = f.IdCalculo + (f.IdCentroCusto == 0 ? "" : "cc");
+				if (!grupos.ContainsKey(chave))
+				{
+					grupos.Add(chave, new FolhaFuncionarioCollection());
+					colecoes.Add(grupos[chave]);
+				}
+				grupos[chave].Add(f);
+			}
+			return colecoes.ToArray();
+		}
+
+		/// <summary>Saves the calculation, and its sheets and those of their cost centres, each in place of
+		/// the one stored; with funcionarios, only those employees' sheets.</summary>
+		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, uint[] funcionarios)
+		{
+			new CalculoBiz(Empresa).Grava(ref calculo);
+			List<FolhaFuncionario> gravar = new List<FolhaFuncionario>();
+			foreach (FolhaFuncionarioCollection colecao in new FolhaFuncionarioCollection[] { folhas, folhasCentroCusto })
+				foreach (FolhaFuncionario folha in colecao)
+					if (funcionarios == null || Array.IndexOf(funcionarios, folha.IdFuncionario) >= 0)
+						gravar.Add(folha);
+			Grava(gravar);
+			calculo = new CalculoBiz(Empresa).Le(calculo.Id);
 		}
 
 		/// <summary>Saves the sheets, each in place of the one of its employee in its calculation, and
@@ -174,7 +208,7 @@ namespace WK.Radar.Folha.Biz
 	}
 
 	/// <summary>Saves the composed sheets.</summary>
-	public class ComposicaoValoresFolhaBiz : FolhaBiz
+	public class ComposicaoValoresFolhaBiz : FolhaBaseBiz
 	{
 		public ComposicaoValoresFolhaBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -13,7 +13,7 @@ namespace WK.Radar.Folha.Biz
 
 	/// <summary>The company's employees with their payroll data: a save keeps the salary history in
 	/// date order and refuses two entries on one date.</summary>
-	public class FuncionarioFolhaBiz : FolhaBiz
+	public class FuncionarioFolhaBiz : FolhaBaseBiz
 	{
 		/// <summary>For the company open at each call.</summary>
 		public FuncionarioFolhaBiz()

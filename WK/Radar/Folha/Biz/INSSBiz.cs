@@ -6,7 +6,7 @@ namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The INSS tables, the same for every company (the system's store). A table needs its
 	/// competência and a vigência within it, and no other table of the same competência and vigência.</summary>
-	public class INSSBiz : FolhaBiz
+	public class INSSBiz : FolhaBaseBiz
 	{
 		/// <summary>The tables (every one: the filter is not used), in the order they were saved.</summary>
 		public INSS[] Busca(object filtro)

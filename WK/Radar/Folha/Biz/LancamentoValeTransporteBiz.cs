@@ -7,7 +7,7 @@ namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's transport-voucher entries: one per employee, and the collective ones,
 	/// whose vouchers go into the entry of each of their employees (and leave it with them).</summary>
-	public class LancamentoValeTransporteBiz : FolhaBiz
+	public class LancamentoValeTransporteBiz : FolhaBaseBiz
 	{
 		public LancamentoValeTransporteBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -6,7 +6,7 @@ namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's transport lines. A line needs a code of its own, a name, a carrier that is a
 	/// transport third party of the company, and a fare above zero.</summary>
-	public class LinhaTransporteBiz : FolhaBiz
+	public class LinhaTransporteBiz : FolhaBaseBiz
 	{
 		public LinhaTransporteBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -8,7 +8,7 @@ namespace WK.Radar.Folha.Biz
 	/// <summary>The INSS the company's employees and third parties pay through other employers: one
 	/// record per person and kind, with at least one contribution and no two contributions of the same
 	/// employer in the same months.</summary>
-	public class MultiplosVinculosBiz : FolhaBiz
+	public class MultiplosVinculosBiz : FolhaBaseBiz
 	{
 		public MultiplosVinculosBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

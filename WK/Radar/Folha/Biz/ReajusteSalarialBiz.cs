@@ -9,7 +9,7 @@ namespace WK.Radar.Folha.Biz
 	/// <summary>The company's collective salary adjustments. Saving one puts, in the salary history of
 	/// each employee listed, a new salary from its date: the salary in force the day before, raised by
 	/// the amount or the percentage. Deleting it (or saving it again) takes those salaries out.</summary>
-	public class ReajusteSalarialBiz : FolhaBiz
+	public class ReajusteSalarialBiz : FolhaBaseBiz
 	{
 		/// <summary>For the company open at each call.</summary>
 		public ReajusteSalarialBiz()

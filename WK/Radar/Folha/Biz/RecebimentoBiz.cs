@@ -6,7 +6,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>The company's receipts. A new one gets the next code of the month of its date.</summary>
-	public class RecebimentoBiz : FolhaBiz, ISupportImportacao
+	public class RecebimentoBiz : FolhaBaseBiz, ISupportImportacao
 	{
 		public RecebimentoBiz(AbreEmpresaResult empresa) : base(empresa)
 		{

@@ -10,7 +10,7 @@ namespace WK.Radar.Folha.Biz
 	/// The company's third parties and their groups, and how the company reaches them (FormasAcesso).
 	/// A classification must be unique and stand under an existing group; an own code is unique.
 	/// </summary>
-	public class TerceiroBiz : FolhaBiz, ISupportImportacao
+	public class TerceiroBiz : FolhaBaseBiz, ISupportImportacao
 	{
 		/// <summary>For the company open at each call.</summary>
 		public TerceiroBiz()

@@ -27,6 +27,7 @@ namespace WK.Radar.Folha.Objetos
 		private ushort sequencia;
 		private DateTime inicioFolha, finalFolha, pagamento;
 		private TipoFolhaGerada tipoFolhaGerada;
+		private bool temFolhasAlteradas;
 
 		public uint Id { get { return id; } set { id = value; } }
 		public TipoFolha TipoFolha { get { return tipoFolha; } set { tipoFolha = value; } }
@@ -39,6 +40,8 @@ namespace WK.Radar.Folha.Objetos
 		public Competencia Competencia { get { return competencia; } set { competencia = value; } }
 		public TipoSituacaoCalculo TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
 		/// <summary>The Ids of the employees calculated.</summary>
+		/// <summary>Whether a sheet of the calculation was corrected by hand.</summary>
+		public bool TemFolhasAlteradas { get { return temFolhasAlteradas; } set { temFolhasAlteradas = value; } }
 		public List<uint> Funcionarios { get { return funcionarios; } set { funcionarios = value; } }
 
 		/// <summary>A record read again is the same calculation.</summary>

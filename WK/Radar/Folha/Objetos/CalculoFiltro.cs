@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>Which calculations to find: of any of the employees added (none: of anyone), of a
-	/// competência within the bounds given, in the situation given.</summary>
+	/// competência within the bounds given, of the kind and in the situation given.</summary>
 	public class CalculoFiltro
 	{
 		private List<uint> funcionarios = new List<uint>();
@@ -11,10 +11,12 @@ namespace WK.Radar.Folha.Objetos
 		private Competencia competenciaFinal = Competencia.MinValue;
 		private TipoSituacaoCalculo? tipoSituacaoCalculo;
 		private TipoFolhaGerada? tipoFolhaGerada;
+		private TipoFolha? tipoFolha;
 
 		public Competencia CompetenciaInicial { get { return competenciaInicial; } set { competenciaInicial = value; } }
 		public Competencia CompetenciaFinal { get { return competenciaFinal; } set { competenciaFinal = value; } }
 		public TipoSituacaoCalculo? TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
+		public TipoFolha? TipoFolha { get { return tipoFolha; } set { tipoFolha = value; } }
 		public TipoFolhaGerada? TipoFolhaGerada { get { return tipoFolhaGerada; } set { tipoFolhaGerada = value; } }
 
 		public void AdicionaFuncionario(uint idFuncionario)
@@ -28,6 +30,7 @@ namespace WK.Radar.Folha.Objetos
 				return false;
 			if (competenciaInicial != Competencia.MinValue && calculo.Competencia < competenciaInicial) return false;
 			if (competenciaFinal != Competencia.MinValue && calculo.Competencia > competenciaFinal) return false;
+			if (tipoFolha != null && calculo.TipoFolha != tipoFolha.Value) return false;
 			if (tipoFolhaGerada != null && calculo.TipoFolhaGerada != tipoFolhaGerada.Value) return false;
 			return tipoSituacaoCalculo == null || calculo.TipoSituacaoCalculo == tipoSituacaoCalculo.Value;
 		}

@@ -48,7 +48,8 @@ namespace WK.Radar.Folha.Objetos
 	/// <summary>An employee's sheet in a calculation: its events and totals.</summary>
 	public class FolhaFuncionario : IDataPagamentoFerias
 	{
-		private uint idFuncionario, idCalculo;
+		private uint idFuncionario, idCalculo, idCentroCusto;
+		private bool alterada;
 		private Competencia competencia = Competencia.MinValue;
 		private TipoFolha tipoFolha;
 		private DateTime dataPagamento;
@@ -57,6 +58,11 @@ namespace WK.Radar.Folha.Objetos
 
 		public uint IdFuncionario { get { return idFuncionario; } set { idFuncionario = value; } }
 		public uint IdCalculo { get { return idCalculo; } set { idCalculo = value; } }
+		/// <summary>The cost centre of a sheet that splits the employee's sheet among cost centres; 0 for
+		/// the employee's sheet itself.</summary>
+		public uint IdCentroCusto { get { return idCentroCusto; } set { idCentroCusto = value; } }
+		/// <summary>Whether the user corrected the sheet by hand.</summary>
+		public bool Alterada { get { return alterada; } set { alterada = value; } }
 		public Competencia Competencia { get { return competencia; } set { competencia = value; } }
 		public TipoFolha TipoFolha { get { return tipoFolha; } set { tipoFolha = value; } }
 		/// <summary>When the vacation of the sheet is paid.</summary>
@@ -108,16 +114,25 @@ namespace WK.Radar.Folha.Objetos
 			eventosCalculados.RemoveAll(delegate(EventoCalculado e) { return e.Calculado; });
 		}
 
-		/// <summary>The same sheet: the same employee in the same calculation.</summary>
+		/// <summary>The same sheet: the same employee in the same calculation and cost centre.</summary>
 		public override bool Equals(object obj)
 		{
 			FolhaFuncionario outra = obj as FolhaFuncionario;
-			return outra != null && outra.idFuncionario == idFuncionario && outra.idCalculo == idCalculo;
+			return outra != null && outra.idFuncionario == idFuncionario && outra.idCalculo == idCalculo && outra.idCentroCusto == idCentroCusto;
 		}
 
 		public override int GetHashCode()
 		{
-			return (int)(idCalculo * 100000 + idFuncionario);
+			return (int)(idCalculo * 100000 + idFuncionario) ^ (int)idCentroCusto;
+		}
+
+		/// <summary>A copy whose events can change without changing this sheet.</summary>
+		public FolhaFuncionario Clone()
+		{
+			FolhaFuncionario copia = (FolhaFuncionario)MemberwiseClone();
+			copia.eventosCalculados = CollectionHelper.CloneGenericList(eventosCalculados);
+			copia.totalizadores = new List<TotalizadorBase>(totalizadores);
+			return copia;
 		}
 	}
 
@@ -125,6 +140,39 @@ namespace WK.Radar.Folha.Objetos
 	[Serializable]
 	public class FolhaFuncionarioCollection : CollectionBase
 	{
+		public FolhaFuncionarioCollection()
+		{
+		}
+
+		public FolhaFuncionarioCollection(FolhaFuncionario[] folhas)
+		{
+			if (folhas != null) InnerList.AddRange(folhas);
+		}
+
+		/// <summary>The calculation of the sheets (of the first); 0 when there is none.</summary>
+		public uint IdCalculo
+		{
+			get { return Count > 0 ? this[0].IdCalculo : 0; }
+		}
+
+		/// <summary>Whether any sheet was corrected by hand.</summary>
+		public bool TemFolhasAlteradas
+		{
+			get
+			{
+				foreach (FolhaFuncionario f in List)
+					if (f.Alterada) return true;
+				return false;
+			}
+		}
+
+		public FolhaFuncionario[] GetFolhas()
+		{
+			FolhaFuncionario[] folhas = new FolhaFuncionario[Count];
+			List.CopyTo(folhas, 0);
+			return folhas;
+		}
+
 		public void Add(FolhaFuncionario folha)
 		{
 			List.Add(folha);

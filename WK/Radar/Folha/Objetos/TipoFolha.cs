@@ -8,6 +8,8 @@ namespace WK.Radar.Folha.Objetos
 		[Description("(Nenhum)")]
 		NaoSelecionado,
 		NaoDefinido = NaoSelecionado,
+		/// <summary>No kind chosen where a search takes every kind.</summary>
+		TodosOsTipos = NaoSelecionado,
 		[Description("Mensal")]
 		FolhaMensal,
 		Normal = FolhaMensal,

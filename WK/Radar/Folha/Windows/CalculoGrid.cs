@@ -1,3 +1,4 @@
+using WK.Radar.Folha.Biz;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
@@ -19,6 +20,12 @@ namespace WK.Radar.Folha.Windows
 		{
 			get { return idFuncionario; }
 			set { idFuncionario = value; }
+		}
+
+		/// <summary>The sheets of the open company, for the record of a row.</summary>
+		protected FolhaFuncionarioBiz FolhaFuncionarioBiz
+		{
+			get { return new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual); }
 		}
 	}
 }

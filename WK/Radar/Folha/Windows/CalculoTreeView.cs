@@ -12,27 +12,32 @@ namespace WK.Radar.Folha.Windows
 	public class CalculoTreeViewEventArgs : EventArgs
 	{
 		private TreeNode[] nodes;
-		private FolhaFuncionarioCollection folhas;
+		private FolhaFuncionarioCollection folhas, folhasCentroCusto;
 
-		public CalculoTreeViewEventArgs(TreeNode[] nodes, FolhaFuncionarioCollection folhas)
+		public CalculoTreeViewEventArgs(TreeNode[] nodes, FolhaFuncionarioCollection folhas, FolhaFuncionarioCollection folhasCentroCusto)
 		{
 			this.nodes = nodes;
 			this.folhas = folhas;
+			this.folhasCentroCusto = folhasCentroCusto;
 		}
 
 		public TreeNode[] Nodes { get { return nodes; } }
 		public FolhaFuncionarioCollection Folhas { get { return folhas; } }
+		/// <summary>The sheets that split the employees' sheets among cost centres.</summary>
+		public FolhaFuncionarioCollection FolhasCentroCusto { get { return folhasCentroCusto; } }
 	}
 
 	/// <summary>
 	/// The company's calculations (of MostrarTipoFolhaGerada, when set) under the months of the period
-	/// shown (the company's visualização), read again as a company opens (Reload). Choosing one raises
+	/// shown (the company's visualização), read again as a company opens (Reload); those of vacation and
+	/// termination unless MostrarCalculoFerias / MostrarCalculoRescisao are unset. Choosing one raises
 	/// SelecionouCalculos with its sheets.
 	/// </summary>
 	public class CalculoTreeView : CompetenciaTreeView
 	{
 		private TipoFolhaGerada mostrarTipoFolhaGerada;
 		private TipoOrdenacao ordenacao;
+		private bool mostrarCalculoFerias = true, mostrarCalculoRescisao = true;
 
 		public event CalculoTreeViewEventHandler SelecionouCalculos;
 
@@ -47,6 +52,24 @@ namespace WK.Radar.Folha.Windows
 		{
 			get { return mostrarTipoFolhaGerada; }
 			set { mostrarTipoFolhaGerada = value; }
+		}
+
+		public bool MostrarCalculoFerias
+		{
+			get { return mostrarCalculoFerias; }
+			set { mostrarCalculoFerias = value; }
+		}
+
+		public bool MostrarCalculoRescisao
+		{
+			get { return mostrarCalculoRescisao; }
+			set { mostrarCalculoRescisao = value; }
+		}
+
+		/// <summary>The calculations of the open company.</summary>
+		public CalculoBiz CalculoBiz
+		{
+			get { return new CalculoBiz(RadarInstance.EmpresaAtual); }
 		}
 
 		/// <summary>The calculations of a month in the order they were defined.</summary>
@@ -96,6 +119,7 @@ namespace WK.Radar.Folha.Windows
 				if (mostrarTipoFolhaGerada != TipoFolhaGerada.SemTipo) filtro.TipoFolhaGerada = mostrarTipoFolhaGerada;
 				List<Calculo> calculos = new List<Calculo>(biz.Busca(filtro));
 				calculos.Sort(delegate(Calculo a, Calculo b) { return a.Id.CompareTo(b.Id); });
+				calculos.RemoveAll(delegate(Calculo c) { return (!mostrarCalculoFerias && c.TipoFolha == TipoFolha.Ferias) || (!mostrarCalculoRescisao && c.TipoFolha == TipoFolha.Rescisao); });
 				foreach (Calculo calculo in calculos)
 					foreach (TreeNode ano in Nodes[0].Nodes)
 						foreach (TreeNode mes in ano.Nodes)
@@ -121,8 +145,13 @@ namespace WK.Radar.Folha.Windows
 				base.OnAfterSelect(e);
 				return;
 			}
-			if (SelecionouCalculos != null)
-				SelecionouCalculos(this, new CalculoTreeViewEventArgs(new TreeNode[] { e.Node }, new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual).Busca(calculo)));
+			if (SelecionouCalculos == null) return;
+			FolhaFuncionarioBiz biz = new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual);
+			FolhaFuncionarioFiltro filtro = new FolhaFuncionarioFiltro();
+			filtro.FiltraPorCalculo(calculo);
+			filtro.FiltrarPorCentroCusto = true;
+			FolhaFuncionarioCollection[] centrosCusto = biz.Busca(filtro);
+			SelecionouCalculos(this, new CalculoTreeViewEventArgs(new TreeNode[] { e.Node }, biz.Busca(calculo), centrosCusto.Length > 0 ? centrosCusto[0] : new FolhaFuncionarioCollection()));
 		}
 
 		protected override void Dispose(bool disposing)

@@ -5,13 +5,13 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>Base of the payroll's business classes: the company's periods of entries and their lock.</summary>
-	public abstract class FolhaBiz : RadarBiz
+	public abstract class FolhaBaseBiz : RadarBiz
 	{
-		protected FolhaBiz(AbreEmpresaResult empresa) : base(empresa)
+		protected FolhaBaseBiz(AbreEmpresaResult empresa) : base(empresa)
 		{
 		}
 
-		protected FolhaBiz()
+		protected FolhaBaseBiz()
 		{
 		}
 
