@@ -6,7 +6,6 @@ using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Windows;
-using WK.Radar.Windows.WKFP;
 using WK.Remoting;
 using WK.Windows.Forms;
 

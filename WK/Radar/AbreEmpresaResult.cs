@@ -29,6 +29,12 @@ namespace WK.Radar
 			get { return numeroSessao; }
 		}
 
+		/// <summary>The company's branches in use (all it has).</summary>
+		public ushort[] FiliaisAtivas
+		{
+			get { return Biz.Repositorio.Le<Objetos.Filial>(empresa).ConvertAll(delegate(Objetos.Filial f) { return f.Id; }).ToArray(); }
+		}
+
 		public override string ToString()
 		{
 			return empresa;
