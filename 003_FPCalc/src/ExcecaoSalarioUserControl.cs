@@ -31,13 +31,13 @@ namespace FPCalc
             // empty array leaves it unchanged.
             foreach (ushort id in ids)
             {
-                salarioComboBox.TipoSalarioSelecionado = (WK.Radar.Objetos.TipoSalario)id;
+                salarioComboBox.TipoSalarioSelecionado = (WK.Radar.Folha.Objetos.TipoSalario)id;
             }
         }
 
         public override ushort[] GetIds()
         {
-            if (salarioComboBox.TipoSalarioSelecionado == WK.Radar.Objetos.TipoSalario.Todos)
+            if (salarioComboBox.TipoSalarioSelecionado == WK.Radar.Folha.Objetos.TipoSalario.Todos)
                 return new ushort[0];
             return new ushort[] { (ushort)salarioComboBox.TipoSalarioSelecionado };
         }

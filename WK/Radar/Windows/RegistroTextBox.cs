@@ -18,6 +18,7 @@ namespace WK.Radar.Windows
 		private ArrayList objetosSelecionados;
 		private object registro;
 		private Button botaoEstendido;
+		private bool selecaoMultipla;
 
 		/// <summary>Raised when the record in the box changes.</summary>
 		public event EventHandler RegistroChanged;
@@ -85,6 +86,14 @@ namespace WK.Radar.Windows
 			Controls.Add(botaoEstendido);
 		}
 
+		/// <summary>Lets the user type several codes, separated by ";" or ",": their records become
+		/// ObjetosSelecionados.</summary>
+		public void AtivaSelecaoMultipla()
+		{
+			selecaoMultipla = true;
+			Numerico = false;
+		}
+
 		/// <summary>The value a FormDataBinder binds: the code in the box (the record of that code is looked
 		/// up; 0 is none).</summary>
 		protected internal virtual object ValorLigado
@@ -137,6 +146,24 @@ namespace WK.Radar.Windows
 		{
 			base.OnValidating(e);
 			if (e.Cancel || (registro != null && Text == GetCodigo(registro))) return;
+			if (selecaoMultipla && Text.IndexOfAny(new char[] { ';', ',' }) >= 0 && RadarInstance.TemEmpresaAberta)
+			{
+				ArrayList registros = new ArrayList();
+				foreach (string codigo in Text.Split(';', ','))
+				{
+					if (codigo.Trim().Length == 0) continue;
+					object encontrado = BuscaPorCodigo(codigo.Trim());
+					if (encontrado == null)
+					{
+						Mensagem.Mostra(FindForm(), NomeRegistro + " " + codigo.Trim() + (generoMasculino ? " não encontrado." : " não encontrada."), MessageBoxButtons.OK);
+						e.Cancel = true;
+						return;
+					}
+					registros.Add(encontrado);
+				}
+				ObjetosSelecionados = registros;
+				return;
+			}
 			if (Text.Trim().Length == 0 || !RadarInstance.TemEmpresaAberta)
 			{
 				Registro = null;

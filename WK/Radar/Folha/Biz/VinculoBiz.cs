@@ -9,5 +9,11 @@ namespace WK.Radar.Folha.Biz
 		public VinculoBiz(AbreEmpresaResult empresa) : base(empresa)
 		{
 		}
+
+		/// <summary>The link of this code, or null.</summary>
+		public Vinculo Existe(ushort codigo)
+		{
+			return System.Array.Find(Busca(), delegate(Vinculo v) { return v.Codigo == codigo; });
+		}
 	}
 }

@@ -7,6 +7,8 @@ namespace WK.Radar.Folha.Objetos
 	{
 		[Description("(Nenhum)")]
 		Nenhum,
+		/// <summary>No kind chosen where a choice takes every kind.</summary>
+		Todos = Nenhum,
 		[Description("Mensalista")]
 		Mensal,
 		[Description("Quinzenalista")]

@@ -20,6 +20,11 @@ namespace WK.Radar.Folha.Windows
 			set { IdSelecionado = value; }
 		}
 
+		public Vinculo VinculoSelecionado
+		{
+			get { return (Vinculo)Registro; }
+		}
+
 		public VinculoBiz VinculoBiz
 		{
 			get { return new VinculoBiz(RadarInstance.EmpresaAtual); }
