@@ -51,6 +51,12 @@ namespace WK
 			return valor == DateTime.MinValue ? string.Empty : valor.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The number as written, without separators of thousands.</summary>
+		public static string ParaString(decimal valor)
+		{
+			return valor.ToString(CultureInfo.CurrentCulture);
+		}
+
 		/// <summary>The number written with so many decimal places, in the user's notation.</summary>
 		public static string ParaString(decimal valor, int casas)
 		{

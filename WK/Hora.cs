@@ -17,6 +17,12 @@ namespace WK
 			this.minutos = horas * 60 + minutos;
 		}
 
+		/// <summary>The time of day now, to the minute.</summary>
+		public static Hora Atual
+		{
+			get { return new Hora(DateTime.Now.Hour, DateTime.Now.Minute); }
+		}
+
 		/// <summary>In decimal form: 1:30 is 1.5.</summary>
 		public double TotalHoras { get { return minutos / 60.0; } }
 		public int Horas { get { return minutos / 60; } }

@@ -26,6 +26,12 @@ namespace WK
 			return DateTimeHelper.EhDataZerada(data) ? string.Empty : data.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>A date as "ddMMyyyy" ("" for none).</summary>
+		public static string FormatDateTimeToStringWithoutBars(System.DateTime data)
+		{
+			return DateTimeHelper.EhDataZerada(data) ? string.Empty : data.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		/// <summary>The value with the decimals given, in the user's notation, with or without the
 		/// thousands' and the decimal separators.</summary>
 		public static string FormatDecimalToString(decimal valor, int casasDecimais, bool separadorMilhar, bool separadorDecimal)

@@ -1046,9 +1046,9 @@ namespace FPCNAB
                         return;
                     }
 
-                // Keeps the folder up to and including the last backslash, so "C:\out\rem.txt"
-                // stores "C:\out\". The validator has already rejected paths without a backslash.
-                pathRegistro = this.arquivoTextBox.Text.Substring(0, this.arquivoTextBox.Text.LastIndexOf('\\') + 1);
+                // Keeps the folder up to and including the last folder separator (a backslash on Windows), so "C:\out\rem.txt"
+                // stores "C:\out\". The validator has already rejected paths without one.
+                pathRegistro = this.arquivoTextBox.Text.Substring(0, this.arquivoTextBox.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 this.WritePathOnRegistry(RadarInstance.EmpresaAtual.Empresa, pathRegistro);
                 // The sequence number is stored as typed. LimpaCampos later proposes this value
@@ -1402,8 +1402,8 @@ namespace FPCNAB
             nomeArquivo = nomeArquivo.TrimEnd();
             try
             {
-                // A name ending in a backslash or colon names a folder or drive, not a file.
-                if (nomeArquivo[nomeArquivo.Length - 1] == '\\' || nomeArquivo[nomeArquivo.Length - 1] == ':')
+                // A name ending in the folder separator or a colon names a folder or drive, not a file.
+                if (nomeArquivo[nomeArquivo.Length - 1] == Path.DirectorySeparatorChar || nomeArquivo[nomeArquivo.Length - 1] == ':')
                 {
                     e.ErrorMessage = "Nenhum arquivo informado.";
                     e.IsValid = false;
@@ -1421,8 +1421,8 @@ namespace FPCNAB
                 }
 
                 // Only the folder must exist, and the file is created later. A name without a
-                // backslash makes Substring throw, and the catch reports it.
-                if (!Directory.Exists(nomeArquivo.Substring(0, nomeArquivo.LastIndexOf('\\'))))
+                // folder separator makes Substring throw, and the catch reports it.
+                if (!Directory.Exists(nomeArquivo.Substring(0, nomeArquivo.LastIndexOf(Path.DirectorySeparatorChar))))
                 {
                     e.ErrorMessage = "Caminho inválido.";
                     e.IsValid = false;

@@ -57,5 +57,19 @@ namespace WK.Radar
 			empresaAtual = null;
 			if (FechouEmpresa != null) FechouEmpresa(null, e);
 		}
+
+		/// <summary>Records that the open company's process of this code was done now, by the user who opened
+		/// it, so that the task it answers is written off.</summary>
+		public static void GeAutoBaixar(uint processo)
+		{
+			if (!TemEmpresaAberta) return;
+			System.Collections.Generic.List<Objetos.BaixaAutomatica> baixas = Biz.Repositorio.Le<Objetos.BaixaAutomatica>(empresaAtual.Empresa);
+			Objetos.BaixaAutomatica baixa = new Objetos.BaixaAutomatica();
+			baixa.Processo = processo;
+			baixa.Data = System.DateTime.Now;
+			baixa.IdUsuario = empresaAtual.IdUsuario;
+			baixas.Add(baixa);
+			Biz.Repositorio.Grava(empresaAtual.Empresa, baixas);
+		}
 	}
 }

@@ -22,6 +22,12 @@ namespace WK.Radar.Biz
 			return Repositorio.Le<VinculoIEx>(NomeEmpresa).Find(delegate(VinculoIEx v) { return v.IdDefinicao == idDefinicao && v.IdRegistro == idRegistro; });
 		}
 
+		/// <summary>The kind a value of the kind is written as (the kinds are already the reduced ones).</summary>
+		public static TipoCampoExtra GetTipoReduzido(TipoCampoExtra tipo)
+		{
+			return tipo;
+		}
+
 		/// <summary>Saves a record's values in place of those it had.</summary>
 		public void GravaVinculo(VinculoIEx vinculo)
 		{

@@ -8,6 +8,7 @@ namespace WK.Radar.Objetos
 		private string bairro = string.Empty;
 		private ushort idCidade;
 		private uint cep;
+		private string uf = string.Empty;
 
 		public string Logradouro { get { return logradouro; } set { logradouro = value; } }
 		public ushort Numero { get { return numero; } set { numero = value; } }
@@ -17,5 +18,6 @@ namespace WK.Radar.Objetos
 		public ushort IdCidade { get { return idCidade; } set { idCidade = value; } }
 		/// <summary>The CEP as the number its digits make.</summary>
 		public uint CEP { get { return cep; } set { cep = value; } }
+		public string UF { get { return uf; } set { uf = value; } }
 	}
 }

@@ -6,9 +6,24 @@ namespace WK.Radar.Windows
 	/// <summary>A box for the code of a branch of the open company.</summary>
 	public class FilialTextBox : RegistroTextBox
 	{
+		private bool validaZero;
+
 		public FilialTextBox()
 		{
 			GeneroMasculino = false;
+		}
+
+		/// <summary>Whether the code 0 is looked up (and refused) like any other, rather than meaning no branch.</summary>
+		public bool ValidaZero
+		{
+			get { return validaZero; }
+			set { validaZero = value; }
+		}
+
+		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+		{
+			if (!validaZero && Text.Trim() == "0") Text = string.Empty;
+			base.OnValidating(e);
 		}
 
 		public FilialBiz FilialBiz

@@ -20,7 +20,7 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>Clears the form's data (the Limpar command), control by control.</summary>
-		public void LimpaCampos()
+		public virtual void LimpaCampos()
 		{
 			foreach (Control c in Controls) LimpaCampoControle(c);
 		}
@@ -30,6 +30,36 @@ namespace WK.Radar.Windows
 		{
 			if (controle is DataUserControl) ((DataUserControl)controle).LimpaCampos();
 			else foreach (Control c in controle.Controls) LimpaCampoControle(c);
+		}
+
+		/// <summary>The key of the user's registry where the program keeps what it remembers of the company.</summary>
+		private static Microsoft.Win32.RegistryKey ChaveRegistro(string empresa)
+		{
+			return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\WK\Radar\" + WK.Windows.WinApp.Current.Nome + @"\" + empresa);
+		}
+
+		/// <summary>The folder last used for the company; empty when none.</summary>
+		protected string GetPathOnRegistry(string empresa)
+		{
+			return GetValueOnRegistry(empresa, "Path");
+		}
+
+		protected void WritePathOnRegistry(string empresa, string path)
+		{
+			WriteValueOnRegistry(empresa, path, "Path");
+		}
+
+		/// <summary>The value of the name kept for the company; empty when none.</summary>
+		protected string GetValueOnRegistry(string empresa, string nome)
+		{
+			using (Microsoft.Win32.RegistryKey chave = ChaveRegistro(empresa))
+				return System.Convert.ToString(chave.GetValue(nome, string.Empty));
+		}
+
+		protected void WriteValueOnRegistry(string empresa, string valor, string nome)
+		{
+			using (Microsoft.Win32.RegistryKey chave = ChaveRegistro(empresa))
+				chave.SetValue(nome, valor);
 		}
 
 		private void OnEmpresa(object sender, EmpresaEventArgs e)

@@ -15,6 +15,7 @@ namespace WK.Radar.Windows
 		private ToolBarButton localizarToolBarButton = Botao("Localizar", "Localizar");
 		private ToolBarButton imprimirToolBarButton = Botao("Imprimir", "Imprimir");
 		private ToolBarButton acoesSeparatorToolBarButton = Separador();
+		private ToolBarButton alterarToolBarButton = Oculto(Botao("Alterar", "Alterar"));
 		private ToolBarButton sobreToolBarButton = Botao("Sobre", "Sobre");
 		private ToolBarButton limparToolBarButton = Oculto(Botao("Limpar", "Limpar"));
 		private ToolBarButton edicaoSeparatorToolBarButton = Oculto(Separador());
@@ -30,7 +31,8 @@ namespace WK.Radar.Windows
 			ImageList = new ImageList();
 			ImageList.TransparentColor = System.Drawing.Color.Magenta;
 			// The parts place their own buttons by position and take the image count as the index
-			// of their first image: the bar holds seventeen buttons, one more than its images.
+			// of their first image: the bar's first seventeen buttons, one more than its images, stand
+			// where they expect them; the last, Alterar, comes after them.
 			for (int i = 0; i < 16; i++)
 				ImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
 			Buttons.AddRange(new ToolBarButton[] {
@@ -38,7 +40,7 @@ namespace WK.Radar.Windows
 				incluirToolBarButton, excluirToolBarButton, filtroToolBarButton, localizarToolBarButton,
 				imprimirToolBarButton, acoesSeparatorToolBarButton, sobreToolBarButton, limparToolBarButton,
 				edicaoSeparatorToolBarButton, recortarToolBarButton, copiarToolBarButton, colarToolBarButton,
-				ajudaSeparatorToolBarButton, ajudaToolBarButton });
+				ajudaSeparatorToolBarButton, ajudaToolBarButton, alterarToolBarButton });
 		}
 
 		private static ToolBarButton Oculto(ToolBarButton botao)
@@ -91,6 +93,7 @@ namespace WK.Radar.Windows
 				radarCommandList.SetCommand(copiarToolBarButton, radarCommandList.CopiarCommand);
 				radarCommandList.SetCommand(colarToolBarButton, radarCommandList.ColarCommand);
 				radarCommandList.SetCommand(ajudaToolBarButton, radarCommandList.AjudaDoRadarCommand);
+				radarCommandList.SetCommand(alterarToolBarButton, radarCommandList.AlteracaoConsultaCommand);
 			}
 		}
 
@@ -102,6 +105,7 @@ namespace WK.Radar.Windows
 		public ToolBarButton LocalizarToolBarButton { get { return localizarToolBarButton; } }
 		public ToolBarButton ImprimirToolBarButton { get { return imprimirToolBarButton; } }
 		public ToolBarButton AcoesSeparatorToolBarButton { get { return acoesSeparatorToolBarButton; } }
+		public ToolBarButton AlterarToolBarButton { get { return alterarToolBarButton; } }
 		public ToolBarButton SobreToolBarButton { get { return sobreToolBarButton; } }
 
 		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)

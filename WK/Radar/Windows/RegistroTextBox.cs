@@ -60,12 +60,15 @@ namespace WK.Radar.Windows
 				objetosSelecionados = value;
 				registro = value != null && value.Count == 1 ? value[0] : null;
 				Text = registro != null ? GetCodigo(registro) : string.Empty;
-				if (descricaoLabel == null) return;
-				string descricoes = string.Empty;
-				if (value != null)
-					foreach (object r in value)
-						if (r != null) descricoes += (descricoes.Length > 0 ? "; " : string.Empty) + GetCodigo(r) + " - " + GetDescricao(r);
-				MostraDescricao(descricaoLabel, registro != null ? GetDescricao(registro) : descricoes);
+				if (descricaoLabel != null)
+				{
+					string descricoes = string.Empty;
+					if (value != null)
+						foreach (object r in value)
+							if (r != null) descricoes += (descricoes.Length > 0 ? "; " : string.Empty) + GetCodigo(r) + " - " + GetDescricao(r);
+					MostraDescricao(descricaoLabel, registro != null ? GetDescricao(registro) : descricoes);
+				}
+				if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -177,6 +180,7 @@ namespace WK.Radar.Windows
 				e.Cancel = true;
 				return;
 			}
+			if (selecaoMultipla) objetosSelecionados = null;
 			Registro = achado;
 		}
 	}

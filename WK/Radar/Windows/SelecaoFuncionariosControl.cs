@@ -35,6 +35,7 @@ namespace WK.Radar.Windows
 		private bool exibirContextMenuDemitidos;
 		private bool iniciarSelecionados;
 		private string nomeArquivo = string.Empty;
+		private bool treeFiliais;
 
 		public SelecaoFuncionariosControl()
 		{
@@ -94,7 +95,18 @@ namespace WK.Radar.Windows
 		public IRegraFiltroFuncionario Filtro
 		{
 			get { return filtro; }
-			set { filtro = value; }
+			set
+			{
+				filtro = value;
+				if (listado) OnEmpresa(this, null);
+			}
+		}
+
+		/// <summary>Whether the branches are shown as a tree above the employees (the list shows none).</summary>
+		public bool TreeFiliais
+		{
+			get { return treeFiliais; }
+			set { treeFiliais = value; }
 		}
 
 		/// <summary>Whether the list takes the dismissed employees when it lists by itself.</summary>
@@ -192,6 +204,19 @@ namespace WK.Radar.Windows
 				Garante();
 				List<uint> ids = new List<uint>(value ?? new uint[0]);
 				Marca(delegate(FuncionarioSimplificado f) { return ids.Contains(f.Id) ? 1 : 0; });
+			}
+		}
+
+		/// <summary>The employees ticked.</summary>
+		public FuncionarioSimplificado[] FuncionariosSelecionados
+		{
+			get
+			{
+				Garante();
+				List<FuncionarioSimplificado> funcionarios = new List<FuncionarioSimplificado>();
+				foreach (ListViewItem item in lista.Items)
+					if (item.Checked) funcionarios.Add((FuncionarioSimplificado)item.Tag);
+				return funcionarios.ToArray();
 			}
 		}
 

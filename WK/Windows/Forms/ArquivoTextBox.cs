@@ -15,11 +15,27 @@ namespace WK.Windows.Forms
 	{
 		private Button procurarButton = new Button();
 		private TipoArquivoTextBox tipo;
+		private bool checkFileExists = true;
+		private string extensaoPadrao = string.Empty;
 
 		public TipoArquivoTextBox Tipo
 		{
 			get { return tipo; }
 			set { tipo = value; }
+		}
+
+		/// <summary>Whether the file chosen must exist (else a new name may be typed).</summary>
+		public bool CheckFileExists
+		{
+			get { return checkFileExists; }
+			set { checkFileExists = value; }
+		}
+
+		/// <summary>The extension a name typed without one takes.</summary>
+		public string ExtensaoPadrao
+		{
+			get { return extensaoPadrao; }
+			set { extensaoPadrao = value; }
 		}
 
 		public ArquivoTextBox()
@@ -46,6 +62,8 @@ namespace WK.Windows.Forms
 			using (OpenFileDialog dialogo = new OpenFileDialog())
 			{
 				dialogo.FileName = Text;
+				dialogo.CheckFileExists = checkFileExists;
+				dialogo.DefaultExt = extensaoPadrao;
 				if (dialogo.ShowDialog(FindForm()) == DialogResult.OK) Text = dialogo.FileName;
 			}
 		}

@@ -15,6 +15,7 @@ namespace WK.Windows.Forms
 	public class HoraTextBox : TextBox
 	{
 		private TipoHoraTextBox tipo = TipoHoraTextBox.hhmm;
+		private char promptChar = '0';
 
 		public TipoHoraTextBox Tipo
 		{
@@ -26,6 +27,20 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>The pattern of the box: "00:00" (hh:mm) or "000:00" (hhh:mm).</summary>
+		public string Mask
+		{
+			get { return tipo == TipoHoraTextBox.hhhmm ? "000:00" : "00:00"; }
+			set { Tipo = value != null && value.IndexOf(':') > 2 ? TipoHoraTextBox.hhhmm : TipoHoraTextBox.hhmm; }
+		}
+
+		/// <summary>The character that fills the digits not typed.</summary>
+		public char PromptChar
+		{
+			get { return promptChar; }
+			set { promptChar = value; }
+		}
+
 		/// <summary>The amount typed; zero when blank.</summary>
 		public Hora HoraValue
 		{
@@ -35,7 +50,7 @@ namespace WK.Windows.Forms
 				Leia(out hora);
 				return hora;
 			}
-			set { Text = value.Horas.ToString(tipo == TipoHoraTextBox.hhhmm ? "000" : "00") + ":" + value.Minutos.ToString("00"); }
+			set { Text = value.Horas.ToString().PadLeft(tipo == TipoHoraTextBox.hhhmm ? 3 : 2, promptChar) + ":" + value.Minutos.ToString().PadLeft(2, promptChar); }
 		}
 
 		private bool Leia(out Hora hora)

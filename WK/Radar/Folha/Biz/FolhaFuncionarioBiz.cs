@@ -114,6 +114,16 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>The sheet's pay items, deductions and net pay from its events.</summary>
+		/// <summary>The employee's net pay (pay items less deductions) in the calculation; 0 without a sheet.</summary>
+		public decimal GetValorLiquidoFolhaEmpregado(uint idFuncionario, uint idCalculo)
+		{
+			FolhaFuncionario folha = Repositorio.Le<FolhaFuncionario>(NomeEmpresa).Find(delegate(FolhaFuncionario f) { return f.IdCalculo == idCalculo && f.IdFuncionario == idFuncionario && f.IdCentroCusto == 0; });
+			if (folha == null) return 0;
+			TotalizadorFolha totais = new TotalizadorFolha(folha);
+			GetValoresEventosCalculados(Empresa, folha.GetEventosCalculados(), folha.TipoFolha, folha.Competencia, ref totais);
+			return totais.SalarioLiquido;
+		}
+
 		public void GetValoresEventosCalculados(AbreEmpresaResult empresa, EventoCalculado[] eventos, TipoFolha tipoFolha, Competencia competencia, ref TotalizadorFolha totais)
 		{
 			EventoBiz eventoBiz = new EventoBiz(empresa);

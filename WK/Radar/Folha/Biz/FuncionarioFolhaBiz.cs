@@ -24,6 +24,11 @@ namespace WK.Radar.Folha.Biz
 		{
 		}
 
+		public Funcionario[] Busca(FuncionarioFiltro filtro)
+		{
+			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();
+		}
+
 		public Funcionario[] Busca(FuncionarioFolhaFiltro filtro)
 		{
 			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();

@@ -60,5 +60,11 @@ namespace WK.Radar.Folha.Objetos
 		{
 			return funcionarios.ToArray();
 		}
+
+		/// <summary>The day the employee is paid: the calculation's payday.</summary>
+		public DateTime GetPagamento(uint idFuncionario)
+		{
+			return pagamento;
+		}
 	}
 }

@@ -12,12 +12,17 @@ namespace WK.Radar.Folha.Objetos
 		private TipoSituacaoCalculo? tipoSituacaoCalculo;
 		private TipoFolhaGerada? tipoFolhaGerada;
 		private TipoFolha? tipoFolha;
+		private bool incluirFerias = true, incluirRescisao = true;
 
 		public Competencia CompetenciaInicial { get { return competenciaInicial; } set { competenciaInicial = value; } }
 		public Competencia CompetenciaFinal { get { return competenciaFinal; } set { competenciaFinal = value; } }
 		public TipoSituacaoCalculo? TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
 		public TipoFolha? TipoFolha { get { return tipoFolha; } set { tipoFolha = value; } }
 		public TipoFolhaGerada? TipoFolhaGerada { get { return tipoFolhaGerada; } set { tipoFolhaGerada = value; } }
+
+		/// <summary>Whether calculations of vacation (Ferias) and of termination (Rescisao) are taken.</summary>
+		public bool IncluirFerias { get { return incluirFerias; } set { incluirFerias = value; } }
+		public bool IncluirRescisao { get { return incluirRescisao; } set { incluirRescisao = value; } }
 
 		public void AdicionaFuncionario(uint idFuncionario)
 		{
@@ -31,6 +36,7 @@ namespace WK.Radar.Folha.Objetos
 			if (competenciaInicial != Competencia.MinValue && calculo.Competencia < competenciaInicial) return false;
 			if (competenciaFinal != Competencia.MinValue && calculo.Competencia > competenciaFinal) return false;
 			if (tipoFolha != null && calculo.TipoFolha != tipoFolha.Value) return false;
+			if ((!incluirFerias && calculo.TipoFolha == Objetos.TipoFolha.Ferias) || (!incluirRescisao && calculo.TipoFolha == Objetos.TipoFolha.Rescisao)) return false;
 			if (tipoFolhaGerada != null && calculo.TipoFolhaGerada != tipoFolhaGerada.Value) return false;
 			return tipoSituacaoCalculo == null || calculo.TipoSituacaoCalculo == tipoSituacaoCalculo.Value;
 		}

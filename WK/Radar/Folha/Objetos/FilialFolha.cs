@@ -23,9 +23,16 @@ namespace WK.Radar.Folha.Objetos
 		private TipoCaracteristica tipoCaracteristica;
 		private TipoPessoa tipoPessoa;
 		private ushort idTabelaEventos = 2;
+		private ushort bancoFGTS, agenciaFGTS;
+		private ulong contaFGTS;
 
 		/// <summary>The table of events of the branch's sheets (TabelaEventoBiz: 1 the system's, 2 the company's).</summary>
 		public ushort IdTabelaEventos { get { return idTabelaEventos; } set { idTabelaEventos = value; } }
+
+		/// <summary>The bank (its number), agency and account where the branch deposits the FGTS, and from which it pays.</summary>
+		public ushort BancoFGTS { get { return bancoFGTS; } set { bancoFGTS = value; } }
+		public ushort AgenciaFGTS { get { return agenciaFGTS; } set { agenciaFGTS = value; } }
+		public ulong ContaFGTS { get { return contaFGTS; } set { contaFGTS = value; } }
 
 		public TipoCaracteristica TipoCaracteristica { get { return tipoCaracteristica; } set { tipoCaracteristica = value; } }
 		public TipoPessoa TipoPessoa { get { return tipoPessoa; } set { tipoPessoa = value; } }

@@ -11,6 +11,11 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<Dependente> Dependentes { get { return dependentes; } set { dependentes = value; } }
 
+		public Dependente[] GetDependentes()
+		{
+			return dependentes.ToArray();
+		}
+
 		/// <summary>The dependants for the income tax born by the date.</summary>
 		public int GetQuantidadeDependentesIR(System.DateTime data)
 		{
