@@ -16,6 +16,10 @@ namespace WK
 			this.posicao = posicao;
 		}
 
+		public ChaveComposta(MesAno mesAno, uint posicao) : this(mesAno, (int)posicao)
+		{
+		}
+
 		public MesAno MesAno { get { return mesAno; } }
 		public int Posicao { get { return posicao; } }
 

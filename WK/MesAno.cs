@@ -21,8 +21,14 @@ namespace WK
 		{
 		}
 
-		public int Mes { get { return mes; } set { mes = value; } }
-		public int Ano { get { return ano; } set { ano = value; } }
+		public MesAno(MesAno mesAno) : this()
+		{
+			mes = mesAno.mes;
+			ano = mesAno.ano;
+		}
+
+		public byte Mes { get { return (byte)mes; } set { mes = value; } }
+		public ushort Ano { get { return (ushort)ano; } set { ano = value; } }
 
 		public static MesAno MinValue
 		{
@@ -44,13 +50,13 @@ namespace WK
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes)); }
 		}
 
-		/// <summary>Reads "MM/yyyy" (or "M/yyyy", "MMyyyy").</summary>
+		/// <summary>Reads "MM/yyyy" (or "M/yyyy", "MMyyyy", "MMyy" of this century).</summary>
 		public static MesAno Parse(string texto)
 		{
 			string limpo = (texto ?? string.Empty).Trim();
 			int barra = limpo.IndexOf('/');
-			string mes = barra >= 0 ? limpo.Substring(0, barra) : (limpo.Length == 6 ? limpo.Substring(0, 2) : string.Empty);
-			string ano = barra >= 0 ? limpo.Substring(barra + 1) : (limpo.Length == 6 ? limpo.Substring(2) : string.Empty);
+			string mes = barra >= 0 ? limpo.Substring(0, barra) : (limpo.Length == 6 || limpo.Length == 4 ? limpo.Substring(0, 2) : string.Empty);
+			string ano = barra >= 0 ? limpo.Substring(barra + 1) : (limpo.Length == 6 ? limpo.Substring(2) : limpo.Length == 4 ? "20" + limpo.Substring(2) : string.Empty);
 			int m, a;
 			if (!int.TryParse(mes, out m) || !int.TryParse(ano, out a) || m < 1 || m > 12 || a < 1 || a > 9999)
 				throw new FormatException("Mês/ano inválido: " + texto);

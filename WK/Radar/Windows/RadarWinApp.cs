@@ -7,7 +7,7 @@ namespace WK.Radar.Windows
 {
 	/// <summary>
 	/// A program of the payroll: reads the command line (-E"&lt;empresa&gt;" -U&lt;usuário&gt;
-	/// -L&lt;sessão&gt;; the first -E names the company, as a program's own options may begin with it), creates the main form, opens the named company once the form shows, and
+	/// -L&lt;sessão&gt;; the first -E names the company, as a program's own options may begin with it), creates the main form, opens the named company when the form is made (before it loads), and
 	/// runs the message loop. Without -E the user opens a company through Arquivo &gt; Abrir Empresa.
 	/// </summary>
 	public class RadarWinApp : WinApp
@@ -40,8 +40,14 @@ namespace WK.Radar.Windows
 
 		protected override void Prepara(Form mainForm)
 		{
-			if (!string.IsNullOrEmpty(empresaInicial))
-				mainForm.Shown += delegate { AbreEmpresa(empresaInicial); };
+			if (string.IsNullOrEmpty(empresaInicial)) return;
+			bool aberta = false;
+			mainForm.HandleCreated += delegate
+			{
+				if (aberta) return;
+				aberta = true;
+				AbreEmpresa(empresaInicial);
+			};
 		}
 
 		/// <summary>Opens the company; one that the store does not hold is told to the user.</summary>

@@ -19,6 +19,11 @@ namespace WK.Windows.Forms
 			return Mensagem.Mostra(this, texto, MessageBoxButtons.OK);
 		}
 
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone)
+		{
+			return MessageBox(texto, icone, MessageBoxButtons.OK);
+		}
+
 		public DialogResult MessageBox(string texto, MessageBoxIcon icone, MessageBoxButtons botoes)
 		{
 			return Mensagem.Mostra(this, texto, null, icone, botoes);

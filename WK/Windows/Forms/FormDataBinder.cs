@@ -170,6 +170,10 @@ namespace WK.Windows.Forms
 			if (tipo == typeof(string)) return texto;
 			if (texto.Trim().Length == 0)
 				return subjacente != null || !tipo.IsValueType ? null : Activator.CreateInstance(tipo);
+			// A type of the program's own (a ChaveComposta, a MesAno) reads its text with its Parse.
+			System.Reflection.MethodInfo parse = tipo.GetMethod("Parse", new Type[] { typeof(string) });
+			if (parse != null && parse.IsStatic && !typeof(IConvertible).IsAssignableFrom(tipo))
+				return parse.Invoke(null, new object[] { texto.Trim() });
 			return Convert.ChangeType(texto.Trim(), subjacente != null ? subjacente : tipo, CultureInfo.CurrentCulture);
 		}
 	}

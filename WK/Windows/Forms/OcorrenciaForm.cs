@@ -23,8 +23,15 @@ namespace WK.Windows.Forms
 			AcceptButton = CancelButton = okButton;
 		}
 
+		/// <summary>Shows the problems over the owner, on the owner's thread when called from another.</summary>
 		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window owner)
 		{
+			Control controle = owner as Control;
+			if (controle != null && controle.InvokeRequired)
+			{
+				controle.Invoke(new MethodInvoker(delegate { MostraOcorrencias(ocorrencias, colunas, owner); }));
+				return;
+			}
 			using (OcorrenciaForm form = new OcorrenciaForm())
 			{
 				form.grid.Columns = colunas;

@@ -292,8 +292,14 @@ namespace WK.Windows.Forms
 		{
 			if (e.RowIndex == 0 && canSort && e.ColIndex >= 1)
 				OrdenaPor(e.ColIndex, colunaOrdem == e.ColIndex && direcaoOrdem == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending);
-			if (editor != null && e.RowIndex >= 1 && e.RowIndex <= lista.Count)
-				editor.EditaRegistros(new object[] { GetRegistroParaEdicao(lista[e.RowIndex - 1]) }, false);
+			Edita(e.RowIndex);
+		}
+
+		/// <summary>The editor takes the record of the row (1 = first).</summary>
+		internal void Edita(int rowIndex)
+		{
+			if (editor != null && rowIndex >= 1 && rowIndex <= lista.Count)
+				editor.EditaRegistros(new object[] { GetRegistroParaEdicao(lista[rowIndex - 1]) }, false);
 		}
 
 		/// <summary>The row (0 = first) of the record the editor holds; -1 when it is not listed.</summary>

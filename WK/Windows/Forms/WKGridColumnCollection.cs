@@ -8,7 +8,7 @@ namespace WK.Windows.Forms
 		{
 		}
 
-		public WKGridColumnCollection(WKGridColumn[] columns)
+		public WKGridColumnCollection(params WKGridColumn[] columns)
 		{
 			AddRange(columns);
 		}

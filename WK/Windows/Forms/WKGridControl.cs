@@ -32,6 +32,15 @@ namespace WK.Windows.Forms
 			return owner.IndiceVisivel(coluna);
 		}
 
+		/// <summary>Lists the records again and selects the rows (1 = first); the editor takes the first's record.</summary>
+		public void SetSelectedRows(params int[] rows)
+		{
+			owner.Reload();
+			Selections.Clear();
+			foreach (int row in rows) Selections.SelectRow(row);
+			if (rows.Length > 0) owner.Edita(rows[0]);
+		}
+
 		public int[] GetSelectedRows()
 		{
 			return Selections.GetSelectedRows();

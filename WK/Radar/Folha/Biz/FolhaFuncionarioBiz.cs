@@ -52,7 +52,7 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>Saves the calculation, and its sheets and those of their cost centres, each in place of
-		/// the one stored; with funcionarios, only those employees' sheets.</summary>
+		/// the one stored (with funcionarios, only those employees' sheets); its financial entries follow.</summary>
 		public void Grava(ref Calculo calculo, ref FolhaFuncionarioCollection folhas, ref FolhaFuncionarioCollection folhasCentroCusto, uint[] funcionarios)
 		{
 			new CalculoBiz(Empresa).Grava(ref calculo);
@@ -63,6 +63,7 @@ namespace WK.Radar.Folha.Biz
 						gravar.Add(folha);
 			Grava(gravar);
 			calculo = new CalculoBiz(Empresa).Le(calculo.Id);
+			new FinanceiroBiz(Empresa).GeraLancamentos(calculo);
 		}
 
 		/// <summary>Saves the sheets, each in place of the one of its employee in its calculation, and

@@ -5,6 +5,7 @@ namespace WK.Radar.Folha.Objetos
 	{
 		private ushort id;
 		private ushort codigo;
+		private uint idContaDebito, idContaCredito;
 		private string descricao = string.Empty;
 		private TipoEvento tipo;
 
@@ -13,6 +14,10 @@ namespace WK.Radar.Folha.Objetos
 			get { return id; }
 			set { id = value; }
 		}
+
+		/// <summary>The accounts (Conta.Id) the event's value is posted to, debited and credited.</summary>
+		public uint IdContaDebito { get { return idContaDebito; } set { idContaDebito = value; } }
+		public uint IdContaCredito { get { return idContaCredito; } set { idContaCredito = value; } }
 
 		public ushort Codigo
 		{

@@ -13,6 +13,7 @@ namespace WK.Radar.Folha.Objetos
 		[Description("Mensal")]
 		FolhaMensal,
 		Normal = FolhaMensal,
+		FolhaCompleta = FolhaMensal,
 		[Description("Adiantamento")]
 		Adiantamento,
 		[Description("Semanal")]
@@ -20,6 +21,7 @@ namespace WK.Radar.Folha.Objetos
 		[Description("Férias")]
 		Ferias,
 		FolhaFerias = Ferias,
+		FeriasCompletas = Ferias,
 		[Description("13º Salário")]
 		FolhaDecimoTerceiro,
 		[Description("Adiantamento 13º")]
@@ -29,6 +31,16 @@ namespace WK.Radar.Folha.Objetos
 		[Description("Suplementar")]
 		FolhaSuplementar,
 		[Description("Participação nos Lucros")]
-		ParticipacaoLucros
+		ParticipacaoLucros,
+		[Description("Autônomo")]
+		Autonomo,
+		[Description("Autônomo quitado")]
+		AutonomoQuitado,
+		[Description("Eventos IFPPF")]
+		EventosIFPPF,
+		[Description("Precatório")]
+		Precatorio,
+		[Description("Pensionista")]
+		Pensionista
 	}
 }
