@@ -11,12 +11,17 @@ namespace WK
 		}
 
 		/// <summary>Whether the date (not a blank one) falls from inicio to termino (a blank termino: open).</summary>
-		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime termino)
+		public static bool DataNoPeriodo(this DateTime data, DateTime inicio, DateTime termino)
 		{
 			return !EhDataZerada(data) && data >= inicio && (EhDataZerada(termino) || data <= termino);
 		}
 
 		/// <summary>The date and time now.</summary>
+		public static DateTime MenorData(DateTime a, DateTime b)
+		{
+			return a < b ? a : b;
+		}
+
 		public static DateTime Now
 		{
 			get { return DateTime.Now; }

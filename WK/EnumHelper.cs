@@ -8,7 +8,7 @@ namespace WK
 	public static class EnumHelper
 	{
 		/// <summary>The text of the value's [Description] (of whichever of its names has one), else its name.</summary>
-		public static string GetDescricao(Enum valor)
+		public static string GetDescricao(this Enum valor)
 		{
 			foreach (FieldInfo campo in valor.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
 			{

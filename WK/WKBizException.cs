@@ -6,5 +6,8 @@ namespace WK
 	public class WKBizException : WKConsistenciaException
 	{
 		public WKBizException(string mensagem) : base(mensagem) { }
+
+		/// <summary>A failure of the business layer, with the error that caused it.</summary>
+		public WKBizException(string mensagem, System.Exception causa) : base(mensagem + " " + causa.Message) { }
 	}
 }

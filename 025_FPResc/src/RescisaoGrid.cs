@@ -5,7 +5,6 @@ using Syncfusion.Windows.Forms.Grid;
 using WK;
 using WK.Windows.Forms;
 using WK.Radar;
-using WK.Core;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;

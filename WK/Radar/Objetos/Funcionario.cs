@@ -46,6 +46,11 @@ namespace WK.Radar.Objetos
 			get { return "empregado"; }
 		}
 
+		public static string DescricaoTelaUpper
+		{
+			get { return StringHelper.FirstCharToUpper(DescricaoTela); }
+		}
+
 		public static string DescricaoTelaPlural
 		{
 			get { return "empregados"; }
@@ -56,7 +61,9 @@ namespace WK.Radar.Objetos
 		/// <summary>The data a module keeps of the employee (the payroll's, under any of its names); null when none.</summary>
 		public object GetInformacaoAdicional(Modulo modulo)
 		{
-			return EhFolha(modulo) ? informacaoFolha : null;
+			if (!EhFolha(modulo) || informacaoFolha == null) return null;
+			informacaoFolha.Funcionario = this;
+			return informacaoFolha;
 		}
 
 		public void SetInformacaoAdicional(Modulo modulo, object informacao)

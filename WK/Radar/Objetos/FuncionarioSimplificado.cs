@@ -44,6 +44,14 @@ namespace WK.Radar.Objetos
 		/// <summary>The employee's working schedule.</summary>
 		public uint IdEscala { get { return idEscala; } set { idEscala = value; } }
 
+		/// <summary>Whether the employee left by a transfer to another company of the group by the date
+		/// (TransferenciaSemOnus of the open company).</summary>
+		public bool FoiTransferido(DateTime data)
+		{
+			uint id = this.id;
+			return WK.Radar.Biz.Repositorio.Le<WK.Radar.Folha.Objetos.TransferenciaSemOnus>(RadarInstance.EmpresaAtual.Empresa).Exists(delegate(WK.Radar.Folha.Objetos.TransferenciaSemOnus t) { return t.IdFuncionario == id && t.Data <= data; });
+		}
+
 		public bool EstaDemitido()
 		{
 			return dataDemissao != DateTime.MinValue;

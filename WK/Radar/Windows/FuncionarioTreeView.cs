@@ -9,7 +9,8 @@ namespace WK.Radar.Windows
 	public enum TipoOrdenacaoTreeView
 	{
 		Codigo,
-		Numero = Codigo
+		Numero = Codigo,
+		PorNome
 	}
 
 	public delegate void FuncionarioTreeViewEventHandler(object sender, FuncionarioTreeViewEventArgs e);
@@ -75,7 +76,10 @@ namespace WK.Radar.Windows
 			if (RadarInstance.TemEmpresaAberta)
 			{
 				FuncionarioSimplificado[] funcionarios = new FuncionarioBiz().BuscaSimplificado();
-				Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
+				if (ordenar == TipoOrdenacaoTreeView.PorNome)
+					Array.Sort(funcionarios, delegate(FuncionarioSimplificado a, FuncionarioSimplificado b) { return string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture); });
+				else
+					Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
 				foreach (FuncionarioSimplificado f in funcionarios)
 				{
 					string texto = exibirCodigo == exibirNome ? f.Codigo + " - " + f.Nome : exibirCodigo ? f.Codigo.ToString() : f.Nome;

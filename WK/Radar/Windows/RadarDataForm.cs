@@ -6,6 +6,47 @@ namespace WK.Radar.Windows
 	/// <summary>A DataForm of a payroll program: its data controls take input only while a company is open.</summary>
 	public class RadarDataForm : DataForm
 	{
+		private int funcao;
+		private bool geraLogProdutividade;
+
+		/// <summary>The number of the program's function, under which its productivity is logged.</summary>
+		public int Funcao
+		{
+			get { return funcao; }
+			set { funcao = value; }
+		}
+
+		/// <summary>Whether closing the form logs what its editor did (RadarDataFormRegistroEditor).</summary>
+		public bool GeraLogProdutividade
+		{
+			get { return geraLogProdutividade; }
+			set { geraLogProdutividade = value; }
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			RadarRegistroEditor editor = Editor as RadarRegistroEditor;
+			if (geraLogProdutividade && editor != null && RadarInstance.TemEmpresaAberta)
+			{
+				RadarDataFormRegistroEditor contagem = editor.RadarDataFormRegistroEditor;
+				if (contagem.QtdInclusoes + contagem.QtdAlteracoes + contagem.QtdExclusoes > 0)
+				{
+					System.Collections.Generic.List<LogProdutividade> logs = WK.Radar.Biz.Repositorio.Le<LogProdutividade>(RadarInstance.EmpresaAtual.Empresa);
+					LogProdutividade log = new LogProdutividade();
+					log.Funcao = funcao;
+					log.Inclusoes = contagem.QtdInclusoes;
+					log.Alteracoes = contagem.QtdAlteracoes;
+					log.Exclusoes = contagem.QtdExclusoes;
+					log.DataInicialProcesso = contagem.DataInicialProcesso;
+					log.Data = System.DateTime.Now;
+					log.IdUsuario = RadarInstance.EmpresaAtual.IdUsuario;
+					logs.Add(log);
+					WK.Radar.Biz.Repositorio.Grava(RadarInstance.EmpresaAtual.Empresa, logs);
+				}
+			}
+			base.OnFormClosed(e);
+		}
+
 		public RadarDataForm()
 		{
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);

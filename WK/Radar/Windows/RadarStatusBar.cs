@@ -7,16 +7,30 @@ namespace WK.Radar.Windows
 	{
 		private StatusBarPanel mensagemPanel = new StatusBarPanel();
 		private StatusBarPanel empresaPanel = new StatusBarPanel();
+		private StatusBarPanel semaforoPanel = new StatusBarPanel();
+		private CorSemaforo corSemaforo = CorSemaforo.Verde;
 
 		public RadarStatusBar()
 		{
 			ShowPanels = true;
 			mensagemPanel.AutoSize = StatusBarPanelAutoSize.Spring;
 			empresaPanel.AutoSize = StatusBarPanelAutoSize.Contents;
-			Panels.AddRange(new StatusBarPanel[] { mensagemPanel, empresaPanel });
+			semaforoPanel.AutoSize = StatusBarPanelAutoSize.Contents;
+			Panels.AddRange(new StatusBarPanel[] { mensagemPanel, empresaPanel, semaforoPanel });
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
 			RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
 			OnEmpresa(this, null);
+		}
+
+		/// <summary>The light: red while a job runs, green when the program is free.</summary>
+		public CorSemaforo CorSemaforo
+		{
+			get { return corSemaforo; }
+			set
+			{
+				corSemaforo = value;
+				semaforoPanel.Text = value == CorSemaforo.Vermelho ? "Processando" : string.Empty;
+			}
 		}
 
 		private void OnEmpresa(object sender, EmpresaEventArgs e)
@@ -33,5 +47,11 @@ namespace WK.Radar.Windows
 			}
 			base.Dispose(disposing);
 		}
+	}
+
+	public enum CorSemaforo
+	{
+		Verde,
+		Vermelho
 	}
 }

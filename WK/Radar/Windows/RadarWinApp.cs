@@ -91,5 +91,17 @@ namespace WK.Radar.Windows
 			if (MainForm != null)
 				MainForm.Text = RadarInstance.TemEmpresaAberta ? Titulo + " - " + RadarInstance.EmpresaAtual.Empresa : Titulo;
 		}
+
+		/// <summary>What the user chose for the report in the configurator (the report engine's).</summary>
+		public static WK.Radar.RadarInterop.ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo, WK.Radar.RadarInterop.TipoDataRelatorio tipoData)
+		{
+			return new WK.Radar.RadarInterop.ExibeConfiguradorResult(titulo);
+		}
+
+		/// <summary>Renders the averages report, as configured, with the report engine.</summary>
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, WK.Radar.Folha.Biz.Relatorio.DocumentoMedias documento, WK.Radar.RadarInterop.ExibeConfiguradorResult configurador, object parametros)
+		{
+			documento.Gera(empresa, new WK.Radar.Interop.GeradorDocumentos(Modulo.Folha, "MED", configurador.Titulo), configurador.Titulo);
+		}
 	}
 }

@@ -6,6 +6,8 @@ namespace WK.Windows.Forms
 	public enum OpcoesValorTextBox
 	{
 		Nenhuma = 0,
+		/// <summary>No restriction: negative values are taken.</summary>
+		PermiteNegativos = Nenhuma,
 		Positivo = 1,
 		AceitaVirgula = 2,
 		EhObrigatorio = 4

@@ -24,6 +24,8 @@ namespace WK.Windows.Forms
 		public event RegistroEventHandler RegistrosGravados;
 		public event RegistroEventHandler ExcluiRegistros;
 		public event RegistroEventHandler RegistrosExcluidos;
+		/// <summary>Raised when a save fails, before the error goes on to the caller.</summary>
+		public event RegistroExceptionEventHandler ErroNaGravacao;
 
 		/// <summary>Raised when the records shown should be selected in the grid that lists them.</summary>
 		internal event EventHandler SincronizaGrid;
@@ -134,11 +136,25 @@ namespace WK.Windows.Forms
 		{
 			RegistroEventArgs e = new RegistroEventArgs(selecionados);
 			e.Tag = tag;
-			if (GravaRegistros != null) GravaRegistros(this, e);
+			OnIniciouGravacao();
+			try
+			{
+				if (GravaRegistros != null) GravaRegistros(this, e);
+			}
+			catch (Exception erro)
+			{
+				if (ErroNaGravacao != null) ErroNaGravacao(this, new RegistroExceptionEventArgs(erro));
+				throw;
+			}
 			selecionados = e.Registros;
 			emInclusao = false;
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
+		}
+
+		/// <summary>A save starts.</summary>
+		protected virtual void OnIniciouGravacao()
+		{
 		}
 
 		/// <summary>Saves the records, then the values of the extra fields of the one saved (none when null).</summary>
@@ -170,5 +186,20 @@ namespace WK.Windows.Forms
 			if (statusBar.ShowPanels && statusBar.Panels.Count > 0) statusBar.Panels[0].Text = texto;
 			else statusBar.Text = texto;
 		}
+	}
+
+	public delegate void RegistroExceptionEventHandler(object sender, RegistroExceptionEventArgs e);
+
+	/// <summary>The error a save met.</summary>
+	public class RegistroExceptionEventArgs : EventArgs
+	{
+		private Exception exception;
+
+		public RegistroExceptionEventArgs(Exception exception)
+		{
+			this.exception = exception;
+		}
+
+		public Exception Exception { get { return exception; } }
 	}
 }

@@ -61,6 +61,13 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Whether a negative value may be typed (not Positivo).</summary>
+		public bool PermiteValoresNegativos
+		{
+			get { return (opcoes & OpcoesValorTextBox.Positivo) == 0; }
+			set { opcoes = value ? opcoes & ~OpcoesValorTextBox.Positivo : opcoes | OpcoesValorTextBox.Positivo; }
+		}
+
 		public OpcoesValorTextBox Opcoes
 		{
 			get { return opcoes; }

@@ -17,7 +17,7 @@ namespace WK.Radar.Folha.Biz
 
 		public Calculo[] Busca(CalculoFiltro filtro)
 		{
-			return Repositorio.Le<Calculo>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();
+			return Repositorio.Le<Calculo>(NomeEmpresa).FindAll(delegate(Calculo c) { return !c.Simulado && filtro.Aceita(c); }).ToArray();
 		}
 
 		/// <summary>The calculation of this Id, or null.</summary>
@@ -55,6 +55,20 @@ namespace WK.Radar.Folha.Biz
 			if (indice >= 0) calculos[indice] = calculo;
 			else calculos.Add(calculo);
 			Repositorio.Grava(NomeEmpresa, calculos);
+		}
+
+		/// <summary>Deletes the calculation with its sheets and its pending financial entries.</summary>
+		public void Exclui(uint id)
+		{
+			List<Calculo> calculos = Repositorio.Le<Calculo>(NomeEmpresa);
+			calculos.RemoveAll(delegate(Calculo c) { return c.Id == id; });
+			Repositorio.Grava(NomeEmpresa, calculos);
+			List<FolhaFuncionario> folhas = Repositorio.Le<FolhaFuncionario>(NomeEmpresa);
+			folhas.RemoveAll(delegate(FolhaFuncionario f) { return f.IdCalculo == id; });
+			Repositorio.Grava(NomeEmpresa, folhas);
+			List<Financeiro> lancamentos = Repositorio.Le<Financeiro>(NomeEmpresa);
+			lancamentos.RemoveAll(delegate(Financeiro f) { return f.IdReferencia == id && f.Situacao == SituacaoFinanceiro.Pendente; });
+			Repositorio.Grava(NomeEmpresa, lancamentos);
 		}
 	}
 }

@@ -39,18 +39,4 @@ namespace WK.Radar.Folha.Biz
 			Repositorio.Grava(NomeEmpresa, lista);
 		}
 	}
-
-	/// <summary>The company's kinds of situation.</summary>
-	public class SituacaoBiz : FolhaBaseBiz
-	{
-		public SituacaoBiz(AbreEmpresaResult empresa) : base(empresa)
-		{
-		}
-
-		/// <summary>The situation of this Id, or null.</summary>
-		public Situacao Le(ushort id)
-		{
-			return Repositorio.Le<Situacao>(NomeEmpresa).Find(delegate(Situacao s) { return s.Id == id; });
-		}
-	}
 }

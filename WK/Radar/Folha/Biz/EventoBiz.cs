@@ -29,6 +29,13 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>The company's events.</summary>
+		/// <summary>What the payroll's licence allows, as the system's store holds it (nothing when it holds none).</summary>
+		public void LeInformacoesPersonalizacao(out RadarPersonalizacaoFolhaInfo informacoes)
+		{
+			System.Collections.Generic.List<RadarPersonalizacaoFolhaInfo> lidas = Repositorio.Le<RadarPersonalizacaoFolhaInfo>(null);
+			informacoes = lidas.Count > 0 ? lidas[0] : new RadarPersonalizacaoFolhaInfo();
+		}
+
 		public Evento[] Busca()
 		{
 			return Busca(false);

@@ -38,6 +38,7 @@ namespace WK.Radar.Folha.Biz
 		/// of their positive net pays. An integrated entry stays as it is.</summary>
 		internal void GeraLancamentos(Calculo calculo)
 		{
+			if (calculo.Simulado) return;
 			FolhaFuncionarioBiz folhaBiz = new FolhaFuncionarioBiz(Empresa);
 			FuncionarioBiz funcionarioBiz = new FuncionarioBiz(Empresa);
 			SortedDictionary<ushort, decimal> filiais = new SortedDictionary<ushort, decimal>();

@@ -272,6 +272,13 @@ namespace WK.Radar.Folha.Biz.Internal
 			}
 		}
 
+		/// <summary>Adds up the sheet's events into its totals and works out its taxes from them.</summary>
+		internal static void Processa(AbreEmpresaResult empresa, FolhaFuncionario folha, Calculo calculo)
+		{
+			Acumula(empresa, folha);
+			CalculaTributos(empresa, folha, calculo, true);
+		}
+
 		/// <summary>The total of the INSS of a kind of sheet: of the 13th salary, of a termination, or
 		/// of the month.</summary>
 		internal static TipoAcumulador AcumuladorINSS(TipoFolha tipoFolha)

@@ -24,6 +24,41 @@ namespace WK.Radar.Folha.Biz
 		{
 		}
 
+		/// <summary>How many employees the company has (the dismissed too when incluirDemitidos).</summary>
+		public int VerificaQuantidadeFuncionarios(bool incluirDemitidos)
+		{
+			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(delegate(Funcionario f) { return incluirDemitidos || !f.EstaDemitido(); }).Count;
+		}
+
+		/// <summary>The stabilities the employee's absences give: a kind whose situation the absence is lasts its
+		/// months from the day after the absence ended.</summary>
+		public EstabilidadeEmpregado[] GetEstabilidadesAfastamentos(FuncionarioFolhaInformacaoAdicional informacao)
+		{
+			List<EstabilidadeEmpregado> estabilidades = new List<EstabilidadeEmpregado>();
+			if (informacao.Funcionario == null) return estabilidades.ToArray();
+			List<TipoEstabilidade> tipos = Repositorio.Le<TipoEstabilidade>(NomeEmpresa);
+			foreach (Afastamento a in Repositorio.Le<Afastamento>(NomeEmpresa))
+			{
+				if (a.IdFuncionario != informacao.Funcionario.Id || DateTimeHelper.EhDataZerada(a.Termino)) continue;
+				foreach (TipoEstabilidade tipo in tipos)
+				{
+					if (tipo.IdSituacao != a.IdSituacao) continue;
+					EstabilidadeEmpregado e = new EstabilidadeEmpregado();
+					e.Codigo = tipo.Codigo;
+					e.InicioPeriodo = a.Termino.AddDays(1);
+					e.FinalPeriodo = a.Termino.AddMonths(tipo.Meses);
+					estabilidades.Add(e);
+				}
+			}
+			return estabilidades.ToArray();
+		}
+
+		public FuncionarioSimplificado LeSimplificado(uint id)
+		{
+			Funcionario funcionario = Le(id);
+			return funcionario != null ? new FuncionarioSimplificado(funcionario) : null;
+		}
+
 		public Funcionario[] Busca(FuncionarioFiltro filtro)
 		{
 			return Repositorio.Le<Funcionario>(NomeEmpresa).FindAll(filtro.Aceita).ToArray();

@@ -28,6 +28,7 @@ namespace WK.Radar.Folha.Objetos
 		private DateTime inicioFolha, finalFolha, pagamento;
 		private TipoFolhaGerada tipoFolhaGerada;
 		private bool temFolhasAlteradas;
+		private bool simulado;
 
 		public uint Id { get { return id; } set { id = value; } }
 		public TipoFolha TipoFolha { get { return tipoFolha; } set { tipoFolha = value; } }
@@ -41,6 +42,11 @@ namespace WK.Radar.Folha.Objetos
 		public TipoSituacaoCalculo TipoSituacaoCalculo { get { return tipoSituacaoCalculo; } set { tipoSituacaoCalculo = value; } }
 		/// <summary>The Ids of the employees calculated.</summary>
 		/// <summary>Whether a sheet of the calculation was corrected by hand.</summary>
+		/// <summary>A calculation of a simulation, kept apart from the payroll's (searches leave it out).</summary>
+		public bool Simulado { get { return simulado; } set { simulado = value; } }
+		/// <summary>The competência the calculation is of (for reports).</summary>
+		[System.Xml.Serialization.XmlIgnore]
+		public Competencia CompetenciaCalculo { get { return competencia; } }
 		public bool TemFolhasAlteradas { get { return temFolhasAlteradas; } set { temFolhasAlteradas = value; } }
 		public List<uint> Funcionarios { get { return funcionarios; } set { funcionarios = value; } }
 

@@ -23,13 +23,15 @@ namespace WK.Radar.Folha.Objetos
 		private TipoCaracteristica tipoCaracteristica;
 		private TipoPessoa tipoPessoa;
 		private ushort idTabelaEventos = 2;
-		private ushort bancoFGTS, agenciaFGTS;
+		private ushort bancoFGTS, agenciaFGTS, codigoFPAS;
 		private ulong contaFGTS;
 
 		/// <summary>The table of events of the branch's sheets (TabelaEventoBiz: 1 the system's, 2 the company's).</summary>
 		public ushort IdTabelaEventos { get { return idTabelaEventos; } set { idTabelaEventos = value; } }
 
 		/// <summary>The bank (its number), agency and account where the branch deposits the FGTS, and from which it pays.</summary>
+		/// <summary>The branch's code of the INSS's FPAS table (868: domestic employer).</summary>
+		public ushort CodigoFPAS { get { return codigoFPAS; } set { codigoFPAS = value; } }
 		public ushort BancoFGTS { get { return bancoFGTS; } set { bancoFGTS = value; } }
 		public ushort AgenciaFGTS { get { return agenciaFGTS; } set { agenciaFGTS = value; } }
 		public ulong ContaFGTS { get { return contaFGTS; } set { contaFGTS = value; } }

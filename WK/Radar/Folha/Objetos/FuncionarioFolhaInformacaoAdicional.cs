@@ -8,6 +8,35 @@ namespace WK.Radar.Folha.Objetos
 	{
 		private List<Salario> salarios = new List<Salario>();
 		private List<Dependente> dependentes = new List<Dependente>();
+		private List<EstabilidadeEmpregado> estabilidades = new List<EstabilidadeEmpregado>();
+		private TipoContrato tipoContrato = TipoContrato.INDETERMINADO;
+		private System.DateTime terminoContrato, terminoProrrogacaoContrato;
+		private ushort idSindicato;
+		private Funcionario funcionario;
+
+		/// <summary>The employee whose data it is.</summary>
+		[System.Xml.Serialization.XmlIgnore]
+		public Funcionario Funcionario { get { return funcionario; } set { funcionario = value; } }
+		public TipoContrato TipoContrato { get { return tipoContrato; } set { tipoContrato = value; } }
+		/// <summary>The end of a fixed-term contract, and of its extension.</summary>
+		public System.DateTime TerminoContrato { get { return terminoContrato; } set { terminoContrato = value; } }
+		public System.DateTime TerminoProrrogacaoContrato { get { return terminoProrrogacaoContrato; } set { terminoProrrogacaoContrato = value; } }
+		/// <summary>The union (SindicatoEmpregados.Id) of the employee.</summary>
+		public ushort IdSindicato { get { return idSindicato; } set { idSindicato = value; } }
+		/// <summary>The periods of stability of the employee.</summary>
+		public List<EstabilidadeEmpregado> Estabilidades { get { return estabilidades; } set { estabilidades = value; } }
+
+		public EstabilidadeEmpregado[] GetEstabilidades()
+		{
+			return estabilidades.ToArray();
+		}
+
+		/// <summary>Adds the periods not yet held.</summary>
+		public void AdicionaEstabilidade(EstabilidadeEmpregado[] periodos)
+		{
+			foreach (EstabilidadeEmpregado e in periodos)
+				if (!estabilidades.Exists(delegate(EstabilidadeEmpregado x) { return x.Codigo == e.Codigo && x.InicioPeriodo == e.InicioPeriodo; })) estabilidades.Add(e);
+		}
 
 		public List<Dependente> Dependentes { get { return dependentes; } set { dependentes = value; } }
 
@@ -34,6 +63,7 @@ namespace WK.Radar.Folha.Objetos
 
 		public FuncionarioFolhaInformacaoAdicional(Funcionario funcionario)
 		{
+			this.funcionario = funcionario;
 		}
 
 		public List<Salario> Salarios { get { return salarios; } set { salarios = value; } }

@@ -40,6 +40,11 @@ namespace WK.Radar.Integracao.Radar
 			Escreve("Alteração (para)", chave, processo, texto);
 		}
 
+		public void Exclusao(int chave, TipoProcessoLog processo, string texto)
+		{
+			Escreve("Exclusão", chave, processo, texto);
+		}
+
 		private void Escreve(string operacao, int chave, TipoProcessoLog processo, string texto)
 		{
 			RegistroLog registro = new RegistroLog();
