@@ -8,6 +8,18 @@ namespace WK.Radar.Windows
 	{
 		private RadarDataFormRegistroEditor radarDataFormRegistroEditor = new RadarDataFormRegistroEditor();
 
+		/// <summary>A save that ended, well or not, turns the status bar's light back to green.</summary>
+		public RadarRegistroEditor()
+		{
+			RegistrosGravados += delegate { Semaforo(); };
+			ErroNaGravacao += delegate { Semaforo(); };
+		}
+
+		private void Semaforo()
+		{
+			if (StatusBar != null) StatusBar.CorSemaforo = CorSemaforo.Verde;
+		}
+
 		/// <summary>The counts of what the editor did, for the form's productivity log.</summary>
 		public RadarDataFormRegistroEditor RadarDataFormRegistroEditor
 		{

@@ -72,6 +72,12 @@ namespace WK.Windows.Forms
 			if (enabled && !updateOnly && CommandExecute != null) CommandExecute(this, EventArgs.Empty);
 		}
 
+		/// <summary>Whether CommandUpdate decides the state of the command's components.</summary>
+		public bool DecideEstado
+		{
+			get { return CommandUpdate != null; }
+		}
+
 		/// <summary>Asks CommandUpdate whether the command can run now.</summary>
 		public void Atualiza()
 		{

@@ -85,6 +85,9 @@ namespace WK.Windows.Forms
 			{
 				Command c = par.Value;
 				c.Atualiza();
+				// A command that decides nothing (no CommandUpdate) leaves its components as the form sets them.
+				if (!c.DecideEstado && !(par.Key is Label))
+					continue;
 				if (par.Key is MenuItem)
 				{
 					((MenuItem)par.Key).Enabled = c.Enabled;

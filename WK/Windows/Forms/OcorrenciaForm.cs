@@ -23,9 +23,10 @@ namespace WK.Windows.Forms
 			AcceptButton = CancelButton = okButton;
 		}
 
-		/// <summary>Shows the problems over the owner, on the owner's thread when called from another.</summary>
+		/// <summary>Shows the problems (if any) over the owner, on the owner's thread when called from another.</summary>
 		public static void MostraOcorrencias(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, IWin32Window owner)
 		{
+			if (ocorrencias.Count == 0) return;
 			Control controle = owner as Control;
 			if (controle != null && controle.InvokeRequired)
 			{

@@ -11,7 +11,7 @@ namespace WK.Radar.Folha.Biz
 	/// The terminations of the company and their calculation: a termination is paid by a calculation of kind
 	/// Rescisão of the month of the dismissal (of the complement, for a complement) with the employee's sheet.
 	/// </summary>
-	public class RescisaoBiz : FolhaBaseBiz
+	public class RescisaoBiz : FolhaBaseBiz, WK.Importacao.ISupportImportacao
 	{
 		/// <summary>The events of the termination sheet (system's table).</summary>
 		internal const ushort EventoSaldoSalario = 1, EventoAvisoIndenizado = 16, EventoFeriasVencidas = 17, EventoFeriasProporcionais = 18,
@@ -35,24 +35,47 @@ namespace WK.Radar.Folha.Biz
 			}).ToArray();
 		}
 
+		/// <summary>The terminations kept for composing values (Simulada), which are exported.</summary>
+		public Rescisao[] Busca()
+		{
+			return Repositorio.Le<Rescisao>(NomeEmpresa).FindAll(delegate(Rescisao r) { return r.TipoRescisao == TipoRescisao.Simulada; }).ToArray();
+		}
+
+		/// <summary>Calculates an imported termination as one for composing values (in place of the employee's).</summary>
+		public void Importa(object registro)
+		{
+			Rescisao importada = (Rescisao)registro;
+			Rescisao existente = Existe(importada.IdFuncionario);
+			if (existente != null && existente.TipoRescisao != TipoRescisao.Simulada)
+				throw new WKConsistenciaException("O empregado " + importada.IdFuncionario + " já tem rescisão.");
+			if (existente != null)
+			{
+				importada.Id = existente.Id;
+				importada.IdCalculo = existente.IdCalculo;
+			}
+			importada.TipoRescisao = TipoRescisao.Simulada;
+			ResultadoCalculo resultado;
+			Grava(ref importada, out resultado, null, false);
+			if (resultado.OcorreuErro) throw resultado.CalculoException;
+		}
+
 		public Rescisao Le(uint id)
 		{
 			return Repositorio.Le<Rescisao>(NomeEmpresa).Find(delegate(Rescisao r) { return r.Id == id; });
 		}
 
-		/// <summary>The employee's termination (not a complement nor a simulation), or null.</summary>
+		/// <summary>The employee's termination (simulated or not; not a complement), or null.</summary>
 		public Rescisao Existe(uint idFuncionario)
 		{
 			return Existe(idFuncionario, false);
 		}
 
-		/// <summary>The employee's termination (with incluirSimuladas, a simulation too), or null.</summary>
-		public Rescisao Existe(uint idFuncionario, bool incluirSimuladas)
+		/// <summary>The employee's termination, or with incluirComplementares his last one, complements too; null when none.</summary>
+		public Rescisao Existe(uint idFuncionario, bool incluirComplementares)
 		{
-			return Repositorio.Le<Rescisao>(NomeEmpresa).Find(delegate(Rescisao r)
-			{
-				return r.IdFuncionario == idFuncionario && !r.Complementar && (incluirSimuladas || !EhSimulacao(r.TipoRescisao));
-			});
+			List<Rescisao> rescisoes = Repositorio.Le<Rescisao>(NomeEmpresa).FindAll(delegate(Rescisao r) { return r.IdFuncionario == idFuncionario && (incluirComplementares || !r.Complementar); });
+			rescisoes.Sort(delegate(Rescisao a, Rescisao b) { return a.Id.CompareTo(b.Id); });
+			return rescisoes.Count > 0 ? rescisoes[rescisoes.Count - 1] : null;
 		}
 
 		private static bool EhSimulacao(TipoRescisao tipo)
@@ -91,7 +114,7 @@ namespace WK.Radar.Folha.Biz
 
 		/// <summary>
 		/// Calculates the termination and saves it with its calculation: the salary balance of the days of the
-		/// month, the notice paid (or discounted) as the reason gives, the vacation due (the last complete
+		/// month, the days of notice still owed, paid (or discounted) as the reason gives, the vacation due (the last complete
 		/// period with no vacation calculation after it) and proportional with its third, the proportional 13th,
 		/// INSS and IRRF by the tables in force, the FGTS of the termination and its fine (the reason's percent
 		/// of the account balance and the termination's FGTS). A complement pays what the termination's new
@@ -114,6 +137,12 @@ namespace WK.Radar.Folha.Biz
 				bool simulacao = EhSimulacao(rescisao.TipoRescisao);
 				DateTime data = rescisao.Complementar ? rescisao.DataComplemento : rescisao.DataDemissao;
 				if (DateTimeHelper.EhDataZerada(rescisao.DataPagamento)) rescisao.DataPagamento = data;
+				if (rescisao.Complementar && rescisao.IdRescisaoAnterior == 0)
+				{
+					Rescisao original = Existe(rescisao.IdFuncionario);
+					if (original == null) throw new WKConsistenciaException("O empregado não tem rescisão a complementar.");
+					rescisao.IdRescisaoAnterior = original.Id;
+				}
 
 				CalculoBiz calculoBiz = new CalculoBiz(Empresa);
 				Calculo calculo = rescisao.IdCalculo != 0 ? calculoBiz.Le(rescisao.IdCalculo) : null;
@@ -130,6 +159,7 @@ namespace WK.Radar.Folha.Biz
 				calculo.FinalFolha = data;
 				calculo.Pagamento = rescisao.DataPagamento;
 				calculo.Simulado = simulacao;
+				calculoBiz.Grava(ref calculo);
 
 				FolhaFuncionario folha;
 				if (manterValores && anterior != null && calculo.TemFolhasAlteradas) folha = anterior;
@@ -183,7 +213,7 @@ namespace WK.Radar.Folha.Biz
 			DateTime demissao = rescisao.DataDemissao;
 			FuncionarioFolhaInformacaoAdicional info = funcionario.GetInformacaoAdicional(Modulo.Folha) as FuncionarioFolhaInformacaoAdicional;
 			Salario salario = info != null ? info.GetSalarioPeriodo(new MesAno(demissao)) : null;
-			decimal mensal = salario != null ? salario.ValorSalario : 0;
+			decimal mensal = salario != null ? Mensal(salario) : 0;
 			decimal diario = mensal / 30;
 			FolhaFuncionario folha = new FolhaFuncionario();
 			folha.IdFuncionario = funcionario.Id;
@@ -198,13 +228,14 @@ namespace WK.Radar.Folha.Biz
 			VerbaRescisoria verba = BuscaVerbaRescisoria(filtro);
 			ushort diasAviso = rescisao.DiasAvisoPrevio != 0 ? rescisao.DiasAvisoPrevio : (ushort)30;
 			int diasApurados = Rescisao.GetQuantidadeDiasApuradosAvisoPrevio(demissao, rescisao.InicioAvisoPrevio, diasAviso);
-			if (verba != null && verba.AvisoPrevioIndenizado && DateTimeHelper.EhDataZerada(rescisao.InicioAvisoPrevio))
-				Poe(folha, EventoAvisoIndenizado, diasAviso, diario * diasAviso);
+			if (verba != null && verba.AvisoPrevioIndenizado)
+				Poe(folha, EventoAvisoIndenizado, diasApurados, diario * diasApurados);
 			else if (verba != null && verba.AvisoPrevioReavido)
 				Poe(folha, EventoAvisoDescontado, diasApurados, diario * diasApurados);
 
 			DateTime admissao = funcionario.DataAdmissao;
-			int anosCompletos = Meses(admissao, demissao) / 12;
+			int anosCompletos = 0;
+			while (admissao.AddYears(anosCompletos + 1) <= demissao.AddDays(1)) anosCompletos++;
 			DateTime inicioPeriodo = admissao.AddYears(anosCompletos);
 			decimal ferias = 0;
 			if (anosCompletos > 0 && !TirouFeriasApos(funcionario.Id, inicioPeriodo))
@@ -212,7 +243,7 @@ namespace WK.Radar.Folha.Biz
 				Poe(folha, EventoFeriasVencidas, 30, mensal);
 				ferias += mensal;
 			}
-			int avos = Meses(inicioPeriodo, demissao) % 12;
+			int avos = Meses(inicioPeriodo, demissao);
 			if (avos > 0)
 			{
 				decimal proporcionais = mensal * avos / 12;
@@ -228,6 +259,19 @@ namespace WK.Radar.Folha.Biz
 			Poe(folha, EventoMultaFGTS, motivo.MultaFGTS, multa);
 			rescisao.FGTSValorGRRF = fgts + multa;
 			return folha;
+		}
+
+		/// <summary>The salary of a month: of 220 hours, 30 days, 30/7 weeks or 2 fortnights.</summary>
+		private static decimal Mensal(Salario salario)
+		{
+			switch (salario.TipoSalario)
+			{
+				case TipoSalario.Horista: return salario.ValorSalario * 220;
+				case TipoSalario.Diario: return salario.ValorSalario * 30;
+				case TipoSalario.Semanal: return salario.ValorSalario * 30 / 7;
+				case TipoSalario.Quinzenal: return salario.ValorSalario * 2;
+				default: return salario.ValorSalario;
+			}
 		}
 
 		/// <summary>The months of the period, a fraction of 15 days or more counting as a month.</summary>

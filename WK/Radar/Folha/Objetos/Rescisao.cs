@@ -100,13 +100,13 @@ namespace WK.Radar.Folha.Objetos
 			get { return tipoRescisao == TipoRescisao.Complementar; }
 		}
 
-		/// <summary>The days of notice counted from its start to the dismissal (those the agreement gives when it
-		/// started on the dismissal or has none).</summary>
+		/// <summary>The days of notice still owed at the dismissal: those the agreement gives less those worked from
+		/// the notice's start (all of them when it started on the dismissal).</summary>
 		public static int GetQuantidadeDiasApuradosAvisoPrevio(DateTime dataDemissao, DateTime inicioAvisoPrevio, ushort diasClausula)
 		{
 			if (DateTimeHelper.EhDataZerada(inicioAvisoPrevio) || DateTimeHelper.EhDataZerada(dataDemissao) || inicioAvisoPrevio >= dataDemissao)
 				return diasClausula;
-			return Math.Min(diasClausula, (dataDemissao - inicioAvisoPrevio).Days + 1);
+			return Math.Max(0, diasClausula - (dataDemissao - inicioAvisoPrevio).Days);
 		}
 
 		/// <summary>A record read again is the same termination.</summary>
