@@ -85,25 +85,28 @@ namespace WK.Windows.Forms
 			{
 				Command c = par.Value;
 				c.Atualiza();
-				// A command that decides nothing (no CommandUpdate) leaves its components as the form sets them.
-				if (!c.DecideEstado && !(par.Key is Label))
-					continue;
+				// A command that decides nothing (no CommandUpdate) leaves its components' state as the form sets it.
+				bool estado = c.DecideEstado;
 				if (par.Key is MenuItem)
 				{
+					if (!estado) continue;
 					((MenuItem)par.Key).Enabled = c.Enabled;
 					((MenuItem)par.Key).Checked = c.Checked;
 				}
 				else if (par.Key is ToolBarButton)
 				{
-					((ToolBarButton)par.Key).Enabled = c.Enabled;
-					((ToolBarButton)par.Key).Pushed = c.Checked;
+					if (estado)
+					{
+						((ToolBarButton)par.Key).Enabled = c.Enabled;
+						((ToolBarButton)par.Key).Pushed = c.Checked;
+					}
 					if (c.ToolTipText != null) ((ToolBarButton)par.Key).ToolTipText = c.ToolTipText;
 				}
 				else if (par.Key is Label)
 				{
 					if (c.Text != null) ((Label)par.Key).Text = c.Text;
 				}
-				else if (par.Key is Control)
+				else if (par.Key is Control && estado)
 				{
 					((Control)par.Key).Enabled = c.Enabled;
 				}
