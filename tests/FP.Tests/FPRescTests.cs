@@ -237,11 +237,18 @@ namespace FP.Tests
 				Ambiente.Chama(exportacao, "okButton_Click", null, EventArgs.Empty);
 				Assert.Single(File.ReadAllLines(arquivo));
 				Repositorio.Grava(Empresa, new List<Rescisao>());
-				RadarImportacaoForm importacao = new RadarImportacaoForm();
-				importacao.Funcao = "RescisaoImp";
-				Ambiente.Campo<TextBox>(importacao, "arquivoTextBox").Text = arquivo;
-				Ambiente.Chama(importacao, "okButton_Click", null, EventArgs.Empty);
-				Assert.True(importacao.ImportouRegistros);
+				RadarDataTreeView arvore = Ambiente.Campo<RadarDataTreeView>(form, "dataTreeView");
+				arvore.CreateControl();
+				arvore.SelectedNode = arvore.Nodes[0];
+				Ambiente.Chama(form, "dataTreeView_SelecionouElementoRaiz", null, null);
+				Assert.Empty(Lista(form));
+				Ambiente.AoAbrir<RadarImportacaoForm>(delegate(RadarImportacaoForm importacao)
+				{
+					Ambiente.Campo<TextBox>(importacao, "arquivoTextBox").Text = arquivo;
+					Ambiente.Chama(importacao, "okButton_Click", null, EventArgs.Empty);
+				});
+				Ambiente.Chama(form, "importacaoCommand_CommandExecute", null, EventArgs.Empty);
+				Assert.Equal(new uint[] { 1 }, Lista(form).Select(r => r.IdFuncionario));
 			}
 			Rescisao importada = Rescisoes().Single();
 			Assert.Equal(TipoRescisao.Simulada, importada.TipoRescisao);

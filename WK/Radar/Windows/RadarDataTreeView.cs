@@ -62,6 +62,9 @@ namespace WK.Radar.Windows
 			if (inicio == MesAno.MinValue) inicio = new MesAno(1, DateTime.Today.Year);
 			if (fim == MesAno.MinValue) fim = new MesAno(12, DateTime.Today.Year);
 			TreeNode raiz = Nodes[0];
+			// What was chosen is chosen again below, so that its list is read anew.
+			object escolhido = SelectedNode != null && SelectedNode != raiz ? SelectedNode.Tag : null;
+			bool raizEscolhida = SelectedNode == raiz;
 			raiz.Nodes.Clear();
 			CultureInfo cultura = new CultureInfo("pt-BR");
 			for (int a = inicio.Ano; a <= fim.Ano; a++)
@@ -80,6 +83,19 @@ namespace WK.Radar.Windows
 				}
 			}
 			PeriodosEmpresarial = periodosEmpresarial;
+			if (raizEscolhida) OnAfterSelect(new TreeViewEventArgs(raiz));
+			else if (escolhido != null) SelectedNode = Procura(raiz.Nodes, escolhido);
+		}
+
+		private static TreeNode Procura(TreeNodeCollection nos, object tag)
+		{
+			foreach (TreeNode no in nos)
+			{
+				if (tag.Equals(no.Tag)) return no;
+				TreeNode achado = Procura(no.Nodes, tag);
+				if (achado != null) return achado;
+			}
+			return null;
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
