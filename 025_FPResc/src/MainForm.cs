@@ -1340,7 +1340,6 @@ namespace FPResc
             this.fgtsMesAnteriorCheckBox.AutoSize = true;
             this.formDataBinder.SetBindActions(this.fgtsMesAnteriorCheckBox, WK.Windows.Forms.DataBindActions.CardapioAcao);
             this.formDataBinder.SetBindFormat(this.fgtsMesAnteriorCheckBox, WK.Windows.Forms.DataBindFormat.Texto);
-            this.formDataBinder.SetBindProperty(this.fgtsMesAnteriorCheckBox, "ReposicaoVaga");
             this.radarCommandList.SetCommand(this.fgtsMesAnteriorCheckBox, null);
             this.fgtsMesAnteriorCheckBox.Enabled = false;
             this.fgtsMesAnteriorCheckBox.Location = new System.Drawing.Point(15, 239);

@@ -134,10 +134,12 @@ namespace FP.Tests
 			{
 				Preenche(form, 1, "1", new DateTime(2026, 11, 30), new DateTime(2026, 11, 30), 5000);
 				Assert.Equal(new DateTime(2026, 12, 9), Ambiente.Campo<DataTextBox>(form, "dataPagamentoTextBox").Data);
+				Ambiente.Campo<CheckBox>(form, "reposicaoVagaCheckBox").Checked = true;
 				Assert.Equal("Proventos: 15,750.00   Descontos: 1,118.11   Líquido: 14,631.89", Grava(form, "okButton"));
 			}
 			Rescisao rescisao = Rescisoes().Single();
 			Assert.Equal(TipoRescisao.Normal, rescisao.TipoRescisao);
+			Assert.True(rescisao.ReposicaoVaga);
 			// Salary, 30 days of notice (no union clause), vacation due, 9/12 proportional, the third, 11/12 of the 13th,
 			// 40% of the balance and the termination's FGTS, INSS and IRRF.
 			Assert.Equal("1=3000.00 16=3000.00 17=3000.00 18=2250.00 19=1750.00 20=2750.00 22=2280.00 7=614.60 8=503.51", Eventos(rescisao));
