@@ -381,5 +381,19 @@ namespace FP.Tests
 			}
 			Assert.StartsWith("1=1200.00 16=1200.00 18=1200.00 19=400.00 20=1100.00", Eventos(Rescisoes().Single()));
 		}
+
+		[Fact]
+		public void SugerePagamento_NonoDiaNumFeriado_VoltaAoDiaUtilAnterior()
+		{
+			Feriado natal = new Feriado();
+			natal.Data = new DateTime(2000, 12, 25);
+			natal.Anual = true;
+			Ambiente.Grava(Empresa, natal);
+			using (MainForm form = Abre())
+			{
+				Preenche(form, 1, "1", new DateTime(2026, 12, 16), new DateTime(2026, 12, 16), 5000);
+				Assert.Equal(new DateTime(2026, 12, 24), Ambiente.Campo<DataTextBox>(form, "dataPagamentoTextBox").Data);
+			}
+		}
 }
 }
