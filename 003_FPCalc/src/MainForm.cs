@@ -79,15 +79,15 @@ namespace FPCalc
 
 			Menu = new MainMenu(new MenuItem[] {
 				new MenuItem("&Arquivo", new MenuItem[] {
-					Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
-					Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
+					radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
 					new MenuItem("-"),
-					Item("&Sair", radarCommandList.SairCommand) }),
+					radarCommandList.Item("&Sair", radarCommandList.SairCommand) }),
 				new MenuItem("&Editar", new MenuItem[] {
-					Item("&Incluir", radarCommandList.IncluirCommand),
-					Item("&Limpar", radarCommandList.LimparCommand) }),
+					radarCommandList.Item("&Incluir", radarCommandList.IncluirCommand),
+					radarCommandList.Item("&Limpar", radarCommandList.LimparCommand) }),
 				new MenuItem("Aj&uda", new MenuItem[] {
-					Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
+					radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
 
 			wkGrid.Columns.AddRange(new WKGridColumn[] { tipoGridColumn, itensGridColumn });
 			wkGrid.Dock = DockStyle.Top;
@@ -127,13 +127,6 @@ namespace FPCalc
 			AcceptButton = okButton;
 			CancelButton = cancelarButton;
 			ClientSize = new Size(600, 400);
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		/// <summary>The panel of the kind chosen, the one shown and checked.</summary>

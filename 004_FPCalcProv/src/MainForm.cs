@@ -59,15 +59,15 @@ namespace FPCalcProv
 
 			Menu = new MainMenu(new MenuItem[] {
 				new MenuItem("&Arquivo", new MenuItem[] {
-					Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
-					Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
+					radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
 					new MenuItem("-"),
-					Item("&Sair", radarCommandList.SairCommand) }),
+					radarCommandList.Item("&Sair", radarCommandList.SairCommand) }),
 				new MenuItem("E&xibir", new MenuItem[] {
-					Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
-					Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand) }),
+					radarCommandList.Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
+					radarCommandList.Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand) }),
 				new MenuItem("Aj&uda", new MenuItem[] {
-					Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
+					radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
 
 			competenciaTreeView.Dock = DockStyle.Left;
 			competenciaTreeView.Width = 180;
@@ -93,13 +93,6 @@ namespace FPCalcProv
 			Controls.AddRange(new Control[] { wkGrid, acoesPanel, vertSplitter, competenciaTreeView, radarStatusBar, radarToolBar });
 			AcceptButton = calcularButton;
 			ClientSize = new Size(760, 480);
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		/// <summary>The tree shows the months the company views, the grid nothing yet.</summary>

@@ -75,10 +75,10 @@ namespace FPCompVal
 			radarStatusBar.ShowPanels = true;
 
 			mainMenu.MenuItems.AddRange(new MenuItem[] {
-				new MenuItem("&Arquivo", new MenuItem[] { Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand), Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
-					Item("-", null), Item("&Definir Período de Cálculo...", definirPeriodoCommand), Item("&Importar...", importacaoCommand), Item("-", null), Item("Sai&r", radarCommandList.SairCommand) }),
-				new MenuItem("E&xibir", new MenuItem[] { Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand), Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand) }),
-				new MenuItem("Aj&uda", new MenuItem[] { Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
+				new MenuItem("&Arquivo", new MenuItem[] { radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand), radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("-", null), radarCommandList.Item("&Definir Período de Cálculo...", definirPeriodoCommand), radarCommandList.Item("&Importar...", importacaoCommand), radarCommandList.Item("-", null), radarCommandList.Item("Sai&r", radarCommandList.SairCommand) }),
+				new MenuItem("E&xibir", new MenuItem[] { radarCommandList.Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand), radarCommandList.Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand) }),
+				new MenuItem("Aj&uda", new MenuItem[] { radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
 
 			composicaoUserControl.Dock = DockStyle.Fill;
 			radarCommandList.SetCommand(composicaoUserControl.AcaoLabel, radarCommandList.AlteracaoConsultaCommand);
@@ -90,13 +90,6 @@ namespace FPCompVal
 			DataControlsParent = composicaoUserControl;
 			KeyPreview = true;
 			Menu = mainMenu;
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			if (command != null) radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -62,20 +62,20 @@ namespace FPLancVT
 			radarToolBar.SobreToolBarButton.Visible = false;
 			radarStatusBar.ShowPanels = true;
 
-			editarExcluirMenuItem = Item("&Excluir", radarCommandList.ExcluirCommand);
-			exibirConfigurarListaMenuItem = Item("&Configurar Lista", radarCommandList.EmptyCommand);
+			editarExcluirMenuItem = radarCommandList.Item("&Excluir", radarCommandList.ExcluirCommand);
+			exibirConfigurarListaMenuItem = radarCommandList.Item("&Configurar Lista", radarCommandList.EmptyCommand);
 			exibirConfigurarListaMenuItem.MenuItems.Add(new MenuItem());
 			exibirConfigurarListaMenuItem.Select += delegate { MontaMenuConfiguracao(); };
-			ajudaSobreMenuItem = Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand);
+			ajudaSobreMenuItem = radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand);
 			mainMenu.MenuItems.AddRange(new MenuItem[] {
-				Submenu("&Arquivo", Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand), Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
-					Item("-", null), Item("&Imprimir...", radarCommandList.ImprimirCommand), Item("-", null), Item("Sai&r", radarCommandList.SairCommand)),
-				Submenu("&Editar", Item("&Incluir", radarCommandList.IncluirCommand), editarExcluirMenuItem, Item("&Limpar", radarCommandList.LimparCommand)),
-				Submenu("E&xibir", Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand), Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
-					Item("-", null), Item("&Atualizar", radarCommandList.AtualizarCommand), exibirConfigurarListaMenuItem),
-				Submenu("&Cadastros", Item("&Individual", exibirIndividualCommand), Item("&Coletivo", exibirColetivoCommand)),
-				Submenu("Aj&uda", Item("&Ajuda do Radar", radarCommandList.AjudaDoRadarCommand), Item("&Conteúdo e Índice", radarCommandList.ConteudoEIndiceCommand),
-					Item("-", null), ajudaSobreMenuItem) });
+				Submenu("&Arquivo", radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand), radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("-", null), radarCommandList.Item("&Imprimir...", radarCommandList.ImprimirCommand), radarCommandList.Item("-", null), radarCommandList.Item("Sai&r", radarCommandList.SairCommand)),
+				Submenu("&Editar", radarCommandList.Item("&Incluir", radarCommandList.IncluirCommand), editarExcluirMenuItem, radarCommandList.Item("&Limpar", radarCommandList.LimparCommand)),
+				Submenu("E&xibir", radarCommandList.Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand), radarCommandList.Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
+					radarCommandList.Item("-", null), radarCommandList.Item("&Atualizar", radarCommandList.AtualizarCommand), exibirConfigurarListaMenuItem),
+				Submenu("&Cadastros", radarCommandList.Item("&Individual", exibirIndividualCommand), radarCommandList.Item("&Coletivo", exibirColetivoCommand)),
+				Submenu("Aj&uda", radarCommandList.Item("&Ajuda do Radar", radarCommandList.AjudaDoRadarCommand), radarCommandList.Item("&Conteúdo e Índice", radarCommandList.ConteudoEIndiceCommand),
+					radarCommandList.Item("-", null), ajudaSobreMenuItem) });
 
 			ClientSize = new Size(782, 580);
 			Controls.Add(radarStatusBar);
@@ -83,13 +83,6 @@ namespace FPLancVT
 			Icon = (Icon)resources.GetObject("$this.Icon");
 			KeyPreview = true;
 			Menu = mainMenu;
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			if (command != null) radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		private static MenuItem Submenu(string texto, params MenuItem[] itens)

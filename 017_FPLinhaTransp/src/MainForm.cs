@@ -64,23 +64,23 @@ namespace FPLinhaTransp
 
 			Menu = new MainMenu(new MenuItem[] {
 				new MenuItem("&Arquivo", new MenuItem[] {
-					Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
-					Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
+					radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
 					new MenuItem("-"),
-					Item("I&mprimir...", radarCommandList.ImprimirCommand),
+					radarCommandList.Item("I&mprimir...", radarCommandList.ImprimirCommand),
 					new MenuItem("-"),
-					Item("&Sair", radarCommandList.SairCommand) }),
+					radarCommandList.Item("&Sair", radarCommandList.SairCommand) }),
 				new MenuItem("&Editar", new MenuItem[] {
-					Item("&Incluir", radarCommandList.IncluirCommand),
-					Item("&Excluir", radarCommandList.ExcluirCommand),
-					Item("&Limpar", radarCommandList.LimparCommand) }),
+					radarCommandList.Item("&Incluir", radarCommandList.IncluirCommand),
+					radarCommandList.Item("&Excluir", radarCommandList.ExcluirCommand),
+					radarCommandList.Item("&Limpar", radarCommandList.LimparCommand) }),
 				new MenuItem("E&xibir", new MenuItem[] {
-					Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
-					Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand),
+					radarCommandList.Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
+					radarCommandList.Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand),
 					new MenuItem("-"),
-					Item("&Atualizar", radarCommandList.AtualizarCommand) }),
+					radarCommandList.Item("&Atualizar", radarCommandList.AtualizarCommand) }),
 				new MenuItem("Aj&uda", new MenuItem[] {
-					Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
+					radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
 
 			Coluna(codigoGridColumn, "Código", "Codigo", 60);
 			Coluna(nomeGridColumn, "Nome", "Nome", 260);
@@ -152,13 +152,6 @@ namespace FPLinhaTransp
 			coluna.Text = texto;
 			coluna.MappingName = propriedade;
 			coluna.DefaultWidth = largura;
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		private static Label Rotulo(string texto, int x, int y)

@@ -39,34 +39,27 @@ namespace FPTabGov
 
 			Menu = new MainMenu(new MenuItem[] {
 				new MenuItem("&Arquivo", new MenuItem[] {
-					Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
-					Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
+					radarCommandList.Item("&Abrir Empresa...", radarCommandList.AbreEmpresaCommand),
+					radarCommandList.Item("&Fechar Empresa", radarCommandList.FechaEmpresaCommand),
 					new MenuItem("-"),
-					Item("&Sair", radarCommandList.SairCommand) }),
+					radarCommandList.Item("&Sair", radarCommandList.SairCommand) }),
 				new MenuItem("&Editar", new MenuItem[] {
-					Item("&Incluir", radarCommandList.IncluirCommand),
-					Item("&Limpar", radarCommandList.LimparCommand) }),
+					radarCommandList.Item("&Incluir", radarCommandList.IncluirCommand),
+					radarCommandList.Item("&Limpar", radarCommandList.LimparCommand) }),
 				new MenuItem("E&xibir", new MenuItem[] {
-					Item("Tabela do &INSS", exibirINSSCommand),
-					Item("Tabela do I&RRF", exibirIRRFCommand),
+					radarCommandList.Item("Tabela do &INSS", exibirINSSCommand),
+					radarCommandList.Item("Tabela do I&RRF", exibirIRRFCommand),
 					new MenuItem("-"),
-					Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
-					Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand),
+					radarCommandList.Item("Barra de &Ferramentas", radarCommandList.ExibirBarraFerramentasCommand),
+					radarCommandList.Item("Barra de &Status", radarCommandList.ExibirBarraStatusCommand),
 					new MenuItem("-"),
-					Item("&Atualizar", radarCommandList.AtualizarCommand) }),
+					radarCommandList.Item("&Atualizar", radarCommandList.AtualizarCommand) }),
 				new MenuItem("Aj&uda", new MenuItem[] {
-					Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
+					radarCommandList.Item("&Sobre " + WK.Windows.WinApp.Current.Nome, radarCommandList.SobreCommand) }) });
 
 			Controls.AddRange(new Control[] { radarStatusBar, radarToolBar });
 			ClientSize = new Size(770, 610);
 			Load += delegate { InicializaEditor(new INSSUserControl(), "Tabela do INSS"); };
-		}
-
-		private MenuItem Item(string texto, Command command)
-		{
-			MenuItem item = new MenuItem(texto);
-			radarCommandList.SetCommand(item, command);
-			return item;
 		}
 
 		/// <summary>Puts the control in place of the one shown, with its editor, buttons and action label.</summary>

@@ -127,6 +127,14 @@ namespace WK.Radar.Windows
 
 		public Command AbreEmpresaCommand { get { return abreEmpresaCommand; } }
 		public Command FechaEmpresaCommand { get { return fechaEmpresaCommand; } }
+		/// <summary>A menu item that runs the command and shows its state.</summary>
+		public MenuItem Item(string texto, Command command)
+		{
+			MenuItem item = new MenuItem(texto);
+			SetCommand(item, command);
+			return item;
+		}
+
 		public Command AtualizarCommand { get { return atualizarCommand; } }
 		public Command AlteracaoConsultaCommand { get { return alteracaoConsultaCommand; } }
 		public Command IncluirCommand { get { return incluirCommand; } }
