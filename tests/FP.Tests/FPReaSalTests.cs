@@ -140,6 +140,26 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Individual_EmpregadoEscolhidoNaListaGravaOSalarioAdicionado()
+		{
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				IndividualUserControl individual = Ambiente.Campo<IndividualUserControl>(form, "controleAtual");
+				Departamento producao = new Departamento();
+				producao.Id = 2;
+				Ambiente.Chama(individual, "departamentoTreeView_SelecionouDepartamento", null, new DepartamentoTreeViewEventArgs(new Departamento[] { producao }));
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(individual, "wkGridFuncionarios"), 1);
+				ReajusteFolhaUserControl salarios = Ambiente.Campo<ReajusteFolhaUserControl>(individual, "reajusteFolhaUserControl");
+				Ambiente.Campo<DataTextBox>(salarios, "dataTextBox").Data = new DateTime(2026, 8, 1);
+				Ambiente.Campo<WKValorTextBox>(salarios, "valorTextBox").Valor = 2800m;
+				Ambiente.Clica(Ambiente.Campo<Button>(salarios, "adicionarButton"));
+				Ambiente.Chama(individual, "okButton_Click", null, EventArgs.Empty);
+			}
+			Assert.Equal("01/01/2025 2600.00; 01/08/2026 2800.00", Historico(2));
+		}
+
+		[Fact]
 		public void Coletivo_PercentualDepoisValor_ComissionadoETipoDiferenteFicamDeFora()
 		{
 			List<string> listas = new List<string>();

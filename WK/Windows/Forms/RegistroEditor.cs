@@ -106,9 +106,15 @@ namespace WK.Windows.Forms
 			if (sincronizaGrid && SincronizaGrid != null) SincronizaGrid(this, EventArgs.Empty);
 		}
 
+		/// <summary>Edits the records: they replace those of the editor's own collection, so a handler still
+		/// showing the previous ones, when an edit is asked for meanwhile, goes on with these.</summary>
 		private void Edita(RegistroCollection registros, bool inclusao)
 		{
-			selecionados = registros;
+			if (registros != selecionados)
+			{
+				selecionados.Clear();
+				selecionados.AddRange(registros);
+			}
 			emInclusao = inclusao;
 			Mostra();
 		}
