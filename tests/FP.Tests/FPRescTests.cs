@@ -287,10 +287,12 @@ namespace FP.Tests
 			Assert.Equal(Rescisoes().Single(r => r.TipoRescisao == TipoRescisao.Normal).Id, complemento.IdRescisaoAnterior);
 			// A tenth more of each amount; INSS on the difference alone, which pays no IRRF.
 			Assert.Equal("1=300.00 16=300.00 17=300.00 18=225.00 19=175.00 20=275.00 22=28.00 7=43.13", Eventos(complemento));
+			// The GRRF holds the difference too: 8% of 875,00 more and the fine's 28,00.
+			Assert.Equal(98m, complemento.FGTSValorGRRF);
 		}
 
 		[Fact]
-		public void Relatorios_TermoMediasEGRRF_CadaUmEmSeuArquivo()
+		public void Relatorios_TextoTermoMediasEGRRF_CadaUmEmSeuArquivo()
 		{
 			string pasta = Path.Combine(ambiente.Dados, "grrf");
 			Directory.CreateDirectory(pasta);
@@ -302,12 +304,15 @@ namespace FP.Tests
 				WKGrid grid = Ambiente.Campo<WKGrid>(form, "wkGrid");
 				Ambiente.ClicaLinha(grid, 1);
 				typeof(WK.Windows.WinApp).GetField("mainForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(WK.Windows.WinApp.Current, form);
-				Ambiente.AoAbrir<SelecaoLeiauteForm>(delegate(SelecaoLeiauteForm selecao)
+				foreach (int leiaute in new int[] { 0, 4 })
 				{
-					Ambiente.Campo<ListBox>(selecao, "tiposListBox").SelectedIndex = 4;
-					selecao.DialogResult = DialogResult.OK;
-				});
-				Ambiente.Chama(grid, "relatoriosMenuItem_Click", null, EventArgs.Empty);
+					Ambiente.AoAbrir<SelecaoLeiauteForm>(delegate(SelecaoLeiauteForm selecao)
+					{
+						Ambiente.Campo<ListBox>(selecao, "tiposListBox").SelectedIndex = leiaute;
+						selecao.DialogResult = DialogResult.OK;
+					});
+					Ambiente.Chama(grid, "relatoriosMenuItem_Click", null, EventArgs.Empty);
+				}
 				Ambiente.Chama(grid, "relatorioMediaMenuItem_Click", null, EventArgs.Empty);
 				Ambiente.AoAbrir<GRRFForm>(delegate(GRRFForm guia)
 				{
@@ -317,30 +322,31 @@ namespace FP.Tests
 				Ambiente.Chama(grid, "grrfMenuItem_Click", null, EventArgs.Empty);
 			}
 			string[] relatorios = Directory.GetFiles(Path.Combine(Path.Combine(ambiente.Dados, "relatorios"), Empresa)).OrderBy(n => n).ToArray();
-			Assert.Equal(new string[] { "Leiautes de Termo de Rescisão", "Relatório de Médias" }, relatorios.Select(n => Path.GetFileName(n).Substring(0, Path.GetFileName(n).LastIndexOf(' '))));
-			Assert.Contains("Empregado 1", File.ReadAllText(relatorios[0]));
+			Assert.Equal(new string[] { "Leiautes de Rescisão Texto", "Leiautes de Termo de Rescisão", "Relatório de Médias" }, relatorios.Select(n => Path.GetFileName(n).Substring(0, Path.GetFileName(n).LastIndexOf(' '))));
+			Assert.Contains("Nome: Empregado 1", File.ReadAllText(relatorios[0]));
+			Assert.Contains("Empregado 1", File.ReadAllText(relatorios[1]));
 			string[] grrf = File.ReadAllLines(Path.Combine(pasta, "GRRF.re"));
 			Assert.All(grrf, l => Assert.Equal(360, l.Length));
 		}
 
 		[Fact]
-		public void Exclui_DemissaoNoBloqueioRecusada_ForaDeleMostraOLimiteDaLicenca()
+		public void Exclui_DemissaoNoBloqueioRecusada_ForaDeleMostraOLimiteDaLicenca_ComposicaoExcluida()
 		{
-			Ambiente.Grava(Empresa, Rescisao(1, 1, new DateTime(2026, 6, 30), TipoRescisao.Normal), Rescisao(2, 2, new DateTime(2026, 11, 30), TipoRescisao.Normal));
+			Ambiente.Grava(Empresa, Rescisao(1, 1, new DateTime(2026, 6, 30), TipoRescisao.Normal), Rescisao(2, 2, new DateTime(2026, 11, 30), TipoRescisao.Normal), Rescisao(3, 3, new DateTime(2026, 12, 15), TipoRescisao.Simulada));
 			List<string> titulos = new List<string>();
 			using (MainForm form = Abre())
 			{
 				Ambiente.Chama(form, "dataTreeView_SelecionouElementoRaiz", null, null);
 				RescisaoRegistroEditor editor = (RescisaoRegistroEditor)form.GetType().GetProperty("Editor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form, null);
-				for (int linha = 1; linha <= 2; linha++)
+				for (int linha = 1; linha <= 3; linha++)
 				{
 					Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), linha);
 					Ambiente.AoAbrir<Form>(delegate(Form caixa) { titulos.Add(caixa.Text); caixa.DialogResult = DialogResult.OK; });
-					Assert.False(editor.Exclui());
+					Assert.Equal(linha == 3, editor.Exclui());
 				}
 			}
 			Assert.Equal(new string[] { "Radar Folha", "Rescisões" }, titulos);
-			Assert.Equal(2, Rescisoes().Length);
+			Assert.Equal(new uint[] { 1, 2 }, Rescisoes().Select(r => r.Id));
 		}
 
 		[Fact]
@@ -380,6 +386,20 @@ namespace FP.Tests
 				Assert.NotNull(Grava(form, "okButton"));
 			}
 			Assert.StartsWith("1=1200.00 16=1200.00 18=1200.00 19=400.00 20=1100.00", Eventos(Rescisoes().Single()));
+		}
+
+		[Fact]
+		public void IRRF_BaseAcimaDoUltimoLimiteDaTabela_TomaAUltimaFaixa()
+		{
+			// A table typed in 027 closes its last bracket; the base of 5.135,42 is above it.
+			string tabela = Path.Combine(ambiente.Dados, "sistema/IRRF.xml");
+			File.WriteAllText(tabela, File.ReadAllText(tabela).Replace("<ValorLimite>0</ValorLimite>", "<ValorLimite>5000.00</ValorLimite>"));
+			using (MainForm form = Abre())
+			{
+				Preenche(form, 1, "1", new DateTime(2026, 11, 30), new DateTime(2026, 11, 30), 5000);
+				Assert.NotNull(Grava(form, "okButton"));
+			}
+			Assert.EndsWith(" 7=614.60 8=503.51", Eventos(Rescisoes().Single()));
 		}
 
 		[Fact]

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Objetos
 {
 	/// <summary>Which employees to find: of the Ids given (none: any), of the departments and branches added
-	/// (none: any); the dismissed only when IncluirDemitidos, and then those dismissed within the dates set.</summary>
+	/// (none: any); the dismissed when named by Id, else only when IncluirDemitidos, and then those dismissed
+	/// within the dates set.</summary>
 	[Serializable]
 	public class FuncionarioFiltro : IRegraFiltroFuncionario
 	{
@@ -60,7 +61,7 @@ namespace WK.Radar.Objetos
 			if (ids.Count > 0 && !ids.Contains(funcionario.Id)) return false;
 			if (filiais != null && filiais.Count > 0 && !filiais.Contains(funcionario.IdFilial)) return false;
 			if (departamentos.Count > 0 && !departamentos.Contains(funcionario.IdDepartamento)) return false;
-			if (DateTimeHelper.EhDataZerada(funcionario.DataDemissao)) return true;
+			if (DateTimeHelper.EhDataZerada(funcionario.DataDemissao) || ids.Count > 0) return true;
 			return incluirDemitidos
 				&& (DateTimeHelper.EhDataZerada(dataInicialDemitidos) || funcionario.DataDemissao >= dataInicialDemitidos)
 				&& (DateTimeHelper.EhDataZerada(dataFinalDemitidos) || funcionario.DataDemissao <= dataFinalDemitidos);

@@ -380,6 +380,7 @@ namespace WK.Radar.Folha.Biz.Internal
 			if (tabelaIRRF != null && irrf.ValorBase > 0)
 			{
 				AliquotaIR faixa = tabelaIRRF.Aliquotas.Find(delegate(AliquotaIR a) { return a.ValorLimite == 0 || irrf.ValorBase <= a.ValorLimite; });
+				if (faixa == null && tabelaIRRF.Aliquotas.Count > 0) faixa = tabelaIRRF.Aliquotas[tabelaIRRF.Aliquotas.Count - 1];
 				if (faixa != null)
 				{
 					valorIRRF = Math.Round(irrf.ValorBase * faixa.Percentual / 100m - faixa.ValorDeducao, 2, MidpointRounding.AwayFromZero);

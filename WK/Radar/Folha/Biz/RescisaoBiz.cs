@@ -292,13 +292,14 @@ namespace WK.Radar.Folha.Biz
 			return false;
 		}
 
-		/// <summary>Only what the new calculation adds to the termination it completes.</summary>
+		/// <summary>Only what the new calculation adds to the termination it completes, in the sheet and in the GRRF value.</summary>
 		private void Diferenca(FolhaFuncionario folha, Rescisao complemento)
 		{
 			Rescisao original = Le(complemento.IdRescisaoAnterior);
 			Calculo calculo = original != null ? new CalculoBiz(Empresa).Le(original.IdCalculo) : null;
 			FolhaFuncionario paga = calculo != null ? new FolhaFuncionarioBiz(Empresa).Busca(calculo).GetFolhaFuncionario(folha.IdFuncionario) : null;
 			if (paga == null) return;
+			complemento.FGTSValorGRRF -= original.FGTSValorGRRF;
 			foreach (EventoCalculado ec in folha.GetEventosCalculados())
 			{
 				EventoCalculado antes = paga.EventosCalculados.Find(delegate(EventoCalculado p) { return p.IdEvento == ec.IdEvento && !p.Calculado; });

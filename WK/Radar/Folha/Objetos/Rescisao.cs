@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>What kind of termination: a real one (Normal; by the old indemnity, NormalIndenizacaoAntiga), one
-	/// being simulated (Simula) or kept as a simulation for composing values (Simulada, RescisaoSimulada), a
+	/// being simulated (Simula) or kept as a simulation for composing values (Simulada, also named RescisaoSimulada), a
 	/// complement of an earlier one, or only the notice (AvisoPrevio, Cumprimento).</summary>
 	public enum TipoRescisao
 	{
@@ -17,8 +17,7 @@ namespace WK.Radar.Folha.Objetos
 		Simula,
 		[Description("Simulada")]
 		Simulada,
-		[Description("Rescisão simulada")]
-		RescisaoSimulada,
+		RescisaoSimulada = Simulada,
 		[Description("Complementar")]
 		Complementar,
 		[Description("Aviso prévio")]
