@@ -1,11 +1,12 @@
 using System;
 using System.Globalization;
 using System.Reflection;
+using WK.Radar.Folha.Objetos;
 
 namespace WK.Importacao
 {
 	/// <summary>Reads and writes a property path of a record as the text of a layout field: numbers
-	/// in invariant notation, dates as dd/MM/yyyy, months as MM/yyyy, enums by name.</summary>
+	/// in invariant notation, dates as dd/MM/yyyy, months (and competências, a blank one none) as MM/yyyy, enums by name.</summary>
 	internal static class ValorReflection
 	{
 		private static PropertyInfo Propriedade(ref object dono, string caminho)
@@ -41,6 +42,7 @@ namespace WK.Importacao
 		{
 			texto = texto.Trim();
 			if (tipo == typeof(string)) return texto;
+			if (tipo == typeof(Competencia)) return Competencia.Parse(texto);
 			if (texto.Length == 0) return tipo.IsValueType ? Activator.CreateInstance(tipo) : null;
 			if (tipo.IsEnum) return Enum.Parse(tipo, texto, true);
 			if (tipo == typeof(DateTime)) return DateTime.ParseExact(texto, "dd/MM/yyyy", CultureInfo.InvariantCulture);

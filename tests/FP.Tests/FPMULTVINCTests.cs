@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using FPMULTVINC;
 using WK;
@@ -282,6 +283,40 @@ namespace FP.Tests
 			coincidentes.Recolhimentos[2].IdOutraEmpresa = 2;
 			biz.Grava(ref coincidentes);
 			Assert.Equal(3, biz.Le(1, TipoVinculo.Funcionario).GetRecolhimentos().Length);
+		}
+
+		[Fact]
+		public void ExportarEImportar_OArquivoDevolveOsRecolhimentos_ALinhaRecusadaPelaTelaComSeuNumero()
+		{
+			Directory.CreateDirectory(Path.Combine(ambiente.Dados, "sistema"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados/sistema/Leiaute.xml"), Path.Combine(ambiente.Dados, "sistema/Leiaute.xml"));
+			string arquivo = Path.Combine(ambiente.Dados, "multvinc.txt");
+			RecolhimentoINSS principal = Recolhimento(7, 9, 3000m);
+			principal.EhFontePagadoraPrinc = true;
+			Ambiente.Grava(Empresa, Vinculo(1, TipoVinculo.Funcionario, principal));
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Ambiente.AoAbrir<RadarExportacaoForm>(delegate(RadarExportacaoForm exportacao)
+				{
+					Ambiente.Campo<TextBox>(exportacao, "arquivoTextBox").Text = arquivo;
+					Ambiente.Chama(exportacao, "okButton_Click", null, EventArgs.Empty);
+				});
+				Ambiente.Chama(form, "exportacaoCommand_CommandExecute", null, EventArgs.Empty);
+				string linha = Assert.Single(File.ReadAllLines(arquivo));
+				Ambiente.Grava<MultiplosVinculos>(Empresa);
+				File.WriteAllLines(arquivo, new string[] { linha, linha.Replace("07/2026;09/2026", "10/2026;12/2026") });
+				Ambiente.AoAbrir<RadarImportacaoForm>(delegate(RadarImportacaoForm importacao)
+				{
+					Ambiente.Campo<TextBox>(importacao, "arquivoTextBox").Text = arquivo;
+					Ambiente.Chama(importacao, "okButton_Click", null, EventArgs.Empty);
+				});
+				Ambiente.Chama(form, "importacaoCommand_CommandExecute", null, EventArgs.Empty);
+				Assert.Equal(new string[] { "1", "Ana Paula Ferreira" }, Assert.Single(Linhas(Ambiente.Campo<WKGrid>(form, "wkGridVinculo"))));
+			}
+			Assert.Contains("Linha 2: Este Vinculo já possui uma fonte pagadora principal", ambiente.Mensagens[ambiente.Mensagens.Count - 1]);
+			RecolhimentoINSS r = Assert.Single(new MultiplosVinculosBiz(Ambiente.Abre(Empresa)).Le(1, TipoVinculo.Funcionario).GetRecolhimentos());
+			Assert.Equal("07/2026 09/2026 1 3000 12 360 True", string.Join(" ", r.CompetenciaInicial, r.CompetenciaFinal, r.IdOutraEmpresa, r.ValorRemuneracao, r.ValorAliquota, r.ValorINSS.ToString("0"), r.EhFontePagadoraPrinc));
 		}
 	}
 }
