@@ -225,6 +225,7 @@ namespace FP.Tests
 			}
 			Assert.Equal(new string[] { "O valor do Sal. Contr. INSS está ultrapassando o teto permitido." }, ambiente.Mensagens.ToArray());
 			Assert.Equal(new decimal[] { 3800m, 259.09m, 380.50m, 129.19m }, Valores(Folha(1, 1)));
+			Assert.Equal(3549.40m, Assert.Single(WK.Radar.Biz.Repositorio.Le<Financeiro>(Empresa)).ValorTitulo);
 			using (MainForm form = Abre())
 			{
 				EscolheCalculo(form, 11);

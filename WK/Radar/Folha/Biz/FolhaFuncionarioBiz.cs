@@ -226,7 +226,7 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>Works out each sheet's taxes from its bases as the user checked them, then saves the
-		/// sheets, telling progresso of each (when given).</summary>
+		/// sheets, telling progresso of each (when given); the calculation's financial entries follow.</summary>
 		public void Grava(ref ParametrosComposicaoValores parametros, RemoteEventHandler progresso)
 		{
 			ProgressBarEventArgs progressoArgs = new ProgressBarEventArgs(parametros.FolhaFuncionarioCollection.Count);
@@ -239,6 +239,7 @@ namespace WK.Radar.Folha.Biz
 				if (progresso != null) progresso(this, progressoArgs);
 			}
 			new FolhaFuncionarioBiz(Empresa).Grava(folhas);
+			new FinanceiroBiz(Empresa).GeraLancamentos(parametros.Calculo);
 		}
 	}
 }
