@@ -1280,8 +1280,8 @@ namespace FPFinanc
 
 		private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e)
 		{
-			// Only a call on the UI thread shows the result. When the editor raises this event
-			// from the worker thread, InvokeRequired is true and nothing is displayed.
+			// Only a call on the UI thread shows the result. The editor raises this event on
+			// the form's thread, also when OnGrava saves on the worker thread.
 			if( ! this.InvokeRequired ) // No main thread
 			{
 				GravacaoFinanceiroTag tag = e.Tag as GravacaoFinanceiroTag;

@@ -67,6 +67,7 @@ namespace FP.Tests
 		[Fact]
 		public void Integra_LancamentoDoCalculoAlterado_GravaUmTituloPorEmpregadoOuAgrupado()
 		{
+			string ocorrencia = null;
 			using (MainForm form = Abre())
 			{
 				Seleciona(form, 0);
@@ -76,7 +77,9 @@ namespace FP.Tests
 				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
 				Ambiente.Campo<DataTextBox>(form, "vencimentoTextBox").Data = new DateTime(2026, 8, 7);
 				Ambiente.Campo<CheckBox>(form, "previsaoCheckBox").Checked = true;
+				Ambiente.AoAbrir<OcorrenciaForm>(f => { ocorrencia = Ambiente.Campo<WKGrid>(f, "grid").Textos()[1][0]; f.Close(); });
 				Ambiente.Clica(Ambiente.Campo<Button>(form, "okButton"));
+				Assert.Equal("Empregado sem valor a pagar.", ocorrencia);
 				Assert.Equal(new string[] { "1 1850 07/08 P", "2 1000 07/08 P" }, Titulos());
 				Assert.Equal(SituacaoFinanceiro.Integrado, Repositorio.Le<Financeiro>(Empresa)[0].Situacao);
 
@@ -86,6 +89,7 @@ namespace FP.Tests
 				Ambiente.Campo<CheckBox>(form, "agruparLancamentoscheckBox").Checked = true;
 				Ambiente.Clica(Ambiente.Campo<Button>(form, "okButton"));
 				Assert.Equal("0 750 05/09", Titulos().Last());
+				Assert.Equal(new string[] { "Integração concluída com sucesso." }, ambiente.Mensagens);
 			}
 		}
 
@@ -108,6 +112,7 @@ namespace FP.Tests
 			{
 				Seleciona(form, 0, 6);
 				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				Ambiente.AoAbrir<OcorrenciaForm>(f => f.Close());
 				Ambiente.Clica(Ambiente.Campo<Button>(form, "okButton"));
 				Assert.Equal(2, Titulos().Length);
 				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);

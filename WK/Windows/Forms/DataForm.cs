@@ -12,7 +12,7 @@ namespace WK.Windows.Forms
 		public RegistroEditor Editor
 		{
 			get { return editor; }
-			set { editor = value; }
+			set { editor = value; if (value != null) value.form = this; }
 		}
 
 		public Control DataControlsParent

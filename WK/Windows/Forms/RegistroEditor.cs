@@ -17,6 +17,8 @@ namespace WK.Windows.Forms
 		private bool emInclusao;
 		private StatusBar statusBar;
 		private Type registroType;
+		/// <summary>The form that edits through the editor (DataForm.Editor): a save's outcome is told on its thread.</summary>
+		internal Control form;
 
 		public event RegistroEventHandler MostraRegistros;
 		public event RegistroEventHandler RecuperaRegistros;
@@ -131,7 +133,8 @@ namespace WK.Windows.Forms
 			Grava((object)null);
 		}
 
-		/// <summary>Saves the records, handing the tag on to the save handlers (RegistroEventArgs.Tag).</summary>
+		/// <summary>Saves the records, handing the tag on to the save handlers (RegistroEventArgs.Tag); those of
+		/// RegistrosGravados run on the form's thread, when saved on another.</summary>
 		public void Grava(object tag)
 		{
 			RegistroEventArgs e = new RegistroEventArgs(selecionados);
@@ -148,8 +151,13 @@ namespace WK.Windows.Forms
 			}
 			selecionados = e.Registros;
 			emInclusao = false;
-			if (RegistrosGravados != null) RegistrosGravados(this, e);
-			EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
+			MethodInvoker gravados = delegate
+			{
+				if (RegistrosGravados != null) RegistrosGravados(this, e);
+				EscreveStatus(selecionados.Count == 1 ? "Registro gravado." : selecionados.Count + " registros gravados.");
+			};
+			if (form != null && form.InvokeRequired) form.Invoke(gravados);
+			else gravados();
 		}
 
 		/// <summary>A save starts.</summary>
