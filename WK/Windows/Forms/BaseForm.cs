@@ -13,6 +13,24 @@ namespace WK.Windows.Forms
 #pragma warning restore 618
 		}
 
+		/// <summary>Mono draws no line of a label that does not fit whole with its padding: a label drawn
+		/// shorter than a line of its font grows about its middle to one.</summary>
+		protected override void OnLoad(System.EventArgs e)
+		{
+			CresceRotulos(this);
+			base.OnLoad(e);
+		}
+
+		private static void CresceRotulos(Control pai)
+		{
+			foreach (Control c in pai.Controls)
+			{
+				int falta = c is Label ? ((Label)c).PreferredHeight - c.Height : 0;
+				if (falta > 0) c.SetBounds(c.Left, c.Top - falta / 2, c.Width, c.Height + falta);
+				CresceRotulos(c);
+			}
+		}
+
 		/// <summary>Shows a message to the user, titled with the program's name.</summary>
 		public DialogResult MessageBox(string texto)
 		{
