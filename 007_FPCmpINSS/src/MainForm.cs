@@ -2018,7 +2018,7 @@ namespace FPCmpINSS {
 			else if(e.Column == valorCompensacaoGridColumn) {
 				decimal valor = 0;
 
-				if(consumo.ValorLimite == 0) valor = consumo.ValorCompensacao;
+				if(consumo.ValorLimite == 0 || cmpINSS.EstaBloqueada(consumo.CompetenciaCompensacao)) valor = consumo.ValorCompensacao;
 				else if(consumo.ValorCompensacao == 0) valor = consumo.ValorLimite;
 				else {
 					if(cmpINSS.TipoOrigem == TipoOrigemCmpINSS.AjusteSaldoCompensacaoINSS)

@@ -208,6 +208,22 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Bloquear_AposOKOMesBloqueadoMostraQueNadaCompensa()
+		{
+			Ambiente.Abre(Empresa);
+			Compensacao(Mes(-6), Mes(1), Mes(2));
+			using (MainForm form = Abre())
+			{
+				AbrePrimeira(form);
+				Ambiente.Campo<CompetenciaTextBox>(form, "bloqueioInicioTextBox").Competencia = Mes(2);
+				Ambiente.Clica(Ambiente.Campo<Button>(form, "okButton"));
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				Assert.Equal(new string[] { "100.00", "0.00" }, Coluna(Ambiente.Campo<WKGrid>(form, "consumosGrid"), 2).ToArray());
+				Assert.Equal(900m, Ambiente.Campo<WKValorTextBox>(form, "saldoFinalTextBox").Valor);
+			}
+		}
+
+		[Fact]
 		public void Excluir_ComConsumoNoBloqueioRecusa_SemExcluiAposConfirmar()
 		{
 			Ambiente.Abre(Empresa);

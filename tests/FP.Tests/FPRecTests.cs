@@ -220,6 +220,20 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void NovoRecebimento_SairDoCodigoZeradoNaoAvisa()
+		{
+			using (MainForm form = Abre())
+			{
+				MascaraTextBox codigo = Ambiente.Campo<MascaraTextBox>(form, "codigoTextBox");
+				System.ComponentModel.CancelEventArgs saida = new System.ComponentModel.CancelEventArgs();
+				Ambiente.Chama(codigo, "OnValidating", saida);
+				Assert.Equal("0000-000000", codigo.Text);
+				Assert.False(saida.Cancel);
+			}
+			Assert.Empty(ambiente.Mensagens);
+		}
+
+		[Fact]
 		public void Excluir_NoBloqueioRecusa_ForaExcluiAposConfirmar()
 		{
 			Ambiente.Abre(Empresa);

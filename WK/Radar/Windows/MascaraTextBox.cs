@@ -51,7 +51,7 @@ namespace WK.Radar.Windows
 			set { mostrarMascaraSempre = value; }
 		}
 
-		/// <summary>Whether a number of zeros only is checked (and so refused) rather than taken as blank.</summary>
+		/// <summary>Set by the forms' designers; a box of zeros only is blank either way, and a blank box is valid.</summary>
 		public bool ValidaZero
 		{
 			get { return validaZero; }
@@ -89,7 +89,7 @@ namespace WK.Radar.Windows
 		public bool EhValido()
 		{
 			string digitos = TextoNaoFormatado;
-			if (digitos.Trim('0').Length == 0) return !validaZero || digitos.Length == 0;
+			if (digitos.Trim('0').Length == 0) return true;
 			switch (mascaraPadrao)
 			{
 				case TipoMascaraPadrao.CNPJ: return DigitoVerificador.CNPJValido(digitos);

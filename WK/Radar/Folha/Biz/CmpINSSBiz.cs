@@ -65,6 +65,7 @@ namespace WK.Radar.Folha.Biz
 			return 1 + percentual / 100;
 		}
 
+		/// <summary>Saves the compensation, its offsets then worked out as Busca gives them.</summary>
 		public void Grava(ref CmpINSS cmpINSS)
 		{
 			List<CmpINSS> lista = Repositorio.Le<CmpINSS>(NomeEmpresa);
@@ -78,6 +79,7 @@ namespace WK.Radar.Folha.Biz
 			if (indice >= 0) lista[indice] = cmpINSS;
 			else lista.Add(cmpINSS);
 			Repositorio.Grava(NomeEmpresa, lista);
+			ConsisteConsumos(cmpINSS, new IndicesFolhaDataService().Le() ?? new IndicesFolha());
 		}
 
 		public void Exclui(uint id)
