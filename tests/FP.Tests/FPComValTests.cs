@@ -176,6 +176,17 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Ok_SemTipoDeFolhaAvisaComAMensagemDaRegra()
+		{
+			using (MainForm form = Abre())
+			{
+				Ambiente.ClicaLinha(Ambiente.Campo<FuncionarioSimplificadoGrid>(form, "mainGrid"), 1);
+				Ok(form);
+			}
+			Assert.Equal("Nenhum tipo de folha foi selecionado.", Assert.Single(ambiente.Mensagens));
+		}
+
+		[Fact]
 		public void Regras_PeriodoInvertidoAntesDaAdmissaoESobreposto()
 		{
 			using (MainForm form = Abre())

@@ -18,6 +18,7 @@ namespace WK.Radar.Windows
 		private ArrayList objetosSelecionados;
 		private object registro;
 		private Button botaoEstendido;
+		private bool comBotaoEstendido;
 		private bool selecaoMultipla;
 
 		/// <summary>Raised when the record in the box changes.</summary>
@@ -72,14 +73,25 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>The button beside the box that chooses several records, in the boxes that have one.</summary>
+		/// <summary>The button beside the box that chooses several records, in the boxes that have one; it is
+		/// put there when a caller first asks for it (to handle its click), so where none does no button shows.</summary>
 		public Button BotaoEstendido
 		{
-			get { return botaoEstendido; }
+			get
+			{
+				if (botaoEstendido == null && comBotaoEstendido) PoeBotaoEstendido();
+				return botaoEstendido;
+			}
+		}
+
+		/// <summary>Gives the box the button that chooses several records.</summary>
+		protected void CriaBotaoEstendido()
+		{
+			comBotaoEstendido = true;
 		}
 
 		/// <summary>Puts the button that chooses several records at the box's right.</summary>
-		protected void CriaBotaoEstendido()
+		private void PoeBotaoEstendido()
 		{
 			botaoEstendido = new Button();
 			botaoEstendido.Text = "...";

@@ -17,7 +17,7 @@ namespace WK.Windows.Forms.Validators
 			set { controlToValidate = value; }
 		}
 
-		/// <summary>When true, the rule tells the user itself and ErrorMessage is not shown.</summary>
+		/// <summary>Set where the rule's own check gives the message shown (its ErrorMessage then left unset).</summary>
 		public bool CustomMessage
 		{
 			get { return customMessage; }

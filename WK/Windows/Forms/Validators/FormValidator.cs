@@ -29,8 +29,7 @@ namespace WK.Windows.Forms.Validators
 				{
 					if (!v.Enabled || v.Valida()) continue;
 					Control control = v.ControlToValidate;
-					if (!v.CustomMessage)
-						Mensagem.Mostra(control != null ? control.FindForm() : null, v.Mensagem, MessageBoxButtons.OK);
+					Mensagem.Mostra(control != null ? control.FindForm() : null, v.Mensagem, MessageBoxButtons.OK);
 					if (control != null)
 					{
 						DataForm form = control.FindForm() as DataForm;
