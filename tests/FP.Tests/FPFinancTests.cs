@@ -43,6 +43,7 @@ namespace FP.Tests
 		{
 			MainForm form = new MainForm();
 			Ambiente.Abre(Empresa);
+			IntPtr janela = form.Handle; // made on this thread, as the shown form's is: a save on another reports here
 			return form;
 		}
 
