@@ -147,6 +147,10 @@ namespace FP.Tests
 		[Fact]
 		public void Copiar_CriaNovoEventoComOsDadosEOutroCodigo()
 		{
+			Evento horas = Evento(2, 2, "Horas Extras 50%", "HORA_EXTRA", 50m);
+			horas.IdContaDebito = 8;
+			horas.IdContaCredito = 5;
+			Ambiente.Grava<Evento>(null, Evento(1, 1, "Salário", "SALARIO", 0m), horas);
 			using (MainForm form = new MainForm())
 			{
 				Ambiente.Abre(Empresa);
@@ -159,8 +163,27 @@ namespace FP.Tests
 			Evento copia = Salvo(3);
 			Assert.Equal("Horas Extras 50%", copia.Descricao);
 			Assert.Equal(50m, copia.ValorParaCalculo);
+			Assert.Equal(new uint[] { 8, 5 }, new uint[] { copia.IdContaDebito, copia.IdContaCredito });
 			Assert.Equal(0, copia.IdPadrao);
 			Assert.NotEqual(Salvo(2).Id, copia.Id);
+		}
+
+		[Fact]
+		public void Alterar_SemMudancaGuardaAProvisaoQueACaixaNaoListaENenhumAdicional()
+		{
+			Evento salario = Evento(1, 1, "Salário", "SALARIO", 0m);
+			salario.TipoProvisao = TipoEventoProvisao.Salario;
+			Ambiente.Grava<Evento>(null, salario);
+			CopiaDoSistema();
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				Ok(form);
+			}
+			Assert.Empty(ambiente.Mensagens);
+			Assert.Equal(TipoEventoProvisao.Salario, Salvo(1).TipoProvisao);
+			Assert.Empty(Salvo(1).IdsAdicionais);
 		}
 
 		[Fact]

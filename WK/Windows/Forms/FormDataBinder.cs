@@ -90,12 +90,14 @@ namespace WK.Windows.Forms
 			foreach (Registro r in registros) Recupera(r.Editado);
 		}
 
-		/// <summary>Writes the bound controls' values into the object.</summary>
+		/// <summary>Writes the bound controls' values into the object; an enum box that shows none of its
+		/// values (the object's is one its Filtro leaves out) leaves the object's value as it is.</summary>
 		public void Recupera(object registro)
 		{
 			foreach (KeyValuePair<Control, Ligacao> par in ligacoes)
 			{
 				if (string.IsNullOrEmpty(par.Value.Property) || ((int)par.Value.Actions & Recuperar) == 0) continue;
+				if (par.Key is BaseEnumComboBox && ((BaseEnumComboBox)par.Key).SelectedEnumValue == null) continue;
 				object dono;
 				PropertyInfo propriedade = Propriedade(registro, par.Value.Property, out dono);
 				if (propriedade == null || dono == null || !propriedade.CanWrite) continue;

@@ -57,6 +57,8 @@ namespace WK.Radar.Folha.Objetos
 			Descricao = copia.Descricao;
 			Tipo = copia.Tipo;
 			Id = copia.Id;
+			IdContaDebito = copia.IdContaDebito;
+			IdContaCredito = copia.IdContaCredito;
 			idPadrao = copia.idPadrao;
 			regra = copia.regra;
 			grupoRegra = copia.grupoRegra;
@@ -86,7 +88,8 @@ namespace WK.Radar.Folha.Objetos
 		public string Regra { get { return regra; } set { regra = value ?? string.Empty; } }
 		public TipoGrupoRegra GrupoRegra { get { return grupoRegra; } set { grupoRegra = value; } }
 		public ushort IdMediaEvento { get { return idMediaEvento; } set { idMediaEvento = value; } }
-		public ushort[] IdsAdicionais { get { return idsAdicionais; } set { idsAdicionais = value ?? new ushort[0]; } }
+		/// <summary>The additionals of the event; an Id 0 (an empty choice) is none.</summary>
+		public ushort[] IdsAdicionais { get { return idsAdicionais; } set { idsAdicionais = value == null ? new ushort[0] : Array.FindAll(value, delegate(ushort id) { return id != 0; }); } }
 		public decimal ValorParaCalculo { get { return valorParaCalculo; } set { valorParaCalculo = value; } }
 		public TipoEventoProvisao TipoProvisao { get { return tipoProvisao; } set { tipoProvisao = value; } }
 		public DateTime InativoDesde { get { return inativoDesde; } set { inativoDesde = value; } }
