@@ -1399,7 +1399,7 @@ namespace FPGrupoEvtos
 				ushort codigo = WK.Conversao.ParaUshort(codigoTextBox.Text);
 				if (codigo > 0)
 				{
-					GrupoEventos editado = Editor.GrupoEventosBiz.Existe(codigo);
+					GrupoEventos editado = Editor.GrupoEventosBiz.Existe(codigo, Editor.EditarGruposSistema);
 					if (editado != null) // já existe
 					{
 						this.Editor.EditaRegistros(new object[] { editado }, true);

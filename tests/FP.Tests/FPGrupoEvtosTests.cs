@@ -103,7 +103,7 @@ namespace FP.Tests
 				Assert.Empty(ambiente.Mensagens);
 				Assert.Equal(1, Controle<WKGrid>(form, "wkGrid").RowCount);
 				Assert.Equal("2", Controle<WKTextBox>(form, "codigoTextBox").Text);
-				GrupoEventos gravado = new GrupoEventosBiz(RadarInstance.EmpresaAtual).Existe(1);
+				GrupoEventos gravado = new GrupoEventosBiz(RadarInstance.EmpresaAtual).Existe(1, false);
 				Assert.Equal("Horas", gravado.Descricao);
 				ItemGrupoEventos[] itens = gravado.GetItemsComposicao();
 				Assert.Equal(new ushort[] { 2, 7 }, Array.ConvertAll(itens, delegate(ItemGrupoEventos i) { return i.IdEvento; }));
@@ -193,6 +193,17 @@ namespace FP.Tests
 			caixa.EventosSistema = true;
 			caixa.Text = "50";
 			Assert.Equal(7, caixa.IdEvento);
+		}
+
+		[Fact]
+		public void Sistema_CodigoDigitadoEhProcuradoSoEntreOsGruposDoSistema()
+		{
+			Ambiente.Grava(Empresa, Grupo(10, 3, "Da empresa"));
+			Ambiente.Grava(null, Grupo(1, 1, "Do sistema", Item(1)));
+			GrupoEventosBiz biz = new GrupoEventosBiz(Ambiente.Abre(Empresa));
+
+			Assert.Null(biz.Existe(3, true));
+			Assert.Equal(1u, biz.Existe(1, true).Id);
 		}
 
 		[Fact]

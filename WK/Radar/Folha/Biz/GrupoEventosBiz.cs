@@ -63,10 +63,11 @@ namespace WK.Radar.Folha.Biz
 			return achado;
 		}
 
-		/// <summary>The company's group of this code, or null.</summary>
-		public GrupoEventos Existe(ushort codigo)
+		/// <summary>The group of this code among the system's groups (sistema, as the program edits them
+		/// with -S) or the company's, or null.</summary>
+		public GrupoEventos Existe(ushort codigo, bool sistema)
 		{
-			foreach (GrupoEventos g in Busca())
+			foreach (GrupoEventos g in sistema ? BuscaSistema() : Busca())
 				if (g.Codigo == codigo) return g;
 			return null;
 		}
