@@ -1028,7 +1028,7 @@ namespace FPMemoria
 				{
 					// Names are compared without regard to case, so two names that differ only in
 					// case count as the same. The memory being edited is not compared with itself.
-					if(!memoria.Equals(memoriaSelecionada) && memoria.Nome.ToLower().Equals(memoriaSelecionada.Nome.ToLower()))
+					if(!memoria.Equals(memoriaSelecionada) && memoria.Nome.ToLower().Equals(this.nomeTextBox.Text.ToLower()))
 					{
 						e.ErrorMessage = "Já existe uma memória com este nome";
 						e.IsValid = false;

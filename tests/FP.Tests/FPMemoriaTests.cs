@@ -73,6 +73,23 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Incluir_NomeRepetidoRecusadoEOutroNomeDigitadoDepoisEhGravado()
+		{
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Ambiente.Campo<NomeArquivoRegraTextBox>(form, "nomeTextBox").Text = "PROVENTOS";
+				Ambiente.Campo<WKTextBox>(form, "descricaoTextBox").Text = "Outros proventos";
+				Valor(form, TipoValorInformacaoFolha.Proventos);
+				Ok(form);
+				Ambiente.Campo<NomeArquivoRegraTextBox>(form, "nomeTextBox").Text = "OUTROS";
+				Ok(form);
+			}
+			Assert.Equal(new string[] { "Já existe uma memória com este nome" }, ambiente.Mensagens.ToArray());
+			Assert.Equal("OUTROS", new DefinicaoMemoriaBiz(RadarInstance.EmpresaAtual).Busca()[1].Nome);
+		}
+
+		[Fact]
 		public void Alterar_ENomeRepetidoSemValorOuValorRepetidoSaoRecusados()
 		{
 			Ambiente.Grava<DefinicaoMemoria>(null, Memoria(1, "PROVENTOS", false, TipoValorInformacaoFolha.Proventos), Memoria(2, "COMISSOES", true, TipoValorInformacaoFolha.Proventos));
@@ -87,14 +104,13 @@ namespace FP.Tests
 				Ambiente.Campo<NomeArquivoRegraTextBox>(form, "nomeTextBox").Text = "Proventos";
 				Ambiente.Campo<WKTextBox>(form, "descricaoTextBox").Text = "Outra";
 				Valor(form, TipoValorInformacaoFolha.Descontos);
-				Assert.Equal("Já existe uma memória com este nome",
-					Assert.Throws<System.Reflection.TargetInvocationException>(delegate { Ok(form); }).InnerException.Message);
+				Ok(form);
 				form.Editor.OnInclusao();
 				Ambiente.Campo<NomeArquivoRegraTextBox>(form, "nomeTextBox").Text = "SEM_VALOR";
 				Ambiente.Campo<WKTextBox>(form, "descricaoTextBox").Text = "Sem valor";
 				Ok(form);
 			}
-			Assert.Equal(new string[] { "A memória já possui um valor com este nome.", "É necessário informar ao menos um valor" },
+			Assert.Equal(new string[] { "A memória já possui um valor com este nome.", "Já existe uma memória com este nome", "É necessário informar ao menos um valor" },
 				ambiente.Mensagens.ToArray());
 			DefinicaoMemoria[] memorias = new DefinicaoMemoriaBiz(RadarInstance.EmpresaAtual).Busca();
 			Assert.Equal(2, memorias.Length);
