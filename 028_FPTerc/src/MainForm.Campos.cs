@@ -256,6 +256,7 @@ namespace FPTerc
 			Editor.MostraRegistros += new RegistroEventHandler(OnMostraRegistros);
 			Editor.RecuperaRegistros += new RegistroEventHandler(OnRecuperaRegistros);
 			Editor.RegistrosGravados += new RegistroEventHandler(editor_RegistrosGravados);
+			Editor.RegistrosExcluidos += new RegistroEventHandler(editor_RegistrosGravados);
 			RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnAbriuEmpresa);
 
 			radarCommandList.SetCommand(acaoLabel, radarCommandList.AlteracaoConsultaCommand);

@@ -244,6 +244,7 @@ namespace FPTerc
                         prestador.Email = emailTextBox.Text;
                         prestador.CodigoFPAS = Conversao.ParaUshort(fpasTextBox.Text);
                         prestador.CodigoPagamento = Conversao.ParaUshort(pagamentoTextBox.Text);
+                        prestador.Caracteristica = caracteristicaComboBox.TipoTerceiroSelecionado;
                         // Only the first control on the value tab is read; its interface decides
                         // whether the provider is treated as having benefits.
                         if (valorTabPage.Controls.Count > 0)

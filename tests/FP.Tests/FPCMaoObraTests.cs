@@ -52,6 +52,7 @@ namespace FP.Tests
 			t.Codigo = (ushort)id;
 			t.Nome = nome;
 			t.TipoInscricao = inscricao;
+			t.Caracteristica = inscricao == TipoInscricao.CNPJ ? TipoTerceiro.SociedadeEmpregados : TipoTerceiro.Autonomo;
 			return t;
 		}
 
@@ -135,7 +136,7 @@ namespace FP.Tests
 				Ambiente.Abre(Empresa);
 				TerceiroTreeView terceiros = Ambiente.Campo<TerceiroTreeView>(form, "terceiroTreeView");
 				TreeNode raiz = terceiros.Nodes[0];
-				Assert.Equal(new string[] { "1 - Limpeza Ltda (Terceiro)", "3 - Obras SA (Terceiro)" }, new TreeNode[] { raiz.Nodes[0], raiz.Nodes[1] }.Select(n => n.Text));
+				Assert.Equal(new string[] { "1 - Limpeza Ltda (Sociedade de Empregados)", "3 - Obras SA (Sociedade de Empregados)" }, new TreeNode[] { raiz.Nodes[0], raiz.Nodes[1] }.Select(n => n.Text));
 				Assert.Equal(2, raiz.Nodes.Count);
 				Seleciona(terceiros, raiz.Nodes[1]);
 				Assert.Equal(new string[] { "Obras SA" }, Terceiros(form));
@@ -144,6 +145,29 @@ namespace FP.Tests
 				Assert.Equal(new string[] { "Limpeza Ltda" }, Terceiros(form));
 				Seleciona(empregados, empregados.Nodes[0]);
 				Assert.Equal(new string[] { "Limpeza Ltda", "Obras SA" }, Terceiros(form));
+			}
+		}
+
+		[Fact]
+		public void Arvores_TerceiroDepoisDaRaizFiltraAsCessoes_ExcluidaSaiDaListaAoAtualizar()
+		{
+			Ambiente.Abre(Empresa);
+			Ambiente.Grava<TerceiroBase>(Empresa, Terceiro(1, "Limpeza Ltda", TipoInscricao.CNPJ), Terceiro(3, "Obras SA", TipoInscricao.CNPJ));
+			Cessao(1, 1);
+			Cessao(3, 2);
+			using (MainForm form = new MainForm())
+			{
+				RadarInstance.FechaEmpresa();
+				Ambiente.Abre(Empresa);
+				TreeNode raiz = Ambiente.Campo<TerceiroTreeView>(form, "terceiroTreeView").Nodes[0];
+				Seleciona(raiz.TreeView, raiz);
+				Seleciona(raiz.TreeView, raiz.Nodes[1]);
+				Assert.Equal(new string[] { "Obras SA" }, Terceiros(form));
+				Seleciona(raiz.TreeView, raiz);
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				form.Exclui();
+				RadarInstance.Atualiza();
+				Assert.Equal(new string[] { "Obras SA" }, Terceiros(form));
 			}
 		}
 

@@ -149,6 +149,38 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Incluir_CaracteristicaSemClasseVoltaComoEscolhida()
+		{
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Novo(form, true, TipoTerceiro.SociedadeEmpregados, "1", "Limpeza Ltda");
+				Inscricao(form, TipoInscricao.CNPJ, "11.222.333/0001-81");
+				Ok(form);
+				Seleciona(form, "1");
+
+				Assert.Equal(TipoTerceiro.SociedadeEmpregados, C<TipoTerceiroComboBox>(form, "caracteristicaComboBox").TipoTerceiroSelecionado);
+			}
+		}
+
+		[Fact]
+		public void Excluir_ConfirmadoSaiDoCadastroDaArvoreEDaLista()
+		{
+			Ambiente.Grava<TerceiroBase>(Empresa, Grupo<TerceiroGrupo>(1, 1, "1", "Fornecedores"), Grupo<Transporte>(2, 2, "1.01", "Viação"), Grupo<PrestadorServico>(3, 3, "1.02", "Serviços"));
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Seleciona(form, "1.01");
+				form.Exclui();
+
+				Assert.Equal(new string[] { "Tem certeza que deseja excluir este terceiro?" }, ambiente.Mensagens.ToArray());
+				Assert.Null(new TerceiroBiz(RadarInstance.EmpresaAtual).Le(2));
+				Assert.Null(Procura(C<TerceiroTreeView>(form, "treeView").Nodes, "1.01"));
+				Assert.Equal(2, C<WKGrid>(form, "wkGrid").RowCount);
+			}
+		}
+
+		[Fact]
 		public void Alterar_TipoComPagamentosAvisaEClassificacaoSegueAsRegras()
 		{
 			Ambiente.Grava<TerceiroBase>(Empresa, Grupo<TerceiroGrupo>(1, 1, "1", "Fornecedores"), Grupo<PrestadorServico>(2, 2, "1.01", "Serviços"), Grupo<TerceiroGrupo>(3, 3, "2", "Vazio"));

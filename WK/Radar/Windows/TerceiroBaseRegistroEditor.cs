@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Windows.Forms;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
@@ -27,6 +28,8 @@ namespace WK.Radar.Windows
 				RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnAbriuEmpresa);
 				GravaRegistros += new RegistroEventHandler(OnGravaRegistros);
 				RegistrosGravados += new RegistroEventHandler(OnRegistrosGravados);
+				ExcluiRegistros += new RegistroEventHandler(OnExcluiRegistros);
+				RegistrosExcluidos += new RegistroEventHandler(OnRegistrosExcluidos);
 			}
 		}
 
@@ -94,6 +97,26 @@ namespace WK.Radar.Windows
 				if (indice >= 0) lista[indice] = r.Editado;
 				else lista.Add(r.Editado);
 			}
+		}
+
+		/// <summary>Deletes the third party or group under edit, once the user confirms it.</summary>
+		public override bool Exclui()
+		{
+			if (Mensagem.Mostra(null, "Tem certeza que deseja excluir este terceiro?", "Radar Folha", MessageBoxIcon.Question, MessageBoxButtons.YesNo) != DialogResult.Yes)
+				return false;
+			return base.Exclui();
+		}
+
+		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
+		{
+			foreach (TerceiroBase terceiro in e.Registros.GetIniciais())
+				Biz.Exclui(terceiro.Id);
+		}
+
+		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)
+		{
+			ArrayList lista = ArrayList.Synchronized(list);
+			foreach (Registro r in e.Registros) lista.Remove(r.Inicial);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -72,6 +72,16 @@ namespace WK.Windows.Forms
 			SelectedEnumValue = selecionado != null ? selecionado : Enum.ToObject(tipoEnum, 0);
 		}
 
+		/// <summary>A value chosen with the keys (arrows, a letter) is committed as one clicked in the list
+		/// (SelectionChangeCommitted), as Windows does and Mono does not.</summary>
+		protected override bool ProcessKeyEventArgs(ref Message m)
+		{
+			int anterior = SelectedIndex;
+			bool tratou = base.ProcessKeyEventArgs(ref m);
+			if (SelectedIndex != anterior) OnSelectionChangeCommitted(EventArgs.Empty);
+			return tratou;
+		}
+
 		/// <summary>The value chosen (null when none); one left out by Filtro selects nothing.</summary>
 		public object SelectedEnumValue
 		{

@@ -11,8 +11,8 @@ namespace WK.Windows.Forms
 {
 	/// <summary>
 	/// A list of records in a grid, one row a record and one column a WKGridColumn. Its records are its
-	/// DataSource, or, when it has an Editor, the editor's DataSource: clicking a row then edits that
-	/// record. Row 0 is the header row.
+	/// DataSource, or, when it has an Editor, the editor's DataSource (whichever was given last): clicking
+	/// a row then edits that record. Row 0 is the header row.
 	/// </summary>
 	public class WKGrid : UserControl, ISupportInitialize
 	{
@@ -22,6 +22,7 @@ namespace WK.Windows.Forms
 		private object dataSource;
 		private RegistroEditor editor;
 		private IList lista = new object[0];
+		private IEnumerator registrosEditor;
 		private bool canSort;
 		private int colunaOrdem = -1;
 		private ListSortDirection direcaoOrdem;
@@ -136,7 +137,12 @@ namespace WK.Windows.Forms
 		public object DataSource
 		{
 			get { return dataSource != null || editor == null ? dataSource : editor.DataSource; }
-			set { dataSource = value; }
+			set
+			{
+				dataSource = value;
+				IEnumerable registros = editor != null ? editor.DataSource as IEnumerable : null;
+				registrosEditor = registros != null ? registros.GetEnumerator() : null;
+			}
 		}
 
 		/// <summary>The editor whose records the grid lists (unless DataSource is given) and edits when a row is clicked.</summary>
@@ -173,6 +179,11 @@ namespace WK.Windows.Forms
 		/// <summary>Reads the records again and shows them.</summary>
 		public void Reload()
 		{
+			// A DataSource given is shown until the editor's records are filled anew (which fails the
+			// enumerator taken of them): the grid shows what it was given last.
+			if (dataSource != null && registrosEditor != null)
+				try { registrosEditor.Reset(); }
+				catch (InvalidOperationException) { dataSource = null; }
 			IList atual = editor != null && !RadarInstance.TemEmpresaAberta ? null : DataSource as IList;
 			lista = atual != null ? (IList)new ArrayList(atual) : new object[0];
 			visiveis.Clear();

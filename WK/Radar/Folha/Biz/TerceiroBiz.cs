@@ -72,6 +72,13 @@ namespace WK.Radar.Folha.Biz
 			Repositorio.Grava(NomeEmpresa, terceiros);
 		}
 
+		public void Exclui(uint id)
+		{
+			List<TerceiroBase> terceiros = Repositorio.Le<TerceiroBase>(NomeEmpresa);
+			terceiros.RemoveAll(delegate(TerceiroBase t) { return t.Id == id; });
+			Repositorio.Grava(NomeEmpresa, terceiros);
+		}
+
 		private void Consiste(TerceiroBase terceiro, List<TerceiroBase> terceiros)
 		{
 			if (terceiro.Nome == null || terceiro.Nome.Trim().Length == 0)

@@ -3,8 +3,7 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>Which third parties a box takes: those of any of the characteristics given (Nenhum: every
-	/// third party, groups left out); PessoaFisica takes those registered by CPF or NIT, SociedadeEmpregados
-	/// the service providers (the class that characteristic is saved as) registered by CNPJ.</summary>
+	/// third party, groups left out); PessoaFisica takes those registered by CPF or NIT.</summary>
 	public class TerceiroFiltro
 	{
 		private TipoTerceiro tipoTerceiro;
@@ -18,7 +17,6 @@ namespace WK.Radar.Folha.Objetos
 			Terceiro t = terceiro as Terceiro;
 			if (t == null) return false;
 			if (tipoTerceiro == TipoTerceiro.Nenhum || (t.GetTipoTerceiro() & tipoTerceiro) != 0) return true;
-			if ((tipoTerceiro & TipoTerceiro.SociedadeEmpregados) != 0 && t is PrestadorServico && t.TipoInscricao == TipoInscricao.CNPJ) return true;
 			// An autônomo is a person too: both are the third parties registered by CPF or NIT.
 			return (tipoTerceiro & (TipoTerceiro.PessoaFisica | TipoTerceiro.Autonomo)) != 0 && (t.TipoInscricao == TipoInscricao.CPF || t.TipoInscricao == TipoInscricao.NIT);
 		}
