@@ -40,6 +40,8 @@ namespace Syncfusion.Windows.Forms.Grid
 			};
 			view.CellClick += delegate(object s, DataGridViewCellEventArgs e)
 			{
+				// A cell clicked gives the grid the keys (Mono leaves them elsewhere, as once a dialog has closed).
+				if (!view.ContainsFocus) view.Focus();
 				if (CellClick != null) CellClick(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
 			};
 			view.CurrentCellChanged += delegate { if (CurrentCellChanged != null) CurrentCellChanged(this, EventArgs.Empty); };

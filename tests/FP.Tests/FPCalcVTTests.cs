@@ -184,6 +184,52 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Resultado_FiltroDeTransporteTomaAsTransportadorasDasLinhas()
+		{
+			LinhaTransporte centro = new LinhaTransporte(), bairro = new LinhaTransporte();
+			centro.Id = centro.Codigo = 1;
+			bairro.Id = bairro.Codigo = 2;
+			centro.ValorTarifa = bairro.ValorTarifa = 5m;
+			centro.IdTerceiroTransporte = 10;
+			bairro.IdTerceiroTransporte = 11;
+			Ambiente.Grava(Empresa, centro, bairro);
+			Transporte viacao = new Transporte();
+			viacao.Id = viacao.Codigo = 11;
+			viacao.TipoInscricao = TipoInscricao.CNPJ;
+			Ambiente.Grava<TerceiroBase>(Empresa, viacao);
+			ValeTransporteFixo fixo = new ValeTransporteFixo();
+			fixo.IdLinhaTransporte = 2;
+			fixo.InicioVigencia = new DateTime(2026, 8, 1);
+			fixo.QuantidadeFixo = 44;
+			ValeTransporteVariavel variavel = new ValeTransporteVariavel();
+			variavel.IdLinhaTransporte = 1;
+			variavel.InicioVigencia = new DateTime(2026, 8, 1);
+			variavel.QuantidadeSegunda = 2;
+			Ambiente.Grava(Empresa, Lancamento(1, variavel), Lancamento(2, fixo));
+			Ambiente.Abre(Empresa);
+			Calculo(9, 1, 2);
+			List<string> totais = new List<string>();
+			using (MainForm form = new MainForm())
+			{
+				RadarInstance.FechaEmpresa();
+				Ambiente.Abre(Empresa);
+				CalculoVTGrid grid = Ambiente.Campo<CalculoVTGrid>(form, "wkGrid");
+				grid.Selections.SelectRow(1);
+				Ambiente.AoAbrir<ResultadoCalculoValeTransporteForm>(delegate(ResultadoCalculoValeTransporteForm resultado)
+				{
+					Control caixa = Ambiente.Campo<Control>(resultado, "empresaTransporteTextBox");
+					caixa.Text = "11";
+					Ambiente.Chama(caixa, "OnValidating", new System.ComponentModel.CancelEventArgs());
+					foreach (string nome in new string[] { "qtdEmpTextBox", "totalPassesTextBox" })
+						totais.Add(Ambiente.Campo<TextBox>(resultado, nome).Text);
+					resultado.DialogResult = DialogResult.OK;
+				});
+				Ambiente.Chama(grid, "OnMenuVisualizarCalculo", null, EventArgs.Empty);
+			}
+			Assert.Equal(new string[] { "1", "44" }, totais.ToArray());
+		}
+
+		[Fact]
 		public void Excluir_NoBloqueioRecusa_ForaTiraOsEmpregadosMarcados()
 		{
 			Ambiente.Abre(Empresa);
