@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
@@ -52,6 +53,7 @@ namespace FPAutoImp
 			}
 			Sessao sessao = Autenticacao.Entra(WindowsIdentity.GetCurrent().Name);
 			MultiEmpresaImportFile arquivo = new MultiEmpresaImportFile(arquivoTextBox.Text);
+			string[] linhas = System.IO.File.ReadAllLines(arquivoTextBox.Text, System.Text.Encoding.Default);
 			resultadoListBox.Items.Clear();
 			Cursor = Cursors.WaitCursor;
 			try
@@ -68,7 +70,9 @@ namespace FPAutoImp
 					Leiaute leiaute = Repositorio.Le<Leiaute>(null).Find(delegate(Leiaute l) { return l.Nome == "CompVal"; });
 					ImportacaoCompVal importacao = new ImportacaoCompVal(leiaute.Campos.ToArray(), leiaute.TipoObjeto, leiaute.TipoBiz);
 					importacao.Separador = leiaute.Separador;
+					importacao.NumerosLinhas = NumerosLinhas(linhas, empresa);
 					resultadoListBox.Items.Add(empresa + ": " + importacao.Importa(arquivoEmpresa) + " registro(s) importado(s).");
+					System.IO.File.Delete(arquivoEmpresa);
 					foreach (string erro in importacao.Erros)
 						resultadoListBox.Items.Add(empresa + ": " + erro);
 					RadarInstance.FechaEmpresa();
@@ -78,6 +82,17 @@ namespace FPAutoImp
 			{
 				Cursor = Cursors.Default;
 			}
+		}
+
+		/// <summary>The numbers of the lines of the file that MultiEmpresaImportFile gives to the company: those
+		/// whose code between the opening quotes is the company's.</summary>
+		private static int[] NumerosLinhas(string[] linhas, string empresa)
+		{
+			List<int> numeros = new List<int>();
+			for (int i = 0; i < linhas.Length; i++)
+				if (linhas[i].IndexOf(';') >= 2 && linhas[i].IndexOf('"', 1) - 1 == empresa.Length && string.Compare(linhas[i], 1, empresa, 0, empresa.Length) == 0)
+					numeros.Add(i + 1);
+			return numeros.ToArray();
 		}
 	}
 }

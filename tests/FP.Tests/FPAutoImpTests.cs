@@ -19,7 +19,7 @@ namespace FP.Tests
 		private readonly string arquivo;
 
 		/// <summary>Companies "1", "12" and "7", each with branch 1, employee 1 and the monthly calculation of
-		/// 11/2026; a file with a line for company 1 and two for company 12.</summary>
+		/// 11/2026; a file with a line for company 1 and three for company 12, one of an employee it lacks.</summary>
 		public FPAutoImpTests()
 		{
 			Directory.CreateDirectory(Path.Combine(ambiente.Dados, "sistema"));
@@ -45,6 +45,7 @@ namespace FP.Tests
 			File.WriteAllLines(arquivo, new string[] {
 				"\"1\";1;11/2026;FolhaMensal;1;30;3000",
 				"\"12\";1;11/2026;FolhaMensal;1;30;5000",
+				"\"12\";99;11/2026;FolhaMensal;1;30;1000",
 				"\"12\";1;11/2026;FolhaMensal;2;10;250" });
 		}
 
@@ -70,11 +71,13 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Importa_CadaEmpresaRecebeSoAsSuasLinhas()
+		public void Importa_CadaEmpresaRecebeSoAsSuasLinhas_EmpregadoDesconhecidoRecusado()
 		{
 			string[] resultado = Importa();
 			Assert.Contains("1: 1 registro(s) importado(s).", resultado);
 			Assert.Contains("12: 2 registro(s) importado(s).", resultado);
+			Assert.Contains("12: Linha 3: O empregado 99 não existe.", resultado);
+			Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "FPAutoImp.txt")));
 			Assert.Equal("1=3000.00", Eventos("1"));
 			Assert.Equal("1=5000.00 2=250.00", Eventos("12"));
 		}

@@ -18,6 +18,7 @@ namespace WK.Radar.Importacao
 		private string separador = ";";
 		private List<string> erros = new List<string>();
 		private ISupportImportacao importacao;
+		private int[] numerosLinhas;
 
 		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
 		{
@@ -36,6 +37,14 @@ namespace WK.Radar.Importacao
 		public string[] Erros
 		{
 			get { return erros.ToArray(); }
+		}
+
+		/// <summary>The numbers the lines of the file are told by in Erros when it was taken out of another
+		/// file (the numbers there of the lines it holds, in order); null: their own.</summary>
+		public int[] NumerosLinhas
+		{
+			get { return numerosLinhas; }
+			set { numerosLinhas = value; }
 		}
 
 		protected virtual object CriaRegistro(Assembly assemblyObjeto, string tipoObjeto)
@@ -89,7 +98,16 @@ namespace WK.Radar.Importacao
 						{
 							throw new ImportacaoException(string.Format("o campo {0} não aceita \"{1}\".", camposDisponiveis[i].Nome, valores[i]));
 						}
-						SetValorReflection(registro, camposDisponiveis[i], valor);
+						try
+						{
+							SetValorReflection(registro, camposDisponiveis[i], valor);
+						}
+						catch (NullReferenceException)
+						{
+							// The program's own step found no record for the value (an employee that does not
+							// exist): the value is kept, and the business class refuses the line with its reason.
+							ValorReflection.Escreve(registro, camposDisponiveis[i].Propriedade, valor);
+						}
 					}
 					if (importacao == null && !string.IsNullOrEmpty(tipoBiz))
 						importacao = (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
@@ -100,7 +118,7 @@ namespace WK.Radar.Importacao
 				{
 					while (ex is TargetInvocationException && ex.InnerException != null) ex = ex.InnerException;
 					if (!(ex is WKConsistenciaException)) throw;
-					erros.Add(string.Format("Linha {0}: {1}", numero, ex.Message));
+					erros.Add(string.Format("Linha {0}: {1}", numerosLinhas != null ? numerosLinhas[numero - 1] : numero, ex.Message));
 				}
 			}
 			return gravados;
