@@ -111,6 +111,29 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Incluir_VinculosMarcadosNoBotaoDaCaixa()
+		{
+			Vinculo urbano = new Vinculo();
+			urbano.Id = urbano.Codigo = 10;
+			urbano.Descricao = "Trabalhador urbano";
+			Ambiente.Grava(Empresa, urbano);
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Adiciona(form, 1, TipoAlteracao.AdicionarIdVinculo, "alteracaoIdVinculoUserControl", delegate(AlteracaoUserControl p)
+				{
+					Ambiente.AoAbrir<VinculosBotaoEstendidoForm>(delegate(VinculosBotaoEstendidoForm f)
+					{
+						Ambiente.Campo<CheckedListBox>(f, "itensListBox").SetItemChecked(0, true);
+						Ambiente.Clica(Ambiente.Campo<Button>(f, "okButton"));
+					});
+					Ambiente.Clica(Ambiente.Campo<VinculoTextBox>(p, "vinculoTextBox").BotaoEstendido);
+				});
+				Assert.Equal("Vínculos: 10", Ambiente.Campo<WKGrid>(form, "alteracoesGrid").Textos()[1][2]);
+			}
+		}
+
+		[Fact]
 		public void Replicar_AlteracaoNosEventosDaEmpresaDosCodigosInformados()
 		{
 			Ambiente.Abre(Empresa);

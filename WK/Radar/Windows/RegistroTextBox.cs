@@ -52,10 +52,16 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>When several records are chosen at once, those records: one is shown as the box's
-		/// record, several by their descriptions.</summary>
+		/// record, several by their descriptions. With none chosen so, the record in the box (or none).</summary>
 		public ArrayList ObjetosSelecionados
 		{
-			get { return objetosSelecionados; }
+			get
+			{
+				if (objetosSelecionados != null) return objetosSelecionados;
+				ArrayList registros = new ArrayList();
+				if (Registro != null) registros.Add(Registro);
+				return registros;
+			}
 			set
 			{
 				objetosSelecionados = value;
