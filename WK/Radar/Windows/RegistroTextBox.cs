@@ -40,8 +40,7 @@ namespace WK.Radar.Windows
 		internal static void MostraDescricao(Label label, string descricao)
 		{
 			label.Text = descricao;
-			int falta = label.PreferredHeight - label.Height;
-			if (falta > 0) label.SetBounds(label.Left, label.Top - falta / 2, label.Width, label.PreferredHeight);
+			BaseForm.CresceRotulo(label);
 		}
 
 		/// <summary>Whether the record's name is masculine, for "não encontrado" or "não encontrada".</summary>

@@ -25,10 +25,16 @@ namespace WK.Windows.Forms
 		{
 			foreach (Control c in pai.Controls)
 			{
-				int falta = c is Label ? ((Label)c).PreferredHeight - c.Height : 0;
-				if (falta > 0) c.SetBounds(c.Left, c.Top - falta / 2, c.Width, c.Height + falta);
+				if (c is Label) CresceRotulo((Label)c);
 				CresceRotulos(c);
 			}
+		}
+
+		/// <summary>A label shorter than a line of its font grows about its middle to one.</summary>
+		internal static void CresceRotulo(Label label)
+		{
+			int falta = label.PreferredHeight - label.Height;
+			if (falta > 0) label.SetBounds(label.Left, label.Top - falta / 2, label.Width, label.PreferredHeight);
 		}
 
 		/// <summary>Shows a message to the user, titled with the program's name.</summary>
