@@ -259,6 +259,42 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Composicao_RescisaoGravadaNaoMudaDeModoPeloMenu_ItemMarcadoNadaFaz()
+		{
+			Ambiente.Grava(Empresa, Rescisao(1, 1, new DateTime(2026, 11, 30), TipoRescisao.Normal));
+			using (MainForm form = Abre())
+			{
+				RadarCommandList comandos = Ambiente.Campo<RadarCommandList>(form, "radarCommandList");
+				MenuItem composicao = Ambiente.Campo<MenuItem>(form, "composicaoMenuItem");
+				comandos.Atualiza();
+				Assert.True(composicao.Enabled);
+				composicao.PerformClick();
+				composicao.PerformClick();
+				Assert.True(Ambiente.Campo<ToolBarButton>(form, "composicaoToolBarButton").Pushed);
+				Ambiente.Chama(form, "dataTreeView_SelecionouElementoRaiz", null, null);
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				comandos.Atualiza();
+				Assert.False(composicao.Enabled);
+				Assert.False(Ambiente.Campo<MenuItem>(form, "rescisaoMenuItem").Enabled);
+			}
+		}
+
+		[Fact]
+		public void Composicao_NovaAposGravarUma_TambemSimulada()
+		{
+			using (MainForm form = Abre())
+			{
+				Ambiente.Campo<MenuItem>(form, "composicaoMenuItem").PerformClick();
+				Preenche(form, 1, "1", new DateTime(2026, 11, 30), new DateTime(2026, 11, 30), 0);
+				Assert.NotNull(Grava(form, "okButton"));
+				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").IncluirCommand.Execute();
+				Preenche(form, 2, "1", new DateTime(2026, 6, 30), new DateTime(2026, 6, 30), 0);
+				Assert.NotNull(Grava(form, "okButton"));
+			}
+			Assert.Equal(new TipoRescisao[] { TipoRescisao.Simulada, TipoRescisao.Simulada }, Rescisoes().Select(r => r.TipoRescisao).ToArray());
+		}
+
+		[Fact]
 		public void Complementar_ReajusteSalarialDoMes_PagaSoADiferenca()
 		{
 			using (MainForm form = Abre())

@@ -68,8 +68,14 @@ namespace WK.Windows.Forms
 
 		public void Execute()
 		{
+			Execute(this);
+		}
+
+		/// <summary>Runs the command for the component used (the menu item or button clicked), its handler's sender.</summary>
+		public void Execute(object sender)
+		{
 			Atualiza();
-			if (enabled && !updateOnly && CommandExecute != null) CommandExecute(this, EventArgs.Empty);
+			if (enabled && !updateOnly && CommandExecute != null) CommandExecute(sender, EventArgs.Empty);
 		}
 
 		/// <summary>Whether CommandUpdate decides the state of the command's components.</summary>

@@ -64,7 +64,7 @@ namespace WK.Windows.Forms
 		public void Executa(object componente)
 		{
 			Command command = GetCommand(componente);
-			if (command != null) command.Execute();
+			if (command != null) command.Execute(componente);
 		}
 
 		/// <summary>Shows what a command does (in the status bar, where there is one).</summary>
@@ -85,11 +85,17 @@ namespace WK.Windows.Forms
 			{
 				Command c = par.Value;
 				c.Atualiza();
-				// A command that decides nothing (no CommandUpdate) leaves its components' state as the form sets it.
+				// A command that decides nothing (no CommandUpdate) leaves its components' state as the form sets it;
+				// its menu items are enabled as the form sets its tool bar button, where it has one.
 				bool estado = c.DecideEstado;
 				if (par.Key is MenuItem)
 				{
-					if (!estado) continue;
+					if (!estado)
+					{
+						ToolBarButton botao = BotaoDe(c);
+						if (botao != null) ((MenuItem)par.Key).Enabled = botao.Enabled;
+						continue;
+					}
 					((MenuItem)par.Key).Enabled = c.Enabled;
 					((MenuItem)par.Key).Checked = c.Checked;
 				}
@@ -111,6 +117,13 @@ namespace WK.Windows.Forms
 					((Control)par.Key).Enabled = c.Enabled;
 				}
 			}
+		}
+
+		private ToolBarButton BotaoDe(Command command)
+		{
+			foreach (KeyValuePair<object, Command> par in ligacoes)
+				if (par.Value == command && par.Key is ToolBarButton) return (ToolBarButton)par.Key;
+			return null;
 		}
 
 		private void OnIdle(object sender, EventArgs e)

@@ -60,7 +60,8 @@ namespace WK.Radar.Folha.Objetos
 	public class Rescisao
 	{
 		private uint id, idFuncionario, idCalculo, idRescisaoAnterior;
-		private TipoRescisao tipoRescisao;
+		// A new one is of the old kind until its form makes it Normal or Simulada by the composition mode.
+		private TipoRescisao tipoRescisao = TipoRescisao.NormalIndenizacaoAntiga;
 		private ushort codigoMotivo, diasAvisoPrevio;
 		private MotivoInternoRescisao motivoInterno;
 		private DateTime dataDemissao, dataPagamento, dataComplemento, inicioAvisoPrevio;
