@@ -11,7 +11,7 @@ namespace Syncfusion.Windows.Forms.Grid
 {
 	public class GridControl : Control
 	{
-		private DataGridView view = new DataGridView();
+		private Vista view = new Vista();
 		private GridRowHidden hideRows;
 		private GridSelections selections;
 		private int rowCount, colCount;
@@ -38,12 +38,8 @@ namespace Syncfusion.Windows.Forms.Grid
 			{
 				if (CellDoubleClick != null) CellDoubleClick(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
 			};
-			view.CellClick += delegate(object s, DataGridViewCellEventArgs e)
-			{
-				// A cell clicked gives the grid the keys (Mono leaves them elsewhere, as once a dialog has closed).
-				if (!view.ContainsFocus) view.Focus();
-				if (CellClick != null) CellClick(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
-			};
+			view.CellClick += new DataGridViewCellEventHandler(OnCellClick);
+			view.LinhaPorTeclas += new DataGridViewCellEventHandler(OnCellClick);
 			view.CurrentCellChanged += delegate { if (CurrentCellChanged != null) CurrentCellChanged(this, EventArgs.Empty); };
 			view.SelectionChanged += delegate { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); };
 			view.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -160,6 +156,28 @@ namespace Syncfusion.Windows.Forms.Grid
 		{
 			if (rowIndex < 1 || rowIndex > view.RowCount || !view.Rows[rowIndex - 1].Visible) return;
 			view.FirstDisplayedScrollingRowIndex = rowIndex - 1;
+		}
+
+		private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			// A cell clicked gives the grid the keys (Mono leaves them elsewhere, as once a dialog has closed).
+			if (!view.ContainsFocus) view.Focus();
+			if (CellClick != null) CellClick(this, new GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+		}
+
+		/// <summary>The grid's view: a row made current by the keys is taken as clicked, as a click makes it current.</summary>
+		private class Vista : DataGridView
+		{
+			internal event DataGridViewCellEventHandler LinhaPorTeclas;
+
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+			{
+				int antes = CurrentCell == null ? -1 : CurrentCell.RowIndex;
+				bool processada = base.ProcessDataGridViewKey(e);
+				if (CurrentCell != null && CurrentCell.RowIndex != antes && LinhaPorTeclas != null)
+					LinhaPorTeclas(this, new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+				return processada;
+			}
 		}
 
 		/// <summary>A choice in a combo box cell is handed on at once.</summary>

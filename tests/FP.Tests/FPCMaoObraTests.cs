@@ -171,6 +171,53 @@ namespace FP.Tests
 			}
 		}
 
+		/// <summary>Ana assigned to both contractors, Bruno to Obras SA alone (at the second branch).</summary>
+		private static void CessoesDeAnaEBruno()
+		{
+			Ambiente.Abre(Empresa);
+			Ambiente.Grava<TerceiroBase>(Empresa, Terceiro(1, "Limpeza Ltda", TipoInscricao.CNPJ), Terceiro(3, "Obras SA", TipoInscricao.CNPJ));
+			Cessao(1, 1);
+			Cessao(3, 1);
+			CessaoMaoObra bruno = new CessaoMaoObra();
+			bruno.IdFilial = 2;
+			bruno.IdTerceiro = 3;
+			bruno.AdicionaAlocacaoServico(new DateTime(2026, 8, 1), new DateTime(2026, 10, 31), new uint[] { 2 });
+			new CessaoMaoObraBiz(RadarInstance.EmpresaAtual).Grava(ref bruno);
+		}
+
+		[Fact]
+		public void Abas_VoltarAosTerceirosSemNenhumEscolhido_ListaTodas()
+		{
+			CessoesDeAnaEBruno();
+			using (MainForm form = new MainForm())
+			{
+				RadarInstance.FechaEmpresa();
+				Ambiente.Abre(Empresa);
+				FuncionarioTreeView empregados = Ambiente.Campo<FuncionarioTreeView>(form, "empregadosTreeView");
+				Ambiente.Chama(empregados, "CreateHandle");
+				empregados.SelectedNode = empregados.Nodes[0].Nodes[1];
+				Assert.Equal(new string[] { "Obras SA" }, Terceiros(form));
+				Ambiente.Chama(form, "treesTabControl_SelectedIndexChanged", null, EventArgs.Empty);
+				Assert.Equal(3, Terceiros(form).Length);
+			}
+		}
+
+		[Fact]
+		public void ExcluirDaListaDoEmpregado_FicamAsOutrasDele()
+		{
+			CessoesDeAnaEBruno();
+			using (MainForm form = new MainForm())
+			{
+				RadarInstance.FechaEmpresa();
+				Ambiente.Abre(Empresa);
+				FuncionarioTreeView empregados = Ambiente.Campo<FuncionarioTreeView>(form, "empregadosTreeView");
+				Seleciona(empregados, empregados.Nodes[0].Nodes[0]);
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 1);
+				form.Exclui();
+				Assert.Equal(new string[] { "Obras SA" }, Terceiros(form));
+			}
+		}
+
 		[Fact]
 		public void EscolherFilialETerceiro_AbreACessaoExistenteOuUmaNova()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Windows.Forms;
 using FPLinhaTransp;
 using WK;
 using WK.Radar;
@@ -111,6 +112,22 @@ namespace FP.Tests
 
 				Assert.Equal(1, Ambiente.Campo<WKGrid>(form, "wkGrid").RowCount);
 				Assert.Equal("Bairro", Assert.Single(new LinhaTransporteBiz(RadarInstance.EmpresaAtual).Busca()).Nome);
+			}
+		}
+
+		[Fact]
+		public void Excluir_LinhaAlcancadaPelasSetas()
+		{
+			Ambiente.Grava(Empresa, Linha(1, "Centro", 1, 4.5m), Linha(2, "Bairro", 2, 5m));
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				WKGrid grid = Ambiente.Campo<WKGrid>(form, "wkGrid");
+				Ambiente.ClicaLinha(grid, 1);
+				Ambiente.Chama(Ambiente.Campo<DataGridView>(grid.GridControl, "view"), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Down));
+				Assert.Equal("Bairro", Ambiente.Campo<WKTextBox>(form, "nomeTextBox").Text);
+				form.Editor.Exclui();
+				Assert.Equal("Centro", Assert.Single(new LinhaTransporteBiz(RadarInstance.EmpresaAtual).Busca()).Nome);
 			}
 		}
 

@@ -35,6 +35,7 @@ namespace WK.Radar.Windows
 		private string rootName = string.Empty;
 		private bool exibirCodigo = true, exibirNome = true;
 		private TipoOrdenacaoTreeView ordenar;
+		private bool populando;
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event FuncionarioTreeViewEventHandler SelecionouFuncionario;
@@ -68,31 +69,43 @@ namespace WK.Radar.Windows
 			PopulateTree();
 		}
 
-		/// <summary>Lists the employees of the open company again.</summary>
+		/// <summary>Lists the employees of the open company again, raising nothing for the nodes the refill passes
+		/// through; where an employee was chosen, the root is chosen in his place (SelecionouElementoRaiz).</summary>
 		public void PopulateTree()
 		{
 			TreeNode raiz = Nodes[0];
-			raiz.Nodes.Clear();
-			if (RadarInstance.TemEmpresaAberta)
+			bool escolhido = SelectedNode != null && SelectedNode != raiz;
+			populando = true;
+			try
 			{
-				FuncionarioSimplificado[] funcionarios = new FuncionarioBiz().BuscaSimplificado();
-				if (ordenar == TipoOrdenacaoTreeView.PorNome)
-					Array.Sort(funcionarios, delegate(FuncionarioSimplificado a, FuncionarioSimplificado b) { return string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture); });
-				else
-					Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
-				foreach (FuncionarioSimplificado f in funcionarios)
+				raiz.Nodes.Clear();
+				if (RadarInstance.TemEmpresaAberta)
 				{
-					string texto = exibirCodigo == exibirNome ? f.Codigo + " - " + f.Nome : exibirCodigo ? f.Codigo.ToString() : f.Nome;
-					raiz.Nodes.Add(new TreeNode(texto) { Tag = f });
+					FuncionarioSimplificado[] funcionarios = new FuncionarioBiz().BuscaSimplificado();
+					if (ordenar == TipoOrdenacaoTreeView.PorNome)
+						Array.Sort(funcionarios, delegate(FuncionarioSimplificado a, FuncionarioSimplificado b) { return string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture); });
+					else
+						Array.Sort(funcionarios, FuncionarioSimplificado.CodigoComparer.CreateInstance());
+					foreach (FuncionarioSimplificado f in funcionarios)
+					{
+						string texto = exibirCodigo == exibirNome ? f.Codigo + " - " + f.Nome : exibirCodigo ? f.Codigo.ToString() : f.Nome;
+						raiz.Nodes.Add(new TreeNode(texto) { Tag = f });
+					}
 				}
+				raiz.Expand();
+				if (escolhido) SelectedNode = raiz;
 			}
-			raiz.Expand();
+			finally
+			{
+				populando = false;
+			}
+			if (escolhido && SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, new TreeViewEventArgs(raiz));
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
-			if (e.Node == null) return;
+			if (e.Node == null || populando) return;
 			if (e.Node.Tag is FuncionarioSimplificado)
 			{
 				if (SelecionouFuncionario != null) SelecionouFuncionario(this, new FuncionarioTreeViewEventArgs((FuncionarioSimplificado)e.Node.Tag));

@@ -154,7 +154,7 @@ namespace WK.Windows.Forms
 				if (editor != null)
 				{
 					editor.RegistrosGravados -= new RegistroEventHandler(OnRegistrosAlterados);
-					editor.RegistrosExcluidos -= new RegistroEventHandler(OnRegistrosAlterados);
+					editor.RegistrosExcluidos -= new RegistroEventHandler(OnRegistrosExcluidos);
 					editor.SincronizaGrid -= new EventHandler(OnSincronizaGrid);
 					RadarInstance.AbriuEmpresa -= new EmpresaEventHandler(OnEmpresa);
 					RadarInstance.FechouEmpresa -= new EmpresaEventHandler(OnEmpresa);
@@ -163,7 +163,7 @@ namespace WK.Windows.Forms
 				if (editor != null)
 				{
 					editor.RegistrosGravados += new RegistroEventHandler(OnRegistrosAlterados);
-					editor.RegistrosExcluidos += new RegistroEventHandler(OnRegistrosAlterados);
+					editor.RegistrosExcluidos += new RegistroEventHandler(OnRegistrosExcluidos);
 					editor.SincronizaGrid += new EventHandler(OnSincronizaGrid);
 					RadarInstance.AbriuEmpresa += new EmpresaEventHandler(OnEmpresa);
 					RadarInstance.FechouEmpresa += new EmpresaEventHandler(OnEmpresa);
@@ -336,6 +336,24 @@ namespace WK.Windows.Forms
 
 		private void OnRegistrosAlterados(object sender, RegistroEventArgs e)
 		{
+			Reload();
+		}
+
+		/// <summary>A DataSource given stays shown, less the records deleted: the editor's taking them out of its own
+		/// records (which it has done by now) fills them no new.</summary>
+		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)
+		{
+			IList dados = dataSource as IList;
+			if (dados != null)
+			{
+				ArrayList resto = new ArrayList(dados);
+				foreach (Registro registro in e.Registros)
+				{
+					int indice = GetIndiceRegistro(resto, registro.Inicial);
+					if (indice >= 0) resto.RemoveAt(indice);
+				}
+				DataSource = resto;
+			}
 			Reload();
 		}
 

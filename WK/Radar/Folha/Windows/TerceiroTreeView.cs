@@ -11,6 +11,7 @@ namespace WK.Radar.Folha.Windows
 	public class TerceiroTreeView : ClassificacaoTreeView
 	{
 		private TerceiroFiltro filtro;
+		private bool populando;
 
 		public event TerceiroTreeViewEventHandler SelecionouTerceiro;
 		public event TreeViewEventHandler SelecionouElementoRaiz;
@@ -28,9 +29,11 @@ namespace WK.Radar.Folha.Windows
 			PopulateTree();
 		}
 
-		/// <summary>Reads the third parties again and shows them.</summary>
+		/// <summary>Reads the third parties again and shows them, raising nothing for the nodes the refill passes
+		/// through; where one was chosen, the root is chosen in its place (SelecionouElementoRaiz).</summary>
 		public void PopulateTree()
 		{
+			bool escolhido = SelectedNode != null && SelectedNode.Parent != null;
 			List<Item> itens = new List<Item>();
 			if (RadarInstance.TemEmpresaAberta)
 			{
@@ -45,12 +48,23 @@ namespace WK.Radar.Folha.Windows
 					itens.Add(item);
 				}
 			}
-			Popula(itens);
+			populando = true;
+			try
+			{
+				Popula(itens);
+				if (escolhido) SelectedNode = Nodes[0];
+			}
+			finally
+			{
+				populando = false;
+			}
+			if (escolhido && SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, new TreeViewEventArgs(Nodes[0]));
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
+			if (populando) return;
 			if (e.Node != null && e.Node.Parent == null && SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
 			TerceiroBase terceiro = e.Node != null ? e.Node.Tag as TerceiroBase : null;
 			if (terceiro != null && SelecionouTerceiro != null)
