@@ -187,6 +187,49 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Adicionais_VariosEscolhidosPeloBotaoSaoGravadosEGuardadosAoReabrir()
+		{
+			Regra regra = Regra("ADICIONAL", true);
+			regra.Grupo = TipoGrupoRegra.Adicional;
+			Ambiente.Grava<Regra>(null, Regra("SALARIO", false), regra);
+			Adicional[] adicionais = { new Adicional(), new Adicional() };
+			adicionais[0].Id = adicionais[0].Codigo = 1;
+			adicionais[1].Id = adicionais[1].Codigo = 5;
+			Ambiente.Grava(Empresa, adicionais);
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				Ambiente.Campo<WKTextBox>(form, "descricaoTextBox").Text = "Adicionais";
+				Ambiente.Campo<RegraTextBox>(form, "regraTextBox").Text = "ADICIONAL";
+				Ambiente.AoAbrir<AdicionaisBotaoEstendidoForm>(delegate(AdicionaisBotaoEstendidoForm dialogo)
+				{
+					CheckedListBox lista = Ambiente.Campo<CheckedListBox>(dialogo, "itensListBox");
+					lista.SetItemChecked(0, true);
+					lista.SetItemChecked(1, true);
+					Ambiente.Clica(Ambiente.Campo<Button>(dialogo, "okButton"));
+				});
+				Ambiente.Clica(Ambiente.Campo<AdicionalTextBox>(form, "adicionalTextBox").BotaoEstendido);
+				Ok(form);
+				Assert.Equal(new ushort[] { 1, 5 }, Salvo(3).IdsAdicionais);
+				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(form, "wkGrid"), 3);
+				Ok(form);
+			}
+			Assert.Empty(ambiente.Mensagens);
+			Assert.Equal(new ushort[] { 1, 5 }, Salvo(3).IdsAdicionais);
+		}
+
+		[Fact]
+		public void Sincronizar_EventoQueSoDifereNasContasEhIdentico()
+		{
+			Evento[] daEmpresa = CopiaDoSistema();
+			daEmpresa[1].IdContaDebito = 8;
+			Ambiente.Grava(Empresa, daEmpresa);
+			Ambiente.Abre(Empresa);
+			using (SelecaoAcaoEventos selecao = new SelecaoAcaoEventos(2))
+				Assert.Equal(TipoEstadoSincronizacao.Identico, Ambiente.Campo<SelecaoAcaoEventosGrid>(selecao, "selecaoAcaoEventosGrid").GetAcaoEventos()[1].TipoEstadoSincronizacao);
+		}
+
+		[Fact]
 		public void Sincronizar_AlteraODivergenteIncluiONovoEGravaOLog()
 		{
 			Evento[] daEmpresa = CopiaDoSistema();

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FPGrupoEvtos;
+using WK;
 using WK.Radar;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Biz;
@@ -204,6 +205,17 @@ namespace FP.Tests
 
 			Assert.Null(biz.Existe(3, true));
 			Assert.Equal(1u, biz.Existe(1, true).Id);
+		}
+
+		[Fact]
+		public void Sistema_CodigoDeUmGrupoDaEmpresaEhRecusado()
+		{
+			Ambiente.Grava(Empresa, Grupo(10, 3, "Da empresa"));
+			GrupoEventos grupo = Grupo(0, 3, "Do sistema", Item(1));
+
+			WKConsistenciaException erro = Assert.Throws<WKConsistenciaException>(delegate { new GrupoEventosBiz(Ambiente.Abre(Empresa)).GravaSistema(ref grupo); });
+			Assert.Equal("Já existe um grupo de eventos com o código 3.", erro.Message);
+			Assert.Empty(Repositorio.Le<GrupoEventos>(null));
 		}
 
 		[Fact]

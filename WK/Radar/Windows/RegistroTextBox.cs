@@ -51,7 +51,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>When several records are chosen at once, those records: one is shown as the box's
-		/// record, several by their descriptions. With none chosen so, the record in the box (or none).</summary>
+		/// record, several by their descriptions. With none chosen so, the record in the box (or none).
+		/// Set by the form, it raises no RegistroChanged; typed, it does.</summary>
 		public ArrayList ObjetosSelecionados
 		{
 			get
@@ -74,7 +75,6 @@ namespace WK.Radar.Windows
 							if (r != null) descricoes += (descricoes.Length > 0 ? "; " : string.Empty) + GetCodigo(r) + " - " + GetDescricao(r);
 					MostraDescricao(descricaoLabel, registro != null ? GetDescricao(registro) : descricoes);
 				}
-				if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -182,6 +182,7 @@ namespace WK.Radar.Windows
 					registros.Add(encontrado);
 				}
 				ObjetosSelecionados = registros;
+				if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 				return;
 			}
 			if (Text.Trim().Length == 0 || !RadarInstance.TemEmpresaAberta)

@@ -100,7 +100,8 @@ namespace WK.Radar.Folha.Biz
 			grupo = System.Array.Find(Busca(), delegate(GrupoEventos g) { return g.Id == gravado && g.GrupoSistema == sistema; });
 		}
 
-		/// <summary>Saves a system group.</summary>
+		/// <summary>Saves a system group; a code that another group of the open company (its own or the
+		/// system's) has is refused.</summary>
 		public void GravaSistema(ref GrupoEventos grupo)
 		{
 			if (!grupo.GrupoSistema && grupo.Id != 0)
@@ -108,7 +109,7 @@ namespace WK.Radar.Folha.Biz
 			grupo.GrupoSistema = true;
 			List<GrupoEventos> sistema = Repositorio.Le<GrupoEventos>(null);
 			foreach (GrupoEventos g in sistema) g.GrupoSistema = true;
-			Consiste(grupo, sistema.ToArray());
+			Consiste(grupo, Busca());
 			grupo.LimpaItemsIncluidos();
 			grupo.LimpaItemsExcluidos();
 			if (grupo.Id == 0) grupo.Id = ProximoId(sistema.ToArray());

@@ -41,8 +41,8 @@ namespace WK.Radar.Folha.Biz.Comparers
 			return codigo != 0 || campo == CampoComparacao.Codigo ? codigo : a.Tipo.CompareTo(b.Tipo);
 		}
 
-		/// <summary>0 when the company's event holds the same data as the system's (its Id, twin, table and
-		/// history aside); else their order by the field, or 1 when that is the same.</summary>
+		/// <summary>0 when the company's event holds the same data as the system's (its Id, twin, table,
+		/// history and accounts aside); else their order by the field, or 1 when that is the same.</summary>
 		public int CompareStandardObjects(Evento padrao, Evento evento)
 		{
 			if (Conteudo(padrao) == Conteudo(evento)) return 0;
@@ -58,6 +58,8 @@ namespace WK.Radar.Folha.Biz.Comparers
 			copia.EventoSistema = false;
 			copia.InativoDesde = DateTime.MinValue;
 			copia.Historicos.Clear();
+			copia.IdContaDebito = 0;
+			copia.IdContaCredito = 0;
 			// 50 and 50.00 are one value: dividing by 1.000… drops the trailing zeros.
 			copia.ValorParaCalculo = copia.ValorParaCalculo / 1.0000000000000000000000000000m;
 			using (StringWriter texto = new StringWriter())
