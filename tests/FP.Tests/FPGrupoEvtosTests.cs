@@ -144,6 +144,28 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void EnterNoOK_CodigoDeOutroGrupoEhRecusadoComAMensagem()
+		{
+			Ambiente.Grava(Empresa, Grupo(4, 3, "Antigo"), Grupo(5, 8, "Outro"));
+			string mensagem = null;
+			System.Threading.ThreadExceptionEventHandler conta = delegate(object s, System.Threading.ThreadExceptionEventArgs e) { mensagem = e.Exception.Message; };
+			Application.ThreadException += conta;
+			using (MainForm form = new MainForm())
+			{
+				Ambiente.Abre(Empresa);
+				WKTextBox codigo = Controle<WKTextBox>(form, "codigoTextBox");
+				codigo.Text = "3";
+				Ambiente.Chama(form, "codigoTextBox_Validating", codigo, new CancelEventArgs());
+				Controle<WKTextBox>(form, "novoCodigoTextBox").Text = "8";
+				form.Show();
+				Assert.True((bool)Ambiente.Chama(form, "ProcessDialogKey", Keys.Enter));
+			}
+			Application.ThreadException -= conta;
+			Assert.Equal("Já existe um grupo de eventos com o código 8.", mensagem);
+			Assert.Equal(new ushort[] { 3, 8 }, Array.ConvertAll(new GrupoEventosBiz(RadarInstance.EmpresaAtual).Busca(), delegate(GrupoEventos g) { return g.Codigo; }));
+		}
+
+		[Fact]
 		public void Validadores_RecusamDescricaoVaziaECodigoZero()
 		{
 			using (MainForm form = new MainForm())

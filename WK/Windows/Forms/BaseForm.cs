@@ -21,6 +21,20 @@ namespace WK.Windows.Forms
 			base.OnLoad(e);
 		}
 
+		/// <summary>A rule that a key's action breaks (Enter on the AcceptButton, a menu's shortcut) is told to the user as a
+		/// click's is: Mono runs the keys outside the message loop's handler of Application.ThreadException.</summary>
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			try { return base.ProcessCmdKey(ref msg, keyData); }
+			catch (System.Exception erro) { Application.OnThreadException(erro); return true; }
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			try { return base.ProcessDialogKey(keyData); }
+			catch (System.Exception erro) { Application.OnThreadException(erro); return true; }
+		}
+
 		private static void CresceRotulos(Control pai)
 		{
 			foreach (Control c in pai.Controls)
