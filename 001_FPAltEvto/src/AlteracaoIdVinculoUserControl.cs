@@ -99,7 +99,7 @@ namespace FPAltEvto
 		}
 
 		/// <summary>
-		/// Every item must be a Vinculo or the cast throws. Example:
+		/// Every item must be a Vinculo or the cast throws. A null list throws on Count. Example:
 		/// three links with ids 4, 9, 2 give {4, 9, 2}.
 		/// </summary>
 		private ushort[] GetListaIdsVinculo(ArrayList vinculos)

@@ -210,9 +210,9 @@ namespace FPCNAB
             get
             {
                 ArrayList arrayListTmp = new ArrayList();
-                // ObjetosSelecionados holds the calculations chosen (several, or the one in the
-                // box); CalculoSelecionado is read only where it is null. With neither, the result
-                // is an empty array, never null.
+                // A multiple selection takes precedence, and the single CalculoSelecionado is used
+                // only when ObjetosSelecionados is null. With neither, the result is an empty
+                // array, never null.
                 if (this.calculoTextBox.ObjetosSelecionados != null)
                     foreach (object tmp in this.calculoTextBox.ObjetosSelecionados)
                         arrayListTmp.Add(tmp as Calculo);

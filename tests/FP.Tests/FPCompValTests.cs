@@ -252,6 +252,7 @@ namespace FP.Tests
 			}
 			Assert.Equal("2 registro(s) importado(s)." + Environment.NewLine + "Linha 1: O empregado 99 não existe." + Environment.NewLine + "Linha 4: O evento 99 não existe.", Assert.Single(ambiente.Mensagens));
 			Assert.Equal(new decimal[] { 2600m, 59.09m }, Valores(Folha(1, 2)));
+			Assert.Equal(2659.09m, Assert.Single(WK.Radar.Biz.Repositorio.Le<Financeiro>(Empresa)).ValorTitulo);
 		}
 
 		[Fact]

@@ -305,7 +305,7 @@ namespace FP.Tests
 				Ambiente.Chama(form, "exportacaoCommand_CommandExecute", null, EventArgs.Empty);
 				string linha = Assert.Single(File.ReadAllLines(arquivo));
 				Ambiente.Grava<MultiplosVinculos>(Empresa);
-				File.WriteAllLines(arquivo, new string[] { linha, linha.Replace("07/2026;09/2026", "10/2026;12/2026") });
+				File.WriteAllLines(arquivo, new string[] { linha, linha.Replace("07/2026;09/2026", "10/2026;12/2026"), linha.Replace(";1;1;07/2026;09/2026;", ";3;1;08/2026;08/2026;") });
 				Ambiente.AoAbrir<RadarImportacaoForm>(delegate(RadarImportacaoForm importacao)
 				{
 					Ambiente.Campo<TextBox>(importacao, "arquivoTextBox").Text = arquivo;
@@ -315,6 +315,7 @@ namespace FP.Tests
 				Assert.Equal(new string[] { "1", "Ana Paula Ferreira" }, Assert.Single(Linhas(Ambiente.Campo<WKGrid>(form, "wkGridVinculo"))));
 			}
 			Assert.Contains("Linha 2: Este Vinculo já possui uma fonte pagadora principal", ambiente.Mensagens[ambiente.Mensagens.Count - 1]);
+			Assert.Contains("Linha 3: É necessário informar um empregado.", ambiente.Mensagens[ambiente.Mensagens.Count - 1]);
 			RecolhimentoINSS r = Assert.Single(new MultiplosVinculosBiz(Ambiente.Abre(Empresa)).Le(1, TipoVinculo.Funcionario).GetRecolhimentos());
 			Assert.Equal("07/2026 09/2026 1 3000 12 360 True", string.Join(" ", r.CompetenciaInicial, r.CompetenciaFinal, r.IdOutraEmpresa, r.ValorRemuneracao, r.ValorAliquota, r.ValorINSS.ToString("0"), r.EhFontePagadoraPrinc));
 		}

@@ -59,6 +59,8 @@ namespace FP.Tests
 			{
 				Ambiente.Abre(Empresa);
 				Assert.Equal("1", Ambiente.Campo<WKTextBox>(form, "codigoTextBox").Text);
+				Preenche(form, "Média de horas extras", TipoMedia.HistoricoFerias, TipoPeriodoMedias.UltimoMesCalculado, "", "0", "1");
+				Ok(form);
 				Preenche(form, "Média de horas extras", TipoMedia.HistoricoFerias, TipoPeriodoMedias.UltimoMesCalculado, "12", "6", "6");
 				WKGrid disponiveis = Ambiente.Campo<WKGrid>(form, "evtosDispGrid");
 				Assert.Equal(3, disponiveis.RowCount);
@@ -72,7 +74,7 @@ namespace FP.Tests
 				Ok(form);
 				Assert.Equal(2, Ambiente.Campo<WKGrid>(form, "wkGrid").RowCount);
 			}
-			Assert.Empty(ambiente.Mensagens);
+			Assert.Equal(new string[] { "A quantidade de meses no período deve ser informada." }, ambiente.Mensagens.ToArray());
 			MediaEvento[] medias = new MediaEventoBiz(RadarInstance.EmpresaAtual).Busca();
 			Assert.Equal(new ushort[] { 2 }, medias[0].GetEventosBase());
 			Assert.Equal(TipoPeriodoMedias.UltimoMesCalculado, medias[0].TipoPeriodoMedias);

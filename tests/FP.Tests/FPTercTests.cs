@@ -177,6 +177,11 @@ namespace FP.Tests
 				Assert.Null(new TerceiroBiz(RadarInstance.EmpresaAtual).Le(2));
 				Assert.Null(Procura(C<TerceiroTreeView>(form, "treeView").Nodes, "1.01"));
 				Assert.Equal(2, C<WKGrid>(form, "wkGrid").RowCount);
+
+				Seleciona(form, "1");
+				form.Exclui();
+				Assert.Equal("Não é possível excluir um grupo que tenha um ou mais filhos", ambiente.Mensagens[1]);
+				Assert.NotNull(new TerceiroBiz(RadarInstance.EmpresaAtual).Le(1));
 			}
 		}
 

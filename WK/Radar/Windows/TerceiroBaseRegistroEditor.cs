@@ -99,9 +99,16 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>Deletes the third party or group under edit, once the user confirms it.</summary>
+		/// <summary>Deletes the third party or group under edit, once the user confirms it; a group with
+		/// classifications under it is not deleted, as each classification needs its upper level.</summary>
 		public override bool Exclui()
 		{
+			foreach (TerceiroBase terceiro in Selecionados.GetIniciais())
+				if (terceiro is TerceiroGrupo && System.Array.Exists(Biz.Busca(), delegate(TerceiroBase t) { return (t.Classificacao ?? string.Empty).StartsWith(terceiro.Classificacao + "."); }))
+				{
+					Mensagem.Mostra(null, "Não é possível excluir um grupo que tenha um ou mais filhos", "Radar Folha", MessageBoxIcon.Warning, MessageBoxButtons.OK);
+					return false;
+				}
 			if (Mensagem.Mostra(null, "Tem certeza que deseja excluir este terceiro?", "Radar Folha", MessageBoxIcon.Question, MessageBoxButtons.YesNo) != DialogResult.Yes)
 				return false;
 			return base.Exclui();

@@ -142,7 +142,7 @@ namespace WK.Radar.Folha.Biz
 		/// <summary>
 		/// Puts an imported event (FolhaFuncionarioImportacao) in the employee's sheet of the calculation of
 		/// its competência and kind of sheet, in place of the same event; the event's code is looked up in
-		/// the table of EventoBiz.idTabelaImportacao.
+		/// the table of EventoBiz.idTabelaImportacao. The calculation's financial entries follow.
 		/// </summary>
 		public void Importa(object registro)
 		{
@@ -171,6 +171,7 @@ namespace WK.Radar.Folha.Biz
 			ec.ValorCalculado = importado.Valor;
 			folha.AdicionaEventoCalculado(ec);
 			Grava(new FolhaFuncionario[] { folha });
+			new FinanceiroBiz(Empresa).GeraLancamentos(calculo);
 		}
 
 		private Dictionary<ushort, EventoSistema> indiceEventos;

@@ -37,15 +37,17 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>Adds an imported contribution to the person's record (a new record for a person with
-		/// none) by the rules of the screen's Adicionar: a known person and other employer, the fields the
-		/// screen requires, no finished calculation of the employee in its months, one main paying source,
-		/// the months within the company's period of entries and after its lock.</summary>
+		/// none) by the rules of the screen's Adicionar: a known person (an employee not dismissed, as the
+		/// screen's box takes) and other employer, the fields the screen requires, no finished calculation
+		/// of the employee in its months, one main paying source, the months within the company's period of
+		/// entries and after its lock.</summary>
 		public void Importa(object registro)
 		{
 			MultiplosVinculosImportacao linha = (MultiplosVinculosImportacao)registro;
 			RecolhimentoINSS r = linha.Recolhimento;
 			bool terceiro = linha.TipoVinculo == TipoVinculo.Terceiro;
-			if (terceiro ? !EhTerceiro(linha.IdVinculo, TipoTerceiro.PessoaFisica) : new FuncionarioBiz(Empresa).Le(linha.IdVinculo) == null)
+			WK.Radar.Objetos.Funcionario funcionario = terceiro ? null : new FuncionarioBiz(Empresa).Le(linha.IdVinculo);
+			if (terceiro ? !EhTerceiro(linha.IdVinculo, TipoTerceiro.PessoaFisica) : funcionario == null || !DateTimeHelper.EhDataZerada(funcionario.DataDemissao))
 				throw new WKConsistenciaException(terceiro ? "É necessário informar um Terceiro." : "É necessário informar um empregado.");
 			if (r.CompetenciaInicial == Competencia.MinValue) throw new WKConsistenciaException("É necessário informar a competência inicial");
 			if (terceiro && r.NumeroRPA == 0) throw new WKConsistenciaException("E necessário informar o Número do Recibo");

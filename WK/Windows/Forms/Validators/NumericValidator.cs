@@ -3,7 +3,8 @@ using System.Globalization;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>A value typed in the control must be a number of NumericDataType within MinValue..MaxValue
-	/// (bounds such as "0.01" or "0,01"; a null bound is no bound). A blank control is left to RequiredFieldValidator.</summary>
+	/// (bounds such as "0.01" or "0,01"; a null bound is no bound). A blank control is refused where MinValue is
+	/// above zero (the form's check that a value is given), else left to RequiredFieldValidator.</summary>
 	public class NumericValidator : BaseValidator
 	{
 		private string minValue;
@@ -31,7 +32,7 @@ namespace WK.Windows.Forms.Validators
 		public override bool Valida()
 		{
 			string texto = Texto.Trim();
-			if (texto.Length == 0) return true;
+			if (texto.Length == 0) return minValue == null || Limite(minValue) <= 0;
 			decimal valor;
 			if (!decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor)) return false;
 			if (numericDataType != NumericDataType.Decimal && numericDataType != NumericDataType.UnsignedSingle && valor != decimal.Truncate(valor)) return false;
