@@ -283,6 +283,23 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Importacao_GrupoComFilhosNaoMudaDeClassificacao()
+		{
+			Directory.CreateDirectory(Path.Combine(ambiente.Dados, "sistema"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados/sistema/Leiaute.xml"), Path.Combine(ambiente.Dados, "sistema/Leiaute.xml"));
+			Ambiente.Grava<TerceiroBase>(Empresa, Grupo<TerceiroGrupo>(1, 1, "1", "Fornecedores"), Grupo<Transporte>(2, 2, "1.01", "Viação"));
+			Ambiente.Abre(Empresa);
+			string arquivo = Path.Combine(ambiente.Dados, "Grupos.txt");
+			File.WriteAllText(arquivo, "1;Fornecedores;2\n");
+			RadarImportacaoForm importacao = new RadarImportacaoForm();
+			importacao.Funcao = "TerceiroGrupoImp";
+			Ambiente.Campo<TextBox>(importacao, "arquivoTextBox").Text = arquivo;
+			Ambiente.Chama(importacao, "okButton_Click", null, EventArgs.Empty);
+			Assert.Contains("Linha 1: Não é possível alterar a classificação de um grupo que tenha um ou mais filhos", Assert.Single(ambiente.Mensagens));
+			Assert.Equal("1", new TerceiroBiz(RadarInstance.EmpresaAtual).Existe((ushort)1).Classificacao);
+		}
+
+		[Fact]
 		public void ImportacaoExportacao_TransporteEContribuinteVoltamDoArquivo()
 		{
 			Directory.CreateDirectory(Path.Combine(ambiente.Dados, "sistema"));

@@ -104,7 +104,7 @@ namespace WK.Radar.Windows
 		public override bool Exclui()
 		{
 			foreach (TerceiroBase terceiro in Selecionados.GetIniciais())
-				if (terceiro is TerceiroGrupo && System.Array.Exists(Biz.Busca(), delegate(TerceiroBase t) { return (t.Classificacao ?? string.Empty).StartsWith(terceiro.Classificacao + "."); }))
+				if (Biz.TemFilhos(terceiro))
 				{
 					Mensagem.Mostra(null, "Não é possível excluir um grupo que tenha um ou mais filhos", "Radar Folha", MessageBoxIcon.Warning, MessageBoxButtons.OK);
 					return false;

@@ -100,13 +100,21 @@ namespace WK.Radar.Folha.Biz
 			}
 		}
 
+		/// <summary>Whether records stand under the group's classification.</summary>
+		public bool TemFilhos(TerceiroBase grupo)
+		{
+			return grupo is TerceiroGrupo && System.Array.Exists(Busca(), delegate(TerceiroBase t) { return (t.Classificacao ?? string.Empty).StartsWith(grupo.Classificacao + "."); });
+		}
+
 		/// <summary>Saves an imported record in place of the one of its code (with own codes) or of its
-		/// classification, else as a new one.</summary>
+		/// classification, else as a new one; a group with records under it keeps its classification, as on the screen.</summary>
 		public void Importa(object registro)
 		{
 			TerceiroBase terceiro = (TerceiroBase)registro;
 			TerceiroBase existente = LeFormasAcesso().UtilizaCodigoProprio && terceiro.Codigo != 0 ? Existe(terceiro.Codigo) : null;
 			if (existente == null) existente = Existe(terceiro.Classificacao);
+			if (existente != null && existente.Classificacao != terceiro.Classificacao && TemFilhos(existente))
+				throw new WKConsistenciaException("Não é possível alterar a classificação de um grupo que tenha um ou mais filhos");
 			if (existente != null) terceiro.Id = existente.Id;
 			Grava(ref terceiro);
 		}
