@@ -287,7 +287,7 @@ namespace FP.Tests
 				Ambiente.Campo<MenuItem>(form, "composicaoMenuItem").PerformClick();
 				Preenche(form, 1, "1", new DateTime(2026, 11, 30), new DateTime(2026, 11, 30), 0);
 				Assert.NotNull(Grava(form, "okButton"));
-				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").IncluirCommand.Execute();
+				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").IncluirCommand.Execute(null);
 				Preenche(form, 2, "1", new DateTime(2026, 6, 30), new DateTime(2026, 6, 30), 0);
 				Assert.NotNull(Grava(form, "okButton"));
 			}

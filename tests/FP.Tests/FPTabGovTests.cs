@@ -37,7 +37,7 @@ namespace FP.Tests
 		private static T Mostra<T>(MainForm form, string command) where T : TabelaGovernoUserControl
 		{
 			Ambiente.Abre(Empresa);
-			Ambiente.Campo<Command>(form, command).Execute();
+			Ambiente.Campo<Command>(form, command).Execute(null);
 			return (T)Ambiente.Campo<TabelaGovernoUserControl>(form, "controleAtual");
 		}
 
@@ -173,7 +173,7 @@ namespace FP.Tests
 			{
 				INSSUserControl inss = Mostra<INSSUserControl>(form, "exibirINSSCommand");
 				Assert.Single(Ambiente.Campo<TreeView>(inss, "competenciasINSSTreeView").Nodes[0].Nodes);
-				Ambiente.Campo<Command>(form, "exibirIRRFCommand").Execute();
+				Ambiente.Campo<Command>(form, "exibirIRRFCommand").Execute(null);
 				TabelaGovernoUserControl atual = Ambiente.Campo<TabelaGovernoUserControl>(form, "controleAtual");
 				Assert.IsType<IRRFUserControl>(atual);
 				Assert.Same(atual.Editor, form.Editor);

@@ -66,11 +66,6 @@ namespace WK.Windows.Forms
 			set { updateOnly = value; }
 		}
 
-		public void Execute()
-		{
-			Execute(this);
-		}
-
 		/// <summary>Runs the command for the component used (the menu item or button clicked), its handler's sender.</summary>
 		public void Execute(object sender)
 		{
