@@ -259,7 +259,7 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Composicao_RescisaoGravadaNaoMudaDeModoPeloMenu_ItemMarcadoNadaFaz()
+		public void Composicao_RescisaoGravadaNaoMudaDeModoPeloMenuNemPelaBarra_ItemMarcadoNadaFaz()
 		{
 			Ambiente.Grava(Empresa, Rescisao(1, 1, new DateTime(2026, 11, 30), TipoRescisao.Normal));
 			using (MainForm form = Abre())
@@ -276,6 +276,9 @@ namespace FP.Tests
 				comandos.Atualiza();
 				Assert.False(composicao.Enabled);
 				Assert.False(Ambiente.Campo<MenuItem>(form, "rescisaoMenuItem").Enabled);
+				ToolBarButton botao = Ambiente.Campo<ToolBarButton>(form, "composicaoToolBarButton");
+				Ambiente.Chama(Ambiente.Campo<RadarToolBar>(form, "radarToolBar"), "OnButtonClick", new ToolBarButtonClickEventArgs(botao));
+				Assert.False(botao.Pushed);
 			}
 		}
 

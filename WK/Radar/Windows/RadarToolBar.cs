@@ -110,6 +110,8 @@ namespace WK.Radar.Windows
 
 		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
 		{
+			// Mono's flat tool bar reports a disabled button pressed with Return or Space; it runs nothing
+			if (!e.Button.Enabled) return;
 			base.OnButtonClick(e);
 			if (radarCommandList != null) radarCommandList.Executa(e.Button);
 		}
