@@ -111,12 +111,15 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Incluir_VinculosMarcadosNoBotaoDaCaixa()
+		public void Incluir_VinculosMarcadosNoBotaoDaCaixa_CodigoDigitadoDepoisOsSubstitui()
 		{
 			Vinculo urbano = new Vinculo();
 			urbano.Id = urbano.Codigo = 10;
 			urbano.Descricao = "Trabalhador urbano";
-			Ambiente.Grava(Empresa, urbano);
+			Vinculo rural = new Vinculo();
+			rural.Id = rural.Codigo = 20;
+			rural.Descricao = "Trabalhador rural";
+			Ambiente.Grava(Empresa, urbano, rural);
 			using (MainForm form = new MainForm())
 			{
 				Ambiente.Abre(Empresa);
@@ -130,6 +133,14 @@ namespace FP.Tests
 					Ambiente.Clica(Ambiente.Campo<VinculoTextBox>(p, "vinculoTextBox").BotaoEstendido);
 				});
 				Assert.Equal("Vínculos: 10", Ambiente.Campo<WKGrid>(form, "alteracoesGrid").Textos()[1][2]);
+				Adiciona(form, 1, TipoAlteracao.RemoverIdVinculo, "alteracaoIdVinculoUserControl", delegate(AlteracaoUserControl p)
+				{
+					VinculoTextBox caixa = Ambiente.Campo<VinculoTextBox>(p, "vinculoTextBox");
+					caixa.ObjetosSelecionados = new System.Collections.ArrayList(new Vinculo[] { urbano, rural });
+					caixa.Text = "10";
+					Ambiente.Chama(caixa, "OnValidating", new System.ComponentModel.CancelEventArgs());
+				});
+				Assert.Equal("Vínculos: 10", Ambiente.Campo<WKGrid>(form, "alteracoesGrid").Textos()[2][2]);
 			}
 		}
 

@@ -202,6 +202,21 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Limpar_PeloMenuSemEditor_LimpaOsCampos()
+		{
+			using (MainForm form = Abre())
+			{
+				Preenche(form, "1");
+				MenuItem limpar = Ambiente.Campo<MenuItem>(form, "editarLimparMenuItem");
+				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").Atualiza();
+				Assert.True(limpar.Enabled);
+				limpar.PerformClick();
+				Assert.Equal(-1, Ambiente.Campo<ComboBox>(form, "leiauteComboBox").SelectedIndex);
+				Assert.NotEqual(arquivo, Ambiente.Campo<ArquivoTextBox>(form, "arquivoTextBox").Text);
+			}
+		}
+
+		[Fact]
 		public void Validadores_RecusamBancoCalculoArquivoEDataQueFaltam()
 		{
 			using (MainForm form = Abre())

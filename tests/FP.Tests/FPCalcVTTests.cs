@@ -184,6 +184,37 @@ namespace FP.Tests
 		}
 
 		[Fact]
+		public void Localizar_PeloMenu_ALinhaSeguinteQueMostraOTextoEhEditada_NenhumaAvisa()
+		{
+			Ambiente.Abre(Empresa);
+			Calculo(8, 1);
+			Calculo(9, 1);
+			using (MainForm form = new MainForm())
+			{
+				RadarInstance.FechaEmpresa();
+				Ambiente.Abre(Empresa);
+				MenuItem localizar = Ambiente.Campo<MenuItem>(form, "exibirLocalizarMenuItem");
+				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").Atualiza();
+				Assert.True(localizar.Enabled);
+				for (int vez = 0; vez < 2; vez++)
+				{
+					Ambiente.AoAbrir<LocalizarForm>(delegate(LocalizarForm pergunta)
+					{
+						Ambiente.Campo<TextBox>(pergunta, "textoTextBox").Text = "/2026";
+						Ambiente.Clica(Ambiente.Campo<Button>(pergunta, "okButton"));
+					});
+					localizar.PerformClick();
+				}
+				Assert.Equal(2, Ambiente.Campo<WKGrid>(form, "wkGrid").GridControl.CurrentRowIndex);
+				Assert.Equal(new DateTime(2026, 9, 1), Ambiente.Campo<DataTextBox>(form, "mesAnoTextBox").Data);
+				Assert.Empty(ambiente.Mensagens);
+				Ambiente.AoAbrir<LocalizarForm>(delegate(LocalizarForm pergunta) { Ambiente.Clica(Ambiente.Campo<Button>(pergunta, "okButton")); });
+				localizar.PerformClick();
+			}
+			Assert.Equal("Nenhum registro após o atual contém \"/2026\".", Assert.Single(ambiente.Mensagens));
+		}
+
+		[Fact]
 		public void Resultado_FiltroDeTransporteTomaAsTransportadorasDasLinhas()
 		{
 			LinhaTransporte centro = new LinhaTransporte(), bairro = new LinhaTransporte();

@@ -235,12 +235,12 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Importar_OsEventosDoArquivoEntramNasFolhas_EmpregadoECodigoDesconhecidosRecusados()
+		public void Importar_OsEventosDoArquivoEntramNasFolhas_EmpregadoRecusadoPelaTelaECodigoDesconhecidoRecusados()
 		{
 			Ambiente.Abre(Empresa);
 			Calculo(11);
 			string arquivo = Path.Combine(ambiente.Dados, "folhas.txt");
-			File.WriteAllLines(arquivo, new string[] { "99;11/2026;FolhaMensal;1;30;1000.00", "2;11/2026;FolhaMensal;1;30;2600.00", "2;11/2026;FolhaMensal;2;5;59.09", "2;11/2026;FolhaMensal;99;1;10.00" });
+			File.WriteAllLines(arquivo, new string[] { "99;11/2026;FolhaMensal;1;30;1000.00", "2;11/2026;FolhaMensal;1;30;2600.00", "2;11/2026;FolhaMensal;2;5;59.09", "2;11/2026;FolhaMensal;99;1;10.00", "3;11/2026;FolhaMensal;1;30;1000.00", "6;11/2026;FolhaMensal;1;30;1500.00" });
 			using (MainForm form = Abre())
 			{
 				Ambiente.AoAbrir<RadarImportacaoForm>(delegate(RadarImportacaoForm importacao)
@@ -250,7 +250,7 @@ namespace FP.Tests
 				});
 				Ambiente.Chama(form, "importacaoCommand_CommandExecute", null, EventArgs.Empty);
 			}
-			Assert.Equal("2 registro(s) importado(s)." + Environment.NewLine + "Linha 1: O empregado 99 não existe." + Environment.NewLine + "Linha 4: O evento 99 não existe.", Assert.Single(ambiente.Mensagens));
+			Assert.Equal("2 registro(s) importado(s)." + Environment.NewLine + "Linha 1: O empregado 99 não existe." + Environment.NewLine + "Linha 4: O evento 99 não existe." + Environment.NewLine + "Linha 5: O empregado 3 não pode ter folhas importadas neste cálculo, pois o mesmo encontra-se demitido." + Environment.NewLine + "Linha 6: O empregado 6 não pode ter folhas importadas neste cálculo, pois o mesmo foi admitido após a competência informada.", Assert.Single(ambiente.Mensagens));
 			Assert.Equal(new decimal[] { 2600m, 59.09m }, Valores(Folha(1, 2)));
 			Assert.Equal(2659.09m, Assert.Single(WK.Radar.Biz.Repositorio.Le<Financeiro>(Empresa)).ValorTitulo);
 		}

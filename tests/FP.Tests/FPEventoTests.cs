@@ -219,10 +219,14 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Sincronizar_EventoQueSoDifereNasContasEhIdentico()
+		public void Sincronizar_EventoQueSoDifereNasContasOuNaOrdemDasListasEhIdentico()
 		{
+			Evento horas = Evento(2, 2, "Horas Extras 50%", "HORA_EXTRA", 50m);
+			horas.Vinculos.AddRange(new ushort[] { 1, 5 });
+			Ambiente.Grava<Evento>(null, Evento(1, 1, "Salário", "SALARIO", 0m), horas);
 			Evento[] daEmpresa = CopiaDoSistema();
 			daEmpresa[1].IdContaDebito = 8;
+			daEmpresa[1].Vinculos.Reverse();
 			Ambiente.Grava(Empresa, daEmpresa);
 			Ambiente.Abre(Empresa);
 			using (SelecaoAcaoEventos selecao = new SelecaoAcaoEventos(2))

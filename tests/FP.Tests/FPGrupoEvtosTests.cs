@@ -230,13 +230,15 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Sistema_CodigoDeUmGrupoDaEmpresaEhRecusado()
+		public void Sistema_CodigoDeUmGrupoDaEmpresaEhRecusadoENaoSugerido()
 		{
-			Ambiente.Grava(Empresa, Grupo(10, 3, "Da empresa"));
-			GrupoEventos grupo = Grupo(0, 3, "Do sistema", Item(1));
+			Ambiente.Grava(Empresa, Grupo(10, 1, "Da empresa"));
+			GrupoEventos grupo = Grupo(0, 1, "Do sistema", Item(1));
+			GrupoEventosBiz biz = new GrupoEventosBiz(Ambiente.Abre(Empresa));
 
-			WKConsistenciaException erro = Assert.Throws<WKConsistenciaException>(delegate { new GrupoEventosBiz(Ambiente.Abre(Empresa)).GravaSistema(ref grupo); });
-			Assert.Equal("Já existe um grupo de eventos com o código 3.", erro.Message);
+			WKConsistenciaException erro = Assert.Throws<WKConsistenciaException>(delegate { biz.GravaSistema(ref grupo); });
+			Assert.Equal("Já existe um grupo de eventos com o código 1.", erro.Message);
+			Assert.Equal(2, biz.SugereNovoCodigoSistema());
 			Assert.Empty(Repositorio.Le<GrupoEventos>(null));
 		}
 

@@ -15,6 +15,7 @@ namespace WK.Radar.Windows
 		private StatusBar statusBar;
 		private string idleStatusBarText;
 		private Command localizarCommand = new Command();
+		private string textoLocalizado = string.Empty;
 		private RadarToolBar toolBar;
 		private WKGrid grid;
 
@@ -63,11 +64,15 @@ namespace WK.Radar.Windows
 			};
 			limparCommand.CommandExecute += delegate
 			{
-				Editor.OnInclusao();
+				if (Editor != null) Editor.OnInclusao();
 				RadarDataForm form = Form as RadarDataForm;
 				if (form != null) form.LimpaCampos();
 			};
-			limparCommand.CommandUpdate += new CommandUpdateEventHandler(ComEditor);
+			// A form with no record editor clears its own fields (its LimpaCampos).
+			limparCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e)
+			{
+				e.Enabled = RadarInstance.TemEmpresaAberta && (Editor != null || Form is RadarDataForm);
+			};
 			exibirBarraStatusCommand.CommandExecute += delegate { if (statusBar != null) statusBar.Visible = !statusBar.Visible; };
 			exibirBarraStatusCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Checked = statusBar != null && statusBar.Visible; };
 			exibirBarraFerramentasCommand.CommandExecute += delegate { if (toolBar != null) toolBar.Visible = !toolBar.Visible; };
@@ -79,6 +84,8 @@ namespace WK.Radar.Windows
 			ajudaDoRadarCommand.CommandExecute += new EventHandler(OnAjuda);
 			conteudoEIndiceCommand.CommandExecute += new EventHandler(OnAjuda);
 			sairCommand.CommandExecute += delegate { Application.Exit(); };
+			localizarCommand.CommandExecute += new EventHandler(OnLocalizar);
+			localizarCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Enabled = grid != null && grid.RowCount > 0; };
 			imprimirCommand.CommandExecute += new EventHandler(OnImprimir);
 			imprimirCommand.CommandUpdate += delegate(object s, CommandUpdateEventArgs e) { e.Enabled = grid != null && grid.RowCount > 0; };
 			copiarCommand.CommandExecute += delegate { TextBoxBase t = TextoAtivo; if (t != null) t.Copy(); };
@@ -149,7 +156,7 @@ namespace WK.Radar.Windows
 		public Command ImprimirCommand { get { return imprimirCommand; } }
 		/// <summary>A command that does nothing and is always enabled (for menus that open submenus).</summary>
 		public Command EmptyCommand { get { return emptyCommand; } }
-		/// <summary>Finding a record (no program here offers it).</summary>
+		/// <summary>Finding a row of the grid by a text that it shows.</summary>
 		public Command LocalizarCommand { get { return localizarCommand; } }
 		public Command CopiarCommand { get { return copiarCommand; } }
 		public Command ColarCommand { get { return colarCommand; } }
@@ -243,6 +250,26 @@ namespace WK.Radar.Windows
 				previa.Document = documento;
 				previa.ShowDialog(Form);
 			}
+		}
+
+		/// <summary>Asks for a text, and makes the first row after the current one that shows it the current
+		/// row, as a click does; tells the user when none does.</summary>
+		private void OnLocalizar(object sender, EventArgs e)
+		{
+			string texto;
+			using (LocalizarForm pergunta = new LocalizarForm()) texto = pergunta.Pergunta(Form, textoLocalizado);
+			if (texto == null || texto.Length == 0) return;
+			textoLocalizado = texto;
+			List<string[]> linhas = grid.Textos();
+			for (int linha = grid.GridControl.CurrentRowIndex + 1; linha < linhas.Count; linha++)
+				if (string.Join(" ", linhas[linha]).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0)
+				{
+					grid.Selections.SelectRow(linha);
+					grid.GridControl.ScrollCellInView(linha, 1);
+					grid.Edita(linha);
+					return;
+				}
+			Mensagem.Mostra(Form, "Nenhum registro após o atual contém \"" + texto + "\".", MessageBoxButtons.OK);
 		}
 
 		private void OnAjuda(object sender, EventArgs e)

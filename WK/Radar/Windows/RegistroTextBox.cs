@@ -198,7 +198,7 @@ namespace WK.Radar.Windows
 				e.Cancel = true;
 				return;
 			}
-			if (selecaoMultipla) objetosSelecionados = null;
+			objetosSelecionados = null;
 			Registro = achado;
 		}
 	}

@@ -150,8 +150,14 @@ namespace WK.Radar.Folha.Biz
 			Calculo calculo = new CalculoBiz(Empresa).Existe(new Competencia(importado.Competencia), importado.TipoFolha);
 			if (calculo == null)
 				throw new WKConsistenciaException(string.Format("Não há cálculo {0} de {1}.", EnumHelper.GetDescricao(importado.TipoFolha), importado.Competencia));
-			if (new FuncionarioBiz(Empresa).Le(importado.Matricula) == null)
+			Funcionario funcionario = new FuncionarioBiz(Empresa).Le(importado.Matricula);
+			if (funcionario == null)
 				throw new WKConsistenciaException(string.Format("O {0} {1} não existe.", Funcionario.DescricaoTela, importado.Matricula));
+			// The employees that 009's screen refuses in the calculation
+			if (funcionario.EstaDemitido(calculo.Competencia.DataInicial) && new Competencia(funcionario.DataDemissao) != calculo.Competencia)
+				throw new WKConsistenciaException(string.Format("O {0} {1} não pode ter folhas importadas neste cálculo, pois o mesmo encontra-se demitido.", Funcionario.DescricaoTela, importado.Matricula));
+			if (Conversao.ParaMesAno(funcionario.DataAdmissao) > calculo.Competencia.ParaMesAno())
+				throw new WKConsistenciaException(string.Format("O {0} {1} não pode ter folhas importadas neste cálculo, pois o mesmo foi admitido após a competência informada.", Funcionario.DescricaoTela, importado.Matricula));
 			EventoSistema evento = IndiceEventos.ContainsKey(importado.Evento) ? IndiceEventos[importado.Evento] : null;
 			if (evento == null)
 				throw new WKConsistenciaException(string.Format("O evento {0} não existe.", importado.Evento));

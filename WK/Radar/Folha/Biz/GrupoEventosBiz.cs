@@ -137,10 +137,10 @@ namespace WK.Radar.Folha.Biz
 			return CodigoLivre(Busca());
 		}
 
-		/// <summary>The lowest code that no system group has.</summary>
+		/// <summary>The lowest code that GravaSistema takes: no group of the open company has it, as SugereNovoCodigo.</summary>
 		public ushort SugereNovoCodigoSistema()
 		{
-			return CodigoLivre(BuscaSistema());
+			return CodigoLivre(Busca());
 		}
 
 		private static ushort CodigoLivre(GrupoEventos[] grupos)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using WK.Radar.Folha.Objetos;
@@ -62,11 +63,25 @@ namespace WK.Radar.Folha.Biz.Comparers
 			copia.IdContaCredito = 0;
 			// 50 and 50.00 are one value: dividing by 1.000… drops the trailing zeros.
 			copia.ValorParaCalculo = copia.ValorParaCalculo / 1.0000000000000000000000000000m;
+			// The lists are compared regardless of their order, as the Divergências screen does.
+			Array.Sort(copia.IdsAdicionais);
+			Ordena(copia.Acumuladores, delegate(Acumulador a) { return a.Tipo + " " + a.Operacao; });
+			Ordena(copia.BasesCalculo, delegate(BaseCalculoEvento b) { return b.TipoBaseEvento + " " + b.IdEvento + " " + b.TipoValorEvento + " " + b.TipoOperacao; });
+			copia.Vinculos.Sort();
+			copia.Situacoes.Sort();
+			copia.TiposFolha.Sort();
+			copia.TiposSalario.Sort();
+			copia.Proporcionalizacoes.Sort();
 			using (StringWriter texto = new StringWriter())
 			{
 				serializer.Serialize(texto, copia);
 				return texto.ToString();
 			}
+		}
+
+		private static void Ordena<T>(List<T> lista, Converter<T, string> chave)
+		{
+			lista.Sort(delegate(T a, T b) { return string.CompareOrdinal(chave(a), chave(b)); });
 		}
 	}
 }
