@@ -184,7 +184,7 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Localizar_PeloMenu_ALinhaSeguinteQueMostraOTextoEhEditada_NenhumaAvisa()
+		public void Localizar_PeloMenu_ALinhaAposAAtualQueMostraOTextoEhEditada_NenhumaAvisa()
 		{
 			Ambiente.Abre(Empresa);
 			Calculo(8, 1);
@@ -193,18 +193,19 @@ namespace FP.Tests
 			{
 				RadarInstance.FechaEmpresa();
 				Ambiente.Abre(Empresa);
+				form.Show();
 				MenuItem localizar = Ambiente.Campo<MenuItem>(form, "exibirLocalizarMenuItem");
 				Ambiente.Campo<RadarCommandList>(form, "radarCommandList").Atualiza();
 				Assert.True(localizar.Enabled);
-				for (int vez = 0; vez < 2; vez++)
+				Ambiente.AoAbrir<LocalizarForm>(delegate(LocalizarForm pergunta)
 				{
-					Ambiente.AoAbrir<LocalizarForm>(delegate(LocalizarForm pergunta)
-					{
-						Ambiente.Campo<TextBox>(pergunta, "textoTextBox").Text = "/2026";
-						Ambiente.Clica(Ambiente.Campo<Button>(pergunta, "okButton"));
-					});
-					localizar.PerformClick();
-				}
+					Ambiente.Campo<TextBox>(pergunta, "textoTextBox").Text = "/2026";
+					Ambiente.Clica(Ambiente.Campo<Button>(pergunta, "okButton"));
+				});
+				localizar.PerformClick();
+				Assert.Equal(new DateTime(2026, 8, 1), Ambiente.Campo<DataTextBox>(form, "mesAnoTextBox").Data);
+				Ambiente.AoAbrir<LocalizarForm>(delegate(LocalizarForm pergunta) { Ambiente.Clica(Ambiente.Campo<Button>(pergunta, "okButton")); });
+				localizar.PerformClick();
 				Assert.Equal(2, Ambiente.Campo<WKGrid>(form, "wkGrid").GridControl.CurrentRowIndex);
 				Assert.Equal(new DateTime(2026, 9, 1), Ambiente.Campo<DataTextBox>(form, "mesAnoTextBox").Data);
 				Assert.Empty(ambiente.Mensagens);

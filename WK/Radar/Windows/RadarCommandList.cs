@@ -252,16 +252,17 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>Asks for a text, and makes the first row after the current one that shows it the current
-		/// row, as a click does; tells the user when none does.</summary>
+		/// <summary>Asks for a text, and makes the first row after the current one (the record edited) that shows it
+		/// the current row, as a click does; tells the user when none does.</summary>
 		private void OnLocalizar(object sender, EventArgs e)
 		{
+			int atual = grid.LinhaEditada;
 			string texto;
 			using (LocalizarForm pergunta = new LocalizarForm()) texto = pergunta.Pergunta(Form, textoLocalizado);
 			if (texto == null || texto.Length == 0) return;
 			textoLocalizado = texto;
 			List<string[]> linhas = grid.Textos();
-			for (int linha = grid.GridControl.CurrentRowIndex + 1; linha < linhas.Count; linha++)
+			for (int linha = atual + 1; linha < linhas.Count; linha++)
 				if (string.Join(" ", linhas[linha]).IndexOf(texto, StringComparison.CurrentCultureIgnoreCase) >= 0)
 				{
 					grid.Selections.SelectRow(linha);
