@@ -113,16 +113,23 @@ namespace FP.Tests
 			}
 		}
 
+		/// <summary>The individual screen, with the employees of department 2 listed.</summary>
+		private static IndividualUserControl Producao(MainForm form)
+		{
+			IndividualUserControl individual = Ambiente.Campo<IndividualUserControl>(form, "controleAtual");
+			Departamento producao = new Departamento();
+			producao.Id = 2;
+			Ambiente.Chama(individual, "departamentoTreeView_SelecionouDepartamento", null, new DepartamentoTreeViewEventArgs(new Departamento[] { producao }));
+			return individual;
+		}
+
 		[Fact]
 		public void Individual_DepartamentoListaEUmaAlteracaoDeSalarioFicaNoHistorico()
 		{
 			using (MainForm form = new MainForm())
 			{
 				Ambiente.Abre(Empresa);
-				IndividualUserControl individual = Ambiente.Campo<IndividualUserControl>(form, "controleAtual");
-				Departamento producao = new Departamento();
-				producao.Id = 2;
-				Ambiente.Chama(individual, "departamentoTreeView_SelecionouDepartamento", null, new DepartamentoTreeViewEventArgs(new Departamento[] { producao }));
+				IndividualUserControl individual = Producao(form);
 				Assert.Equal(2, Ambiente.Campo<WKGrid>(individual, "wkGridFuncionarios").RowCount);
 
 				Ambiente.Campo<FuncionarioTextBox>(individual, "funcionarioTextBox").IdFuncionario = 1;
@@ -145,10 +152,7 @@ namespace FP.Tests
 			using (MainForm form = new MainForm())
 			{
 				Ambiente.Abre(Empresa);
-				IndividualUserControl individual = Ambiente.Campo<IndividualUserControl>(form, "controleAtual");
-				Departamento producao = new Departamento();
-				producao.Id = 2;
-				Ambiente.Chama(individual, "departamentoTreeView_SelecionouDepartamento", null, new DepartamentoTreeViewEventArgs(new Departamento[] { producao }));
+				IndividualUserControl individual = Producao(form);
 				Ambiente.ClicaLinha(Ambiente.Campo<WKGrid>(individual, "wkGridFuncionarios"), 1);
 				ReajusteFolhaUserControl salarios = Ambiente.Campo<ReajusteFolhaUserControl>(individual, "reajusteFolhaUserControl");
 				Ambiente.Campo<DataTextBox>(salarios, "dataTextBox").Data = new DateTime(2026, 8, 1);

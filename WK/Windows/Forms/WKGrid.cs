@@ -319,15 +319,10 @@ namespace WK.Windows.Forms
 			return lista.IndexOf(registro);
 		}
 
-		/// <summary>The row (1 = first) of the record the editor holds; 0 while it includes one, or holds none listed.
-		/// Without an editor, the current row.</summary>
+		/// <summary>The row (1 = first) of the record the editor holds; 0 while it includes one, or holds none listed.</summary>
 		internal int LinhaEditada
 		{
-			get
-			{
-				if (editor == null) return gridControl.CurrentRowIndex;
-				return editor.EmInclusao || editor.Selecionados.Count == 0 ? 0 : GetIndiceRegistro(lista, editor.Selecionados[0].Inicial) + 1;
-			}
+			get { return editor == null || editor.EmInclusao || editor.Selecionados.Count == 0 ? 0 : GetIndiceRegistro(lista, editor.Selecionados[0].Inicial) + 1; }
 		}
 
 		/// <summary>The record the editor takes for a row: the row's own, unless a grid reads a fuller one.</summary>
