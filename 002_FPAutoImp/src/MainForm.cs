@@ -35,6 +35,7 @@ namespace FPAutoImp
 			importarButton.SetBounds(435, 9, 75, 23);
 			importarButton.Click += delegate { Importa(); };
 			resultadoListBox.SetBounds(10, 42, 500, 248);
+			resultadoListBox.HorizontalScrollbar = true;
 			Controls.AddRange(new Control[] { arquivoLabel, arquivoTextBox, importarButton, resultadoListBox });
 			string[] argumentos = Environment.GetCommandLineArgs();
 			if (argumentos.Length > 1)
