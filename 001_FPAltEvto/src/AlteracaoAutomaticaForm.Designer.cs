@@ -140,7 +140,7 @@ namespace FPAltEvto
             {
                 if( EventosAntigos.ContainsKey( evNovo.Id ) )       // verifica se o evento já existia antes
                 {
-                    EventosNovos.Add( evNovo.IdPadrao, evNovo ); // adiciona na lista de novos eventos
+                    EventosNovos.Add( evNovo.Id, evNovo ); // adiciona na lista de novos eventos
                 }
                 else                                        // se é um novo evento
                 {
