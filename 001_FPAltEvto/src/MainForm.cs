@@ -2319,9 +2319,11 @@ namespace FPAltEvto
             {
                 // Every branch above creates a new object, because the local starts as null and no
                 // "is" test can match; the recovered object therefore never reuses an earlier
-                // instance. An empty or non-numeric Id makes ushort.Parse throw here, and a type
+                // instance. An empty Id or one above 65535 gives 0, which adding refuses, and a type
                 // with no case above returns null.
-                alteracao.IdPadrao = ushort.Parse(this.idPadraoTextBox.Text);
+                ushort idPadrao;
+                ushort.TryParse(this.idPadraoTextBox.Text, out idPadrao);
+                alteracao.IdPadrao = idPadrao;
                 alteracao.TipoAlteracao = tipoAlteracao;
                 alteracao.Comentario = this.comentarioAlteracaoTextBox.Text;
             }
@@ -2649,10 +2651,10 @@ namespace FPAltEvto
         {
             if ((this.idPadraoTextBox.Text != string.Empty))
             {
-                // ushort.Parse throws an OverflowException when the text is above 65535; Numerico
+                // Text above 65535 is not a valid Id and is ignored; Numerico
                 // only limits the box to digits.
-                ushort idPadrao = ushort.Parse(this.idPadraoTextBox.Text);
-                if (idPadrao != 0)
+                ushort idPadrao;
+                if (ushort.TryParse(this.idPadraoTextBox.Text, out idPadrao) && idPadrao != 0)
                 {
                     ushort codigo;
                     // The dictionary stays null until a company has been initialized, so before
@@ -2669,8 +2671,8 @@ namespace FPAltEvto
         {
             if ((this.codPadraoTextBox.Text != string.Empty))
             {
-                ushort idPadrao = ushort.Parse(this.codPadraoTextBox.Text);
-                if (idPadrao != 0)
+                ushort idPadrao;
+                if (ushort.TryParse(this.codPadraoTextBox.Text, out idPadrao) && idPadrao != 0)
                 {
                     ushort id;
                     if (this.dictEvetosSistemaPorCodigo != null && this.dictEvetosSistemaPorCodigo.TryGetValue(idPadrao, out id))

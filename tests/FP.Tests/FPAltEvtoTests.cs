@@ -55,9 +55,10 @@ namespace FP.Tests
 		}
 
 		/// <summary>Fills the change's Id, kind and panel, as the user does, and clicks Adicionar.</summary>
-		private static void Adiciona(MainForm form, ushort idPadrao, TipoAlteracao tipo, string painel, Action<AlteracaoUserControl> preenche)
+		private static void Adiciona(MainForm form, object idPadrao, TipoAlteracao tipo, string painel, Action<AlteracaoUserControl> preenche)
 		{
 			Ambiente.Campo<WKTextBox>(form, "idPadraoTextBox").Text = idPadrao.ToString();
+			Ambiente.Chama(form, "idPadraoTextBox_Validated", null, EventArgs.Empty);
 			Ambiente.Campo<TipoAlteracaoComboBox>(form, "tipoAlteracaoComboBox").TipoAlteracaoSelecionada = tipo;
 			Ambiente.Chama(form, "tipoAlteracaoComboBox_Leave", null, EventArgs.Empty);
 			preenche(Ambiente.Campo<AlteracaoUserControl>(form, painel));
@@ -89,6 +90,8 @@ namespace FP.Tests
 				Ambiente.Chama(form, "okButton_Click", null, EventArgs.Empty);
 				Assert.Equal(0, Ambiente.Campo<WKGrid>(form, "wkGrid").RowCount);
 
+				Adiciona(form, "70000", TipoAlteracao.AlterarValorEvento, "alteracaoValorUserControl",
+					delegate(AlteracaoUserControl p) { Ambiente.Campo<WKValorTextBox>(p, "valorTextBox").Valor = 60m; });
 				Adiciona(form, 2, TipoAlteracao.AlterarValorEvento, "alteracaoValorUserControl",
 					delegate(AlteracaoUserControl p) { Ambiente.Campo<WKValorTextBox>(p, "valorTextBox").Valor = 60m; });
 				Adiciona(form, 3, TipoAlteracao.AlterarCodigoEvento, "alteracaoCodigoUserControl",
@@ -104,7 +107,9 @@ namespace FP.Tests
 					Ambiente.Campo<WKGrid>(form, "alteracoesGrid").Textos().GetRange(1, 4).ConvertAll(delegate(string[] l) { return l[2].Replace(',', '.'); }).ToArray());
 				Ambiente.Chama(form, "okButton_Click", null, EventArgs.Empty);
 			}
-			Assert.StartsWith("Alteração de tabela de evento deve ser", Assert.Single(ambiente.Mensagens));
+			Assert.StartsWith("Alteração de tabela de evento deve ser", ambiente.Mensagens[0]);
+			Assert.Equal("O evento padrão da alteração deve ser informado.", ambiente.Mensagens[1]);
+			Assert.Equal(2, ambiente.Mensagens.Count);
 			AlteracoesEvento salvo = Assert.Single(new AlteracoesEvtoBiz(RadarInstance.EmpresaAtual).Busca());
 			Assert.Equal(4, salvo.GetAlteracoesEvento().Length);
 			Assert.Equal((ushort)33, ((AlteracaoEventoCodigo)salvo.GetAlteracoesEvento()[1]).Codigo);
