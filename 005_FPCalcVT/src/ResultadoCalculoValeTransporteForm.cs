@@ -265,7 +265,7 @@ namespace FPCalcVT
 		{
 			ArrayList alFunc = new ArrayList();
 			ArrayList alLinhas = new ArrayList();
-			ushort qtdPasses = 0;
+			long qtdPasses = 0;
 			decimal total = 0;
 			foreach (LinhaTransporteCalculada linha in List)
 			{
@@ -382,7 +382,8 @@ namespace FPCalcVT
 			}
 			else if (e.Column == linhaGridColumn)
 			{
-				e.Style.Text = GetLinhaTransporte(linha.IdLinhaTransporte).Nome;
+				LinhaTransporte linhaTrans = GetLinhaTransporte(linha.IdLinhaTransporte);
+				e.Style.Text = linhaTrans != null ? linhaTrans.Nome : string.Empty;
 			}
 			else if (e.Column == valorTotalGridColumn)
 			{
