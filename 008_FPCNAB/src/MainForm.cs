@@ -1245,10 +1245,10 @@ namespace FPCNAB
                     {
                         WK.Radar.Integracao.Financeiro.PagamentoCNAB PagamentoCNAB = new WK.Radar.Integracao.Financeiro.PagamentoCNAB();
                         Funcionario f = this.BizFuncionarioFolha.Le(this.selecaoFuncionariosControl.Selecionados[i]);
-                        // Rounds the net amount to whole units using decimal.Round's default
-                        // to-even rule. For example, 1234.50 becomes 1234, 1235.50 becomes 1236,
-                        // and 0.40 becomes 0, which is then skipped.
-                        decimal valorLiquido = decimal.Round(this.BizFolhaFuncionario.GetValorLiquidoFolhaEmpregado(f.Id, c.Id));
+                        // Rounds the net amount to cents using decimal.Round's default to-even
+                        // rule. For example, 1234.505 becomes 1234.50 and 0.40 stays 0.40; a
+                        // result of zero or less is skipped.
+                        decimal valorLiquido = decimal.Round(this.BizFolhaFuncionario.GetValorLiquidoFolhaEmpregado(f.Id, c.Id), 2);
                         if (valorLiquido > 0)
                         {
                             Portador p = this.BizPortadores.Le(f.CodigoBanco);

@@ -51,7 +51,7 @@ namespace FP.Tests
 			julho.Pagamento = new DateTime(2026, 8, 5);
 			new CalculoBiz(RadarInstance.EmpresaAtual).Grava(ref julho);
 			FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection(), centros = new FolhaFuncionarioCollection();
-			folhas.Add(Folha(julho, 1, Evento(1, 2000), Evento(7, 150)));
+			folhas.Add(Folha(julho, 1, Evento(1, 2000.45m), Evento(7, 150)));
 			folhas.Add(Folha(julho, 2, Evento(1, 1000), Evento(10, 1000)));
 			folhas.Add(Folha(julho, 3, Evento(1, 3000)));
 			new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual).Grava(ref julho, ref folhas, ref centros, null);
@@ -169,8 +169,8 @@ namespace FP.Tests
 			Assert.Equal("3410001300001A000000341", linhas[2].Substring(0, 23));
 			Assert.Equal("0120730000000550019 EMPREGADO 1 ", linhas[2].Substring(23, 32));
 			Assert.Equal("05082026BRL", linhas[2].Substring(93, 11));
-			Assert.Equal("000000000185000", linhas[2].Substring(119, 15));
-			Assert.Equal("000003000000000000185000", linhas[3].Substring(17, 24));
+			Assert.Equal("000000000185045", linhas[2].Substring(119, 15));
+			Assert.Equal("000003000000000000185045", linhas[3].Substring(17, 24));
 			Assert.Equal(new string[] { "Arquivo de CNAB gerado com sucesso." }, ambiente.Mensagens);
 			Assert.Equal(new uint[] { 1006 }, WK.Radar.Biz.Repositorio.Le<BaixaAutomatica>(Empresa).Select(b => b.Processo));
 
