@@ -441,9 +441,10 @@ namespace FPCompVal
 
 				if (folhaFuncionario != null)
 				{
-					// Read once per cell; the code, name and date columns use the result without a
-					// null check, while the lookup columns skip the cell when it is null.
+					// Read once per cell; every column skips the cell when the result is null.
 					FuncionarioSimplificado funcionario = this.GridDataSource.FuncionarioBiz.LeSimplificado(folhaFuncionario.IdFuncionario);
+					if (funcionario == null)
+						return;
 
 					if (e.Column == this.codigoGridColumn)
 					{
@@ -597,7 +598,7 @@ namespace FPCompVal
 					FuncionarioSimplificado simpl = GridDataSource.FuncionarioBiz.LeSimplificado(listFF.IdFuncionario);
 
 					// Assigning for every row also un-hides employees who are no longer dismissed.
-					this.GridControl.HideRows[rowIndex] = simpl.EstaDemitido();
+					this.GridControl.HideRows[rowIndex] = (simpl != null) && simpl.EstaDemitido();
 				}
 			}
 			else
