@@ -247,6 +247,8 @@ namespace FPComVal
 		/// </summary>
 		public string GetDescricaoAcumulador(ValorComposicao valorComposicao)
 		{
+			if(descricoes == null)
+				return null;
 			if(valorComposicao is ValorComposicaoMedia)
 				return descricoes[((ValorComposicaoMedia)valorComposicao).TipoInformacaoString] as string;
 			else
