@@ -72,10 +72,15 @@ namespace FPComVal
 
         /// <summary>
         /// Values are matched to fields by their information type; fields with no matching value
-        /// keep what they showed before.
+        /// are set to zero.
         /// </summary>
         public void Mostra ( ValorComposicao valorComposicao )
         {
+            if ( this.controlesPorTipo != null )
+            {
+                foreach ( ValorInformacaoControl controle in this.controlesPorTipo.Values )
+                { controle.Valor = 0 ; }
+            }
             foreach ( ValorFolhaFuncionario valor in valorComposicao.GetValores () )
             {
                 // Types with no field on screen give null from the Hashtable indexer, so "as"
