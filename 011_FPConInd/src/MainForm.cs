@@ -677,7 +677,10 @@ namespace FPConInd
 			calculo = e.Nodes[0].Tag as Calculo;
 
 			if (calculo == null)
-				throw new InvalidOperationException("Cálculo não definido para o item selecionado.");
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
 
 			((VisualizaFolhasConferenciaIndividualControl)controleAtual).ExibeFolhas(calculo, e.Folhas, e.FolhasCentroCusto);
 			this.Cursor = Cursors.Default;
