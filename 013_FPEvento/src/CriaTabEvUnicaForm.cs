@@ -22,7 +22,7 @@ namespace FPEvento
 		private System.ComponentModel.IContainer components = null;
 		private ArrayList tabelasEventos = new ArrayList();
 		/// <summary>
-		/// Stays -1 until the combo loses focus with an item selected.
+		/// Stays -1 until the combo loses focus, or OK or close is used, with an item selected.
 		/// </summary>
 		private int idTabelaEventosSelecionada = -1;
 
@@ -38,6 +38,7 @@ namespace FPEvento
 		{
 			// Exiting the application here ends the message loop, and the caller can then read
 			// IdTabelaEventosSelecionada.
+			tabEventosComboBox_Leave(sender, e);
 			if (this.tabEventosComboBox.SelectedIndex == -1)
 				MostraMsgSelecaoTabelaEvento();
 			else
@@ -165,7 +166,7 @@ namespace FPEvento
 		}
 
 		/// <summary>
-		/// The id is set when focus leaves the combo, by matching the displayed name. If two tables
+		/// The id is set when focus leaves the combo, or on OK or close, by matching the displayed name. If two tables
 		/// share a name, the first one in the list wins.
 		/// </summary>
 		private void tabEventosComboBox_Leave(object sender, System.EventArgs e)
@@ -192,6 +193,7 @@ namespace FPEvento
  			//Capta se o evento de fechamento de tela foi acionado.
 			if (msg.Msg == 0x0010 && msg.HWnd == this.Handle)
 			{
+				tabEventosComboBox_Leave(this, EventArgs.Empty);
 				if (this.tabEventosComboBox.SelectedIndex != -1)
 					Dispose();
 				else
