@@ -1260,6 +1260,8 @@ namespace FPFinanc
 					//enquanto a thread que processa se a variavel que indica o fim da thread não for verdadeiro fica continuamente no loop
 					while ( ! asyncFinanceiro.IsCompleted )
 						Application.DoEvents();
+
+					gravaFinanceiroEventHandler.EndInvoke( asyncFinanceiro );
 					
 					// Runs only when the save returns without an exception. It moves the editor
 					// into insert mode, and OnMostraRegistros then clears the fields and disables
