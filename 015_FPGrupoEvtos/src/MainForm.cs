@@ -1096,27 +1096,28 @@ namespace FPGrupoEvtos
 				// as the composition, and only the difference from the edited list is recorded, as
 				// included and excluded items.
 				List<ItemGrupoEventos> listEventosExcluidos = new List<ItemGrupoEventos>();
+				List<ItemGrupoEventos> listEventosIncluidos = new List<ItemGrupoEventos>(listEventos);
 				
 				GrupoEventos grupoOriginal = this.Editor.GrupoEventosBiz.Le(grupo.Id);
 				ItemGrupoEventos[] eventosOriginais = grupoOriginal.GetItemsComposicaoOriginais();
 
-				// Each original found in the edited list is removed from that list, so what is
+				// Each original found in a copy of the edited list is removed from that copy, so what is
 				// left afterwards is only the newly added events. Originals not found go to the
 				// excluded list. Example: originals {A,B}, edited list {A,C} gives included {C}
 				// and excluded {B}.
 				for (int i = 0; i < eventosOriginais.Length; i++)
 				{
 					bool excluido = false;
-					for (int j = 0; j < listEventos.Count; j++)
+					for (int j = 0; j < listEventosIncluidos.Count; j++)
 					{
 						// Matching uses ==, so whether an original is recognised depends on how
 						// ItemGrupoEventos defines equality; the list was cloned in
 						// OnMostraRegistros.
-						if (listEventos[j] == eventosOriginais[i])
+						if (listEventosIncluidos[j] == eventosOriginais[i])
 						{
 							// Removing by index and breaking right away keeps j valid and removes
 							// at most one duplicate per original.
-							listEventos.RemoveAt(j);
+							listEventosIncluidos.RemoveAt(j);
 							excluido = true;
 							break;
 						}
@@ -1132,12 +1133,12 @@ namespace FPGrupoEvtos
 				grupo.LimpaItemsExcluidos();
 
 				grupo.AdicionaItemComposicao(eventosOriginais);
-				grupo.AdicionaItemIncluidos(listEventos.ToArray());
+				grupo.AdicionaItemIncluidos(listEventosIncluidos.ToArray());
 				grupo.AdicionaItemExcluidos(listEventosExcluidos.ToArray());
 
-				// The list has been consumed by the diff above, so it is emptied rather than left
-				// holding only the included items.
-				listEventos.Clear();
+				// The copy has been consumed by the diff above, so it is emptied; the edited list
+				// itself is kept.
+				listEventosIncluidos.Clear();
 			}
 		}
 
