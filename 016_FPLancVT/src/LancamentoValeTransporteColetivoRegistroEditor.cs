@@ -106,10 +106,11 @@ namespace FPLancVT
 
 		private void OnAbriuEmpresa(object sender, EmpresaEventArgs e)
 		{
-            // Only the entry and line services are repointed here; the employee service keeps the
-            // company it was created with.
+            // The entry and line services are repointed here; an existing employee service is
+            // recreated for the opened company.
             if (this.LancamentoValeTransporteBiz!=null) this.LancamentoValeTransporteBiz.Empresa = e.Empresa;
             if (this.LinhaTransporteBiz!=null) this.LinhaTransporteBiz.Empresa = e.Empresa;
+            if (this.funcionarioFolhaBiz!=null) this.funcionarioFolhaBiz = new FuncionarioFolhaBiz(e.Empresa);
             
             AtualizaDataSource();
 		}
