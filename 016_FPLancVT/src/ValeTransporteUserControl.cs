@@ -86,8 +86,8 @@ namespace FPLancVT
 		}
 
 		/// <summary>
-		/// Created lazily for the company current at first use; it is not rebuilt when
-		/// OnAbriuEmpresa fires.
+		/// Created lazily for the company current at first use; OnAbriuEmpresa discards it so it
+		/// is rebuilt for the newly opened company.
 		/// </summary>
 		public LinhaTransporteBiz LinhaTransporteBiz
 		{
@@ -113,8 +113,7 @@ namespace FPLancVT
 				// InitializeComponent, with the editor's data type kept in step.
 				this.ConfiguraUserControl( TipoLancamentoValeTransporte.Fixo );
 				this.valeTransporteItensEditor.TipoDadoEdicao = typeof( ValeTransporteFixo );
-				// Subscribed to a static-looking event source and never removed in Dispose, so the
-				// handler lives as long as RadarInstance holds it.
+				// Subscribed to a static-looking event source; the handler is removed in Dispose.
 				RadarInstance.AbriuEmpresa += new EmpresaEventHandler( OnAbriuEmpresa );
 			}
 		}
@@ -125,6 +124,7 @@ namespace FPLancVT
 		{
 			if( disposing )
 			{
+				RadarInstance.AbriuEmpresa -= new EmpresaEventHandler( OnAbriuEmpresa );
 				if( components != null )
 				{
 					components.Dispose();
@@ -1163,6 +1163,7 @@ namespace FPLancVT
 		/// </summary>
 		private void OnAbriuEmpresa( object sender, EmpresaEventArgs e )
 		{
+			this.linhaTransporteBiz = null;
 			this.valesTransporteGrid.DataSource = null;
 			this.valesTransporteGrid.Reload();
 		} // OnAbriuEmpresa
