@@ -1236,10 +1236,11 @@ namespace FPMedia
 			// 
 			// eventosCustomValidator
 			// 
-			this.eventosCustomValidator.ControlToValidate = this.evtosDispGrid;
+			this.eventosCustomValidator.ControlToValidate = this.evtosSelecGrid;
 			this.eventosCustomValidator.CustomMessage = false;
 			this.eventosCustomValidator.Enabled = true;
 			this.eventosCustomValidator.ErrorMessage = "Nenhum evento foi informado.";
+			this.eventosCustomValidator.CustomValidation += new CustomValidationEventHandler(this.eventosCustomValidator_CustomValidation);
 			// 
 			// mesesPeriodoNumericValidator
 			// 
@@ -1706,6 +1707,13 @@ namespace FPMedia
 					}
 				}
 			}
+		}
+
+		private void eventosCustomValidator_CustomValidation(object sender, CustomValidationEventArgs e)
+		{
+			IList selecionados = evtosSelecGrid.DataSource as IList;
+			e.IsValid = selecionados != null && selecionados.Count > 0;
+			e.ErrorMessage = "Nenhum evento foi informado.";
 		}
 
 		private void evtosSelecGrid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)

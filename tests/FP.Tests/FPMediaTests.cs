@@ -60,26 +60,30 @@ namespace FP.Tests
 				Ambiente.Abre(Empresa);
 				Assert.Equal("1", Ambiente.Campo<WKTextBox>(form, "codigoTextBox").Text);
 				Preenche(form, "Média de horas extras", TipoMedia.HistoricoFerias, TipoPeriodoMedias.UltimoMesCalculado, "", "0", "1");
-				Ok(form);
-				Preenche(form, "Média de horas extras", TipoMedia.HistoricoFerias, TipoPeriodoMedias.UltimoMesCalculado, "12", "6", "6");
 				WKGrid disponiveis = Ambiente.Campo<WKGrid>(form, "evtosDispGrid");
 				Assert.Equal(3, disponiveis.RowCount);
 				disponiveis.Selections.SelectRow(2);
 				Ambiente.Chama(form, "addEvtoButton_Click", null, EventArgs.Empty);
+				Ok(form);
+				Preenche(form, "Média de horas extras", TipoMedia.HistoricoFerias, TipoPeriodoMedias.UltimoMesCalculado, "12", "6", "6");
 				Ok(form);
 
 				Assert.Equal("2", Ambiente.Campo<WKTextBox>(form, "codigoTextBox").Text);
 				Preenche(form, "Assiduidade", TipoMedia.Assiduidade, TipoPeriodoMedias.MesAnterior, "0", "0", "1");
 				Ambiente.Campo<TipoSituacaoCheckableTextBox>(form, "situacoesCheckableTextBox").SituacoesSelecionadas = new TipoSituacao[] { TipoSituacao.AfastadoDoenca };
 				Ok(form);
+				disponiveis.Selections.SelectRow(1);
+				Ambiente.Chama(form, "addEvtoButton_Click", null, EventArgs.Empty);
+				Ok(form);
 				Assert.Equal(2, Ambiente.Campo<WKGrid>(form, "wkGrid").RowCount);
 			}
-			Assert.Equal(new string[] { "A quantidade de meses no período deve ser informada." }, ambiente.Mensagens.ToArray());
+			Assert.Equal(new string[] { "A quantidade de meses no período deve ser informada.", "Nenhum evento foi informado." }, ambiente.Mensagens.ToArray());
 			MediaEvento[] medias = new MediaEventoBiz(RadarInstance.EmpresaAtual).Busca();
 			Assert.Equal(new ushort[] { 2 }, medias[0].GetEventosBase());
 			Assert.Equal(TipoPeriodoMedias.UltimoMesCalculado, medias[0].TipoPeriodoMedias);
 			Assert.Equal((ushort)6, medias[0].MesesMaiorValor);
 			Assert.Equal(new TipoSituacao[] { TipoSituacao.AfastadoDoenca }, medias[1].Situacoes);
+			Assert.Equal(new ushort[] { 1 }, medias[1].GetEventosBase());
 		}
 
 		[Fact]
@@ -93,6 +97,7 @@ namespace FP.Tests
 			media.TipoValorMedia = TipoValorEvento.Valor;
 			media.TipoPeriodoMedias = TipoPeriodoMedias.UltimoMesCalculado;
 			media.MesesPeriodo = 12;
+			media.AdicionaEventoBase(2);
 			Ambiente.Grava(Empresa, media);
 			using (MainForm form = new MainForm())
 			{
