@@ -77,9 +77,9 @@ namespace FPReaSal
 				{
 				PeriodoMovimentacaoBloqueio periodo = bizReajuste.LePeriodoMovimentacaoBloqueio();
 				ReajusteSalarial reajuste=this.Selecionados[0].Editado as ReajusteSalarial;
-				// Dates strictly before the lock's final date are refused, so a date equal to
-				// DataFinal still reaches the confirmation.
-				if (reajuste.Alteracao.Date<periodo.BloquearAte.DataFinal)
+				// Dates up to and including the lock's final date are refused; later dates
+				// reach the confirmation.
+				if (reajuste.Alteracao.Date<=periodo.BloquearAte.DataFinal)
 				{
 					string messageboxtext=String.Format("Não é permitido excluir reajustes salariais com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).",periodo.BloquearAte.ToString());
 					MessageBox.Show(messageboxtext,"Radar Folha", MessageBoxButtons.OK, MessageBoxIcon.Warning);

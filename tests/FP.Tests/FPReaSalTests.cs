@@ -221,16 +221,16 @@ namespace FP.Tests
 		public void ExcluirColetivo_TiraOsSalariosQueAcrescentou_DentroDoBloqueioRecusa()
 		{
 			Ambiente.Abre(Empresa);
-			Grava(new DateTime(2026, 5, 1), 2);
+			Grava(new DateTime(2026, 6, 30), 2);
 			Grava(new DateTime(2026, 9, 1), 1, 2);
-			Assert.Equal("01/01/2025 2600.00; 01/05/2026 2860.00; 01/09/2026 3146.00", Historico(2));
+			Assert.Equal("01/01/2025 2600.00; 30/06/2026 2860.00; 01/09/2026 3146.00", Historico(2));
 			using (MainForm form = new MainForm())
 			{
 				ColetivoUserControl coletivo = Coletivo(form);
 				Ambiente.Chama(coletivo, "dataTreeView_SelecionouElementoRaiz", null, null);
 				WKGrid grid = Ambiente.Campo<WKGrid>(coletivo, "wkGridReajuste");
 				Ambiente.ClicaLinha(grid, 1);
-				Responde(DialogResult.OK);
+				Responde(DialogResult.Yes);
 				form.Exclui();
 				Ambiente.ClicaLinha(grid, 2);
 				Responde(DialogResult.Yes);
@@ -238,7 +238,7 @@ namespace FP.Tests
 			}
 			Assert.Single(new ReajusteSalarialBiz().Busca(new ReajusteSalarialFiltro()));
 			Assert.Equal("01/01/2025 3800.00", Historico(1));
-			Assert.Equal("01/01/2025 2600.00; 01/05/2026 2860.00", Historico(2));
+			Assert.Equal("01/01/2025 2600.00; 30/06/2026 2860.00", Historico(2));
 		}
 
 		[Fact]
