@@ -1011,13 +1011,13 @@ namespace FPReaSal
 							
 							for ( int iReajusteFuncionario = 0; iReajusteFuncionario < funcionariosEncontrados.Length; iReajusteFuncionario++ )
 							{
-								if ( funcionariosEncontrados[iReajusteFuncionario] == funcionariosSelecionados[iFuncionario] ) funcionariosCandidatos.Add( funcionariosSelecionados[iFuncionario] );
+								if ( funcionariosEncontrados[iReajusteFuncionario] == funcionariosSelecionados[iFuncionario] && !funcionariosCandidatos.Contains( funcionariosSelecionados[iFuncionario] ) ) funcionariosCandidatos.Add( funcionariosSelecionados[iFuncionario] );
 							}
 						}
 					}
 
 					// Count is compared with the number of selected ids. An employee found in more
-					// than one adjustment on that date is added once per match.
+					// than one adjustment on that date is added only once.
 					if ( funcionariosCandidatos.Count == funcionariosSelecionados.Length )
 					{
 						mensagem = "Todos os "+Funcionario.DescricaoTelaPlural+" selecionados já possuem reajustes definidos para "+StringHelper.FormatDateTimeToString( this.dataAlteracaoTextBox.Data );
