@@ -1981,12 +1981,20 @@ namespace FPRec
 			{
 				// Trata compra de participacao, que deve ter o valor forcado como zero
 				WK.Radar.Objetos.CentroCusto centroCusto = this.centroCustoTextBox.CentroSelecionado;
-				// A cost centre whose payment code is 2127 leaves base and rates as they are: no
-				// suggestion is applied and no computed value is refreshed, so earlier values stay
-				// on screen. The check runs only in cost-centre mode; third parties always get
-				// suggestions.
+				// A cost centre whose payment code is 2127 gets base, rates and computed values
+				// forced to zero, and no suggestion is applied. The check runs only in cost-centre
+				// mode; third parties always get suggestions.
 				if ((centroCusto != null) && (centroCusto.CodigoPagamento == (ushort)2127))
+				{
+					this.inssBaseTextBox.Valor = 0;
+					this.inssAliqTextBox.Valor = 0;
+					this.ratAliqTextBox.Valor = 0;
+					this.outrasEntAliqTextBox.Valor = 0;
+					this.inssValorTextBox.Valor = 0;
+					this.ratValorTextBox.Valor = 0;
+					this.outrasEntValorTextBox.Valor = 0;
 					return;
+				}
 			}
 
 			// Recupera recebimento e valores sugeridos

@@ -187,14 +187,14 @@ namespace FP.Tests
 			using (MainForm form = Abre())
 			{
 				Nota(form, 1, new DateTime(2026, 12, 10));
-				Ambiente.Campo<CentroCustoTextBox>(form, "centroCustoTextBox").IdCentro = 2;
-				ValorBruto(form, 5000m);
-				Assert.Equal(0m, Valor(form, "inssBaseTextBox").Valor);
 				Ambiente.Campo<CentroCustoTextBox>(form, "centroCustoTextBox").IdCentro = 1;
 				Ambiente.Campo<FilialTextBox>(form, "filialTextBox").IdFilial = 3;
 				ValorBruto(form, 5000m);
 				Assert.Equal(new decimal[] { 5000m, 0m }, new decimal[] { Valor(form, "inssBaseTextBox").Valor, Valor(form, "inssAliqTextBox").Valor });
 				Assert.False(Valor(form, "ratAliqTextBox").Enabled);
+				Ambiente.Campo<CentroCustoTextBox>(form, "centroCustoTextBox").IdCentro = 2;
+				ValorBruto(form, 5000m);
+				Assert.Equal(0m, Valor(form, "inssBaseTextBox").Valor);
 			}
 		}
 
