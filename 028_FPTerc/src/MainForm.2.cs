@@ -239,7 +239,8 @@ namespace FPTerc
 					{
 						// Every record in the tree is reformatted to the new mask and saved before
 						// the grid and editor are refreshed.
-						TrocaClassificacaoTree(treeView.TopNode, frm.Mascara);
+						foreach (TreeNode raiz in treeView.Nodes)
+							TrocaClassificacaoTree(raiz, frm.Mascara);
 						IList lista = new ArrayList();
 						if (treeView.SelectedNode != null)
 						{
