@@ -411,6 +411,8 @@ namespace FPTerc
             grauInstrucaoComboBox.SelectedEnumValue = TipoGrauInstrucao.None;
             nacionalidadeComboBox.SelectedEnumValue = TipoNacionalidade.None;
             dataNascimentoTextBox.Text = String.Empty;
+            dataCTPSTextBox.Text = String.Empty;
+            dataRGTextBox.Text = String.Empty;
             carneCheckBox.Checked = false;
             faixaContribuicaoTextBox.Text = String.Empty;
             fatorTempoServicoTextBox.Text = String.Empty;
