@@ -137,7 +137,7 @@ namespace FPTerc
             this.empresaValidator.Enabled = true;
             this.empresaValidator.ErrorMessage = "A participação da empresa não pode ser zero";
             this.empresaValidator.MaxValue = null;
-            this.empresaValidator.MinValue = "0,00";
+            this.empresaValidator.MinValue = "0,01";
             this.empresaValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal;
             // 
             // ParticipacaoControl
