@@ -56,6 +56,7 @@ namespace FPCalcProv
 		{
 			this.GravaRegistros += new RegistroEventHandler(OnGravaRegistros);
 			this.RegistrosGravados += new RegistroEventHandler(OnRegistrosGravados);
+			RadarInstance.AbriuEmpresa += delegate { biz = null; bizCalculo = null; bizFuncionario = null; bizTransferenciaSemOnus = null; };
 		}
 
 

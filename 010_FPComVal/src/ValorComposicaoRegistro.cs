@@ -186,6 +186,8 @@ namespace FPComVal
 		{
 			if(ComposicaoValoresBiz != null)
 				ComposicaoValoresBiz.Empresa = e.Empresa;
+			if(funcionarioBiz != null)
+				funcionarioBiz.Empresa = e.Empresa;
 
 			// Atualiza as listas do editor.
 			AtualizaListaFuncionarios(null);

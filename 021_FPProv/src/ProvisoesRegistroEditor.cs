@@ -42,6 +42,7 @@ namespace FPProv
 		{
 			base.GravaRegistros += new RegistroEventHandler(OnGravaRegistros);
 			base.RegistrosGravados += new RegistroEventHandler(OnRegistrosGravados);
+			RadarInstance.AbriuEmpresa += delegate { bizProvisao = null; bizCalculo = null; bizFuncionario = null; };
 		}
 
 		private void OnRegistrosGravados(object sender, RegistroEventArgs e)
