@@ -127,6 +127,9 @@ namespace FP.Tests
 				Ambiente.Campo<WKTextBox>(plano, "coberturaTextBox").Text = "Nacional";
 				Ambiente.Campo<WKValorTextBox>(plano, "valorPlanoTextBox").Valor = 250;
 				ParticipacaoControl participacao = Ambiente.Campo<ParticipacaoControl>(plano, "participacaoControl");
+				participacao.Empresa = 0;
+				participacao.Empregado = 100;
+				Ok(form);
 				participacao.Empresa = 70;
 				participacao.Empregado = 30;
 				Ok(form);
@@ -136,15 +139,24 @@ namespace FP.Tests
 				C<WK.Radar.Windows.CargoTextBox>(form, "cargoTextBox").Text = "1";
 				C<CategoriaTextBox>(form, "categoriaTextBox").Text = "13";
 				C<OcorrenciaF4TextBox>(form, "ocorrenciaTextBox").Text = "1";
+				C<DataTextBox>(form, "dataCTPSTextBox").Data = C<DataTextBox>(form, "dataRGTextBox").Data = new DateTime(2020, 1, 10);
+				Ok(form);
+				Novo(form, true, TipoTerceiro.ContribuinteIndividual, "1.4", "Maria Autônoma");
+				Inscricao(form, TipoInscricao.NIT, "120.45678.90-0");
+				C<WK.Radar.Windows.CargoTextBox>(form, "cargoTextBox").Text = "1";
+				C<CategoriaTextBox>(form, "categoriaTextBox").Text = "13";
+				C<OcorrenciaF4TextBox>(form, "ocorrenciaTextBox").Text = "1";
 				Ok(form);
 
-				Assert.Empty(ambiente.Mensagens);
+				Assert.Equal(new string[] { "A participação da empresa não pode ser zero" }, ambiente.Mensagens.ToArray());
 				TerceiroBiz biz = new TerceiroBiz(RadarInstance.EmpresaAtual);
 				Assert.IsType<TerceiroGrupo>(biz.Existe((ushort)1));
 				Assert.Equal("11.222.333/0001-81", ((Transporte)biz.Existe("1.01")).NumeroInscricao);
 				PlanoSaude gravado = (PlanoSaude)biz.Existe("1.02");
 				Assert.Equal(new decimal[] { 250, 70, 30 }, new decimal[] { gravado.ValorPlano, gravado.ValorEmpresa, gravado.ValorEmpregado });
 				Assert.Equal(13, ((ContribuinteIndividual)biz.Existe("1.03")).CodigoCategoria);
+				Assert.Equal(new DateTime(2020, 1, 10), ((ContribuinteIndividual)biz.Existe("1.03")).DataEmissaoRG);
+				Assert.Equal(DateTime.MinValue, ((ContribuinteIndividual)biz.Existe("1.04")).DataEmissaoCTPS);
 			}
 		}
 
