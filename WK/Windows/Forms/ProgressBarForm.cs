@@ -66,7 +66,9 @@ namespace WK.Windows.Forms
 				ultimo = progresso;
 				concluido = progresso.Atual >= progresso.Total;
 			}
-			if (IsHandleCreated) BeginInvoke(new MethodInvoker(Mostra));
+			// The form may close on the UI thread between the check and the call; then there is nothing to show.
+			try { if (IsHandleCreated) BeginInvoke(new MethodInvoker(Mostra)); }
+			catch (InvalidOperationException) { }
 		}
 
 		/// <summary>Shows the last step told; at the end, closes.</summary>
