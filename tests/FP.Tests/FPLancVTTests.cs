@@ -170,13 +170,24 @@ namespace FP.Tests
 				Vale(vales, 1, new DateTime(2026, 8, 1), DateTime.MinValue, "22", "adicionarButton");
 				Vale(vales, 1, new DateTime(2027, 1, 1), DateTime.MinValue, "22", "adicionarButton");
 				Assert.Single(vales.LancamentoValeTransporte.GetValesTransporte());
+
+				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(ambiente.Dados, "empresas/Outra"));
+				Ambiente.Grava("Outra", Funcionario(1, new DateTime(2023, 3, 1)));
+				Ambiente.Grava("Outra", Linha(1));
+				PeriodoMovimentacaoBloqueio periodo = new PeriodoMovimentacaoBloqueio();
+				periodo.TerminoMovimentacao = new MesAno(12, 2027);
+				periodo.BloquearAte = new MesAno(12, 2026);
+				Ambiente.Grava("Outra", periodo);
+				Ambiente.Abre("Outra");
+				Vale(Individual(form, 1), 1, new DateTime(2026, 8, 1), DateTime.MinValue, "22", "adicionarButton");
 			}
 			Assert.Equal(new string[] {
 				"A quantidade de vales-transporte deve ser informada.",
 				"Vigência inicial deve ser maior que o mês/ano de bloqueio de lançamentos definido nas propriedades gerais (06/2026).",
 				"A data de término da vigência deve ser maior que a data de início",
 				"Vigência inicial ou final deve ser menor ou igual ao campo \"Mês Final\" do período de movimentação do Radar Empresarial (12/2027).",
-				"Já existe um vale-transporte desta linha com vigência coincidindo com a informada." }, ambiente.Mensagens.ToArray());
+				"Já existe um vale-transporte desta linha com vigência coincidindo com a informada.",
+				"Vigência inicial deve ser maior que o mês/ano de bloqueio de lançamentos definido nas propriedades gerais (12/2026)." }, ambiente.Mensagens.ToArray());
 		}
 
 		[Fact]
