@@ -89,6 +89,7 @@ namespace FP.Tests
 			{
 				foreach (string caixa in new string[] { "qtdEmpTextBox", "qtdLinhasTextBox", "totalPassesTextBox", "totalTextBox" })
 					totais.Add(Ambiente.Campo<TextBox>(form, caixa).Text);
+				Ambiente.Campo<WKGrid>(form, "vtGrid").Textos();
 				form.DialogResult = DialogResult.OK;
 			});
 			return totais;
@@ -169,6 +170,7 @@ namespace FP.Tests
 		{
 			Ambiente.Abre(Empresa);
 			Calculo(9, 2, 3);
+			new LinhaTransporteBiz(RadarInstance.EmpresaAtual).Exclui(1);
 			List<string> totais;
 			using (MainForm form = new MainForm())
 			{
