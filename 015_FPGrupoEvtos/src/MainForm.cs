@@ -1135,10 +1135,6 @@ namespace FPGrupoEvtos
 				grupo.AdicionaItemComposicao(eventosOriginais);
 				grupo.AdicionaItemIncluidos(listEventosIncluidos.ToArray());
 				grupo.AdicionaItemExcluidos(listEventosExcluidos.ToArray());
-
-				// The copy has been consumed by the diff above, so it is emptied; the edited list
-				// itself is kept.
-				listEventosIncluidos.Clear();
 			}
 		}
 
