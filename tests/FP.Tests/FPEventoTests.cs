@@ -292,6 +292,9 @@ namespace FP.Tests
 				tabelas.SelectedIndex = 1;
 				Ambiente.Chama(form, "tabEventosComboBox_Leave", null, EventArgs.Empty);
 				Assert.Equal(7, form.IdTabelaEventosSelecionada);
+				tabelas.SelectedIndex = 0;
+				Ambiente.Chama(form, "WndProc", Message.Create(form.Handle, 0x0010, IntPtr.Zero, IntPtr.Zero));
+				Assert.Equal(1, form.IdTabelaEventosSelecionada);
 			}
 		}
 
