@@ -148,7 +148,7 @@ namespace FPCMaoObra
     /// Situation types whose absences are ignored by the leave check when allocating a group of
     /// employees.
     /// </summary>
-    private TipoSituacao[] afastamentosDescosiderados = new TipoSituacao[] { (TipoSituacao)1, (TipoSituacao)6, (TipoSituacao)5, (TipoSituacao)30, (TipoSituacao)31 };
+    private TipoSituacao[] afastamentosDesconsiderados = new TipoSituacao[] { (TipoSituacao)1, (TipoSituacao)6, (TipoSituacao)5, (TipoSituacao)30, (TipoSituacao)31 };
     private ContextoGFIP contexto;
     #endregion
 
@@ -1492,9 +1492,9 @@ namespace FPCMaoObra
               	foreach (Afastamento afastamento in afastamentos)
               	{
               		Situacao situacao = this.ContextoGFIP.SituacaoBiz.Le(afastamento.IdSituacao);
-              		// Situation types listed in afastamentosDescosiderados never block an
+              		// Situation types listed in afastamentosDesconsiderados never block an
               		// allocation; only other types get the overlap test.
-              		if(Array.IndexOf<TipoSituacao>(this.afastamentosDescosiderados, situacao.TipoSituacao) == -1)
+              		if(Array.IndexOf<TipoSituacao>(this.afastamentosDesconsiderados, situacao.TipoSituacao) == -1)
               		{
               			// An absence blocks the allocation if its start or end falls inside the
               			// allocation period as DateTimeHelper.DataNoPeriodo judges it, if it has
@@ -1577,19 +1577,19 @@ namespace FPCMaoObra
     /// </summary>
     private void MostraOcorrencias(OcorrenciaCollection ocorrencias)
     {
-      OcorrenciaCollection listaOcorrensAux = new OcorrenciaCollection();
+      OcorrenciaCollection listaOcorrencias = new OcorrenciaCollection();
 
       foreach (OcorrenciaException ex in ocorrencias)
       {
         OcorrenciaFuncionarioSimplificadoException ocorrenciaFunc;
         ocorrenciaFunc = new OcorrenciaFuncionarioSimplificadoException(this.Editor.FuncionarioBiz.LeSimplificado(Conversao.ParaUint(ex.DetalheMessage)), ex.Message);
-        listaOcorrensAux.Add(ocorrenciaFunc);
+        listaOcorrencias.Add(ocorrenciaFunc);
       }
 
       WKGridColumnCollection colunas = new WKGridColumnCollection(
         new WKGridColumn[] { new WKGridColumn("Descrição", 280, "Message"),
                                      new WKGridColumn(StringHelper.FirstCharToUpper(Funcionario.DescricaoTela), 120, "Funcionario.Nome") });
-      OcorrenciaForm.MostraOcorrencias(listaOcorrensAux,colunas, this);
+      OcorrenciaForm.MostraOcorrencias(listaOcorrencias,colunas, this);
     }
 
     /// <summary>

@@ -9,13 +9,13 @@ namespace FPCmpINSS
         [STAThread]
         public static void Main()
         {
-            RadarWinApp appliction = new RadarWinApp();
+            RadarWinApp app = new RadarWinApp();
 
-            appliction.Nome = "Cadastro de Compensações de INSS";
+            app.Nome = "Cadastro de Compensações de INSS";
             // Name and module are set before Run opens the main form.
             RadarInstance.Modulo = WK.Radar.Modulo.CompensaçãoINSS;
             
-            appliction.Run(typeof(MainForm));
+            app.Run(typeof(MainForm));
         }
     }
 }

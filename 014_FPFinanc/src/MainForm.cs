@@ -96,17 +96,17 @@ namespace FPFinanc
 		private System.Windows.Forms.Label descricaoTipoLabel;
 		private System.Windows.Forms.CheckBox previsaoCheckBox;
 
-		private ChaveComposta chaveRegsitro = ChaveComposta.MinValue;
+		private ChaveComposta chaveRegistro = ChaveComposta.MinValue;
 
 		public ChaveComposta ChaveRegistro
 		{
 			get
 			{
-				return this.chaveRegsitro;
+				return this.chaveRegistro;
 			}
 			set
 			{
-				this.chaveRegsitro = value;
+				this.chaveRegistro = value;
 			}
 		}
 

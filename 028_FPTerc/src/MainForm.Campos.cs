@@ -71,7 +71,7 @@ namespace FPTerc
 		private System.Windows.Forms.MenuItem exportacaoSeguroMenuItem;
 		private System.Windows.Forms.MenuItem exportacaoGeralMenuItem;
 		private System.Windows.Forms.MenuItem exportacaoCooperativaTrabalhoMenuItem;
-		private System.Windows.Forms.MenuItem exportacaoProdutorRualMenuItem;
+		private System.Windows.Forms.MenuItem exportacaoProdutorRuralMenuItem;
 		private System.Windows.Forms.MenuItem separator1MenuItem;
 		private System.Windows.Forms.MenuItem arquivoImprimirMenuItem;
 		private System.Windows.Forms.MenuItem separator2MenuItem;

@@ -75,7 +75,7 @@ namespace FPTerc
             this.exportacaoSeguroMenuItem = new System.Windows.Forms.MenuItem();
             this.exportacaoGeralMenuItem = new System.Windows.Forms.MenuItem();
             this.exportacaoCooperativaTrabalhoMenuItem = new System.Windows.Forms.MenuItem();
-            this.exportacaoProdutorRualMenuItem = new System.Windows.Forms.MenuItem();
+            this.exportacaoProdutorRuralMenuItem = new System.Windows.Forms.MenuItem();
             this.separator1MenuItem = new System.Windows.Forms.MenuItem();
             this.arquivoImprimirMenuItem = new System.Windows.Forms.MenuItem();
             this.separator2MenuItem = new System.Windows.Forms.MenuItem();
@@ -657,7 +657,7 @@ namespace FPTerc
             this.exportacaoSeguroMenuItem,
             this.exportacaoGeralMenuItem,
             this.exportacaoCooperativaTrabalhoMenuItem,
-            this.exportacaoProdutorRualMenuItem});
+            this.exportacaoProdutorRuralMenuItem});
             this.exportacaoMenuItem.Text = "&Exportar...";
             // 
             // exportacaoGrupoMenuItem
@@ -708,11 +708,11 @@ namespace FPTerc
             this.exportacaoCooperativaTrabalhoMenuItem.Index = 7;
             this.exportacaoCooperativaTrabalhoMenuItem.Text = "C&ooperativa de Trabalho...";
             // 
-            // exportacaoProdutorRualMenuItem
+            // exportacaoProdutorRuralMenuItem
             // 
-            this.radarCommandList.SetCommand(this.exportacaoProdutorRualMenuItem, this.exportacaoProdutorRuralCommand);
-            this.exportacaoProdutorRualMenuItem.Index = 8;
-            this.exportacaoProdutorRualMenuItem.Text = "P&rodutor Rural...";
+            this.radarCommandList.SetCommand(this.exportacaoProdutorRuralMenuItem, this.exportacaoProdutorRuralCommand);
+            this.exportacaoProdutorRuralMenuItem.Index = 8;
+            this.exportacaoProdutorRuralMenuItem.Text = "P&rodutor Rural...";
             // 
             // separator1MenuItem
             // 
