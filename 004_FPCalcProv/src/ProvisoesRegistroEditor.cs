@@ -205,9 +205,9 @@ namespace FPCalcProv
 				calculoEditado.TemValoresAlterados = parametros.ManterValoresAlterados;
 				// The status is checked against the base calculation as stored, just before the
 				// provision calculation is written.
-				WK.Radar.Folha.Objetos.Calculo situacao = this.BizCalculo.Le(calculoEditado.IdCalculo);
+				WK.Radar.Folha.Objetos.Calculo calculoBase = this.BizCalculo.Le(calculoEditado.IdCalculo);
 
-				calculoEditado.VerificaSituacao(situacao);
+				calculoEditado.VerificaSituacao(calculoBase);
 				this.BizProvisao.GravaCalculo(ref calculoEditado);
 	
 			}

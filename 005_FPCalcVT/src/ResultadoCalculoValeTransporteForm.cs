@@ -300,9 +300,9 @@ namespace FPCalcVT
 				{
 					foreach (ushort idFilial in arFilialsIds)
 					{
-						foreach (Filial trans in arFilial)
+						foreach (Filial filial in arFilial)
 						{
-							if (trans.Id == idFilial && func.IdFilial == idFilial)
+							if (filial.Id == idFilial && func.IdFilial == idFilial)
 								filialValida = true;
 						}
 					}

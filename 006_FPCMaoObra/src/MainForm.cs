@@ -99,7 +99,7 @@ namespace FPCMaoObra
     private WK.Windows.Forms.Validators.RequiredFieldValidator terceiroRequiredFieldValidator;
     private WK.Windows.Forms.Validators.CustomValidator alocacaoCustomValidator;
     private WK.Radar.Windows.FuncionarioSelecaoTextBox funcionarioSelecaoTextBox1;
-    private WK.Windows.Forms.WKToolTipLabel testeLabel;
+    private WK.Windows.Forms.WKToolTipLabel funcionarioDescricaoLabel;
     private System.Windows.Forms.Label label5;
     private System.ComponentModel.IContainer components;
     #endregion
@@ -301,7 +301,7 @@ namespace FPCMaoObra
       this.terceiroTextBox = new WK.Radar.Folha.Windows.TerceiroTextBox();
       this.descTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
       this.alocacoesGroupBox = new System.Windows.Forms.GroupBox();
-      this.testeLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+      this.funcionarioDescricaoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
       this.funcionarioSelecaoTextBox1 = new WK.Radar.Windows.FuncionarioSelecaoTextBox();
       this.label5 = new System.Windows.Forms.Label();
       this.removerButton = new System.Windows.Forms.Button();
@@ -775,7 +775,7 @@ namespace FPCMaoObra
       this.formDataBinder.SetBindFormat(this.alocacoesGroupBox, WK.Windows.Forms.DataBindFormat.StandardFormat);
       this.formDataBinder.SetBindProperty(this.alocacoesGroupBox, null);
       this.radarCommandList.SetCommand(this.alocacoesGroupBox, null);
-      this.alocacoesGroupBox.Controls.Add(this.testeLabel);
+      this.alocacoesGroupBox.Controls.Add(this.funcionarioDescricaoLabel);
       this.alocacoesGroupBox.Controls.Add(this.funcionarioSelecaoTextBox1);
       this.alocacoesGroupBox.Controls.Add(this.label5);
       this.alocacoesGroupBox.Controls.Add(this.removerButton);
@@ -793,17 +793,17 @@ namespace FPCMaoObra
       this.alocacoesGroupBox.TabStop = false;
       this.alocacoesGroupBox.Text = "Alocações";
       // 
-      // testeLabel
+      // funcionarioDescricaoLabel
       // 
-      this.testeLabel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-      this.formDataBinder.SetBindActions(this.testeLabel, WK.Windows.Forms.DataBindActions.All);
-      this.formDataBinder.SetBindFormat(this.testeLabel, WK.Windows.Forms.DataBindFormat.StandardFormat);
-      this.formDataBinder.SetBindProperty(this.testeLabel, null);
-      this.radarCommandList.SetCommand(this.testeLabel, null);
-      this.testeLabel.Location = new System.Drawing.Point(163, 132);
-      this.testeLabel.Name = "testeLabel";
-      this.testeLabel.Size = new System.Drawing.Size(347, 13);
-      this.testeLabel.TabIndex = 7;
+      this.funcionarioDescricaoLabel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+      this.formDataBinder.SetBindActions(this.funcionarioDescricaoLabel, WK.Windows.Forms.DataBindActions.All);
+      this.formDataBinder.SetBindFormat(this.funcionarioDescricaoLabel, WK.Windows.Forms.DataBindFormat.StandardFormat);
+      this.formDataBinder.SetBindProperty(this.funcionarioDescricaoLabel, null);
+      this.radarCommandList.SetCommand(this.funcionarioDescricaoLabel, null);
+      this.funcionarioDescricaoLabel.Location = new System.Drawing.Point(163, 132);
+      this.funcionarioDescricaoLabel.Name = "funcionarioDescricaoLabel";
+      this.funcionarioDescricaoLabel.Size = new System.Drawing.Size(347, 13);
+      this.funcionarioDescricaoLabel.TabIndex = 7;
       // 
       // funcionarioSelecaoTextBox1
       // 
@@ -812,7 +812,7 @@ namespace FPCMaoObra
       this.formDataBinder.SetBindFormat(this.funcionarioSelecaoTextBox1, WK.Windows.Forms.DataBindFormat.StandardFormat);
       this.formDataBinder.SetBindProperty(this.funcionarioSelecaoTextBox1, null);
       this.radarCommandList.SetCommand(this.funcionarioSelecaoTextBox1, null);
-      this.funcionarioSelecaoTextBox1.DescricaoLabel = this.testeLabel;
+      this.funcionarioSelecaoTextBox1.DescricaoLabel = this.funcionarioDescricaoLabel;
       this.funcionarioSelecaoTextBox1.FilialTextBox = this.filialTextBox;
       this.funcionarioSelecaoTextBox1.Location = new System.Drawing.Point(77, 125);
       this.funcionarioSelecaoTextBox1.Name = "funcionarioSelecaoTextBox1";

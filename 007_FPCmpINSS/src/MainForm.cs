@@ -73,7 +73,7 @@ namespace FPCmpINSS {
 		private WK.Radar.Folha.Windows.CompetenciaTextBox bloqueioInicioTextBox;
 		private WK.Windows.Forms.DataTextBox pagamentoTextBox;
 		private WK.Windows.Forms.WKValorTextBox saldoFinalTextBox;
-		private WK.Radar.Folha.Windows.TipoOrigemCmpINSSComboBox tipoCentralizacaoComboBox1;
+		private WK.Radar.Folha.Windows.TipoOrigemCmpINSSComboBox tipoOrigemComboBox;
 		private WK.Radar.Folha.Windows.CompetenciaTextBox competenciaTextBox;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label label5;
@@ -325,7 +325,7 @@ namespace FPCmpINSS {
 			this.label15 = new System.Windows.Forms.Label();
 			this.restituicaoTextBox = new WK.Windows.Forms.DataTextBox();
 			this.label14 = new System.Windows.Forms.Label();
-			this.tipoCentralizacaoComboBox1 = new WK.Radar.Folha.Windows.TipoOrigemCmpINSSComboBox();
+			this.tipoOrigemComboBox = new WK.Radar.Folha.Windows.TipoOrigemCmpINSSComboBox();
 			this.competenciaTextBox = new WK.Radar.Folha.Windows.CompetenciaTextBox();
 			this.label16 = new System.Windows.Forms.Label();
 			this.valorCompensarTextBox = new WK.Windows.Forms.WKValorTextBox();
@@ -1410,22 +1410,22 @@ namespace FPCmpINSS {
 			this.label14.TabIndex = 23;
 			this.label14.Text = "Restituição:";
 			// 
-			// tipoCentralizacaoComboBox1
+			// tipoOrigemComboBox
 			// 
-			this.consumosFormDataBinder.SetBindActions(this.tipoCentralizacaoComboBox1, WK.Windows.Forms.DataBindActions.None);
-			this.formDataBinder.SetBindActions(this.tipoCentralizacaoComboBox1, WK.Windows.Forms.DataBindActions.None);
-			this.consumosFormDataBinder.SetBindFormat(this.tipoCentralizacaoComboBox1, WK.Windows.Forms.DataBindFormat.Text);
-			this.formDataBinder.SetBindFormat(this.tipoCentralizacaoComboBox1, WK.Windows.Forms.DataBindFormat.Text);
-			this.formDataBinder.SetBindProperty(this.tipoCentralizacaoComboBox1, "TipoOrigem");
-			this.consumosFormDataBinder.SetBindProperty(this.tipoCentralizacaoComboBox1, null);
-			this.radarCommandList.SetCommand(this.tipoCentralizacaoComboBox1, null);
-			this.tipoCentralizacaoComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.tipoCentralizacaoComboBox1.Filtro = new string[0];
-			this.tipoCentralizacaoComboBox1.FormattingEnabled = true;
-			this.tipoCentralizacaoComboBox1.Location = new System.Drawing.Point(100, 131);
-			this.tipoCentralizacaoComboBox1.Name = "tipoCentralizacaoComboBox1";
-			this.tipoCentralizacaoComboBox1.Size = new System.Drawing.Size(120, 21);
-			this.tipoCentralizacaoComboBox1.TabIndex = 14;
+			this.consumosFormDataBinder.SetBindActions(this.tipoOrigemComboBox, WK.Windows.Forms.DataBindActions.None);
+			this.formDataBinder.SetBindActions(this.tipoOrigemComboBox, WK.Windows.Forms.DataBindActions.None);
+			this.consumosFormDataBinder.SetBindFormat(this.tipoOrigemComboBox, WK.Windows.Forms.DataBindFormat.Text);
+			this.formDataBinder.SetBindFormat(this.tipoOrigemComboBox, WK.Windows.Forms.DataBindFormat.Text);
+			this.formDataBinder.SetBindProperty(this.tipoOrigemComboBox, "TipoOrigem");
+			this.consumosFormDataBinder.SetBindProperty(this.tipoOrigemComboBox, null);
+			this.radarCommandList.SetCommand(this.tipoOrigemComboBox, null);
+			this.tipoOrigemComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.tipoOrigemComboBox.Filtro = new string[0];
+			this.tipoOrigemComboBox.FormattingEnabled = true;
+			this.tipoOrigemComboBox.Location = new System.Drawing.Point(100, 131);
+			this.tipoOrigemComboBox.Name = "tipoOrigemComboBox";
+			this.tipoOrigemComboBox.Size = new System.Drawing.Size(120, 21);
+			this.tipoOrigemComboBox.TabIndex = 14;
 			// 
 			// competenciaTextBox
 			// 
@@ -1552,7 +1552,7 @@ namespace FPCmpINSS {
 			this.dataPanel.Controls.Add(this.bloqueioInicioTextBox);
 			this.dataPanel.Controls.Add(this.pagamentoTextBox);
 			this.dataPanel.Controls.Add(this.saldoFinalTextBox);
-			this.dataPanel.Controls.Add(this.tipoCentralizacaoComboBox1);
+			this.dataPanel.Controls.Add(this.tipoOrigemComboBox);
 			this.dataPanel.Controls.Add(this.competenciaTextBox);
 			this.dataPanel.Controls.Add(this.label1);
 			this.dataPanel.Controls.Add(this.codigoTextBox);
@@ -2088,7 +2088,7 @@ namespace FPCmpINSS {
 						e.ErrorMessage = string.Format("Não é permitido alterar o campo \"Pagamento\". A competência é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", pmb.BloquearAte.ToString());
 					}
 
-					if(registroEditado.TipoOrigem != tipoCentralizacaoComboBox1.TipoOrigemCmpINSSSelecionado) {
+					if(registroEditado.TipoOrigem != tipoOrigemComboBox.TipoOrigemCmpINSSSelecionado) {
 						e.IsValid = false;
 						e.ErrorMessage = string.Format("Não é permitido alterar o campo \"Origem\". A competência é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", pmb.BloquearAte.ToString());
 					}

@@ -593,9 +593,9 @@ namespace FPCompVal
 				// Seta rows como ocultos
 				for (int rowIndex = this.RowCount; rowIndex >= 1; rowIndex--)
 				{
-					FolhaFuncionario listFF = this.GridControl.GetDataSourceFromRow(rowIndex) as FolhaFuncionario;
+					FolhaFuncionario folha = this.GridControl.GetDataSourceFromRow(rowIndex) as FolhaFuncionario;
 
-					FuncionarioSimplificado simpl = GridDataSource.FuncionarioBiz.LeSimplificado(listFF.IdFuncionario);
+					FuncionarioSimplificado simpl = GridDataSource.FuncionarioBiz.LeSimplificado(folha.IdFuncionario);
 
 					// Assigning for every row also un-hides employees who are no longer dismissed.
 					this.GridControl.HideRows[rowIndex] = (simpl != null) && simpl.EstaDemitido();

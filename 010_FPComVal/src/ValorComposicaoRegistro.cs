@@ -289,7 +289,7 @@ namespace FPComVal
 				if(valorComposicao != null)
 				{
 					ValorComposicaoCollection[] collections = valorComposicao.GetCollections();
-					ArrayList idsExcluidos = new ArrayList();
+					ArrayList tiposGravados = new ArrayList();
 					for (int j = 0; j < collections.Length; j++)
 					{
 						// Collections with an undefined payroll type are skipped and not recorded.
@@ -304,7 +304,7 @@ namespace FPComVal
 							throw new WKConsistenciaException("Nenhuma composição de valores foi adicionada.");
 
 						ComposicaoValoresBiz.Grava(ref collections[j], false);
-						idsExcluidos.Add(collections[j].TipoFolha);
+						tiposGravados.Add(collections[j].TipoFolha);
 					}
 
 					ValorComposicaoFiltro filtro = new ValorComposicaoFiltro();
@@ -313,8 +313,8 @@ namespace FPComVal
 					foreach(ValorComposicaoCollection col in composicoesRecuperadas)
 					{
 						bool remover = true;
-						foreach(TipoFolha id in idsExcluidos)
-							if(id == col.TipoFolha)
+						foreach(TipoFolha tipo in tiposGravados)
+							if(tipo == col.TipoFolha)
 								remover = false;
 						if(!remover)
 							continue;

@@ -654,9 +654,9 @@ namespace FPComVal
 							collection.Add(valorEdicao);
 							DataSource.Add(valorEdicao);
 						}
-						catch(WKConsistenciaException approvalEx)
+						catch(WKConsistenciaException ex)
 						{
-							System.Windows.Forms.MessageBox.Show(approvalEx.Message);
+							System.Windows.Forms.MessageBox.Show(ex.Message);
 						}
 
 						valoresGrid.Reload();

@@ -13,7 +13,6 @@ using WK.Radar.Integracao.Radar;
 using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar.Objetos;
-using EmpladosOBJ=WK.Radar.Folha.Objetos;
 
 namespace FPEvento
 {
@@ -111,7 +110,7 @@ namespace FPEvento
 					Evento evento = this.GridControl.GetDataSourceFromRow(i) as Evento;
 					// The history for today's date decides visibility; an event with no history
 					// for today stays visible.
-					EmpladosOBJ.Evento.HistoricoEvento historico = evento.GetHistoricoData(DateTime.Today);
+					Evento.HistoricoEvento historico = evento.GetHistoricoData(DateTime.Today);
 					this.GridControl.HideRows[i] = historico != null && !historico.Ativar;
 				}
 			}
@@ -541,7 +540,7 @@ namespace FPEvento
 			return regraDescricao != null ? regraDescricao.Nome : string.Empty;
 		}
 		
-		private string FormataDataReativo(EmpladosOBJ.Evento evento)
+		private string FormataDataReativo(Evento evento)
 		{
 			if(evento != null)
 				if(evento.GetHistoricoData(DateTime.Today) != null)

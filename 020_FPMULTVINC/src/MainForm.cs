@@ -97,7 +97,7 @@ namespace FPMULTVINC
             get { return base.Editor as MultiplosVinculosRegistroEditor; }
         }
         private System.Windows.Forms.Label label1;
-        private WK.Radar.Folha.Windows.TerceiroTextBox terceiroTextBox1;
+        private WK.Radar.Folha.Windows.TerceiroTextBox outraEmpresaTextBox;
         private WK.Windows.Forms.WKToolTipLabel wkToolTipLabel1;
         private System.Windows.Forms.CheckBox pagamentoCheckBox;
         private WK.Windows.Forms.WKValorTextBox aliquotaTextbox;
@@ -152,7 +152,7 @@ namespace FPMULTVINC
             // The two pickers filter different kinds of Terceiro: the main one lists PessoaFisica,
             // and the "Outra Empresa" picker inside the Compensação box lists Autonomo.
             terceiroTextBox.Filtro.TipoTerceiro = TipoTerceiro.PessoaFisica;
-            terceiroTextBox1.Filtro.TipoTerceiro = TipoTerceiro.Autonomo;
+            outraEmpresaTextBox.Filtro.TipoTerceiro = TipoTerceiro.Autonomo;
 
             // This runs after addBotoes because it reads Editor.TipoVinculoAtual, which addBotoes
             // sets from the command line.
@@ -342,7 +342,7 @@ namespace FPMULTVINC
             this.compFinalTextBox = new WK.Radar.Folha.Windows.CompetenciaTextBox();
             this.compInicialTextBox = new WK.Radar.Folha.Windows.CompetenciaTextBox();
             this.inssTextBox = new WK.Windows.Forms.WKValorTextBox();
-            this.terceiroTextBox1 = new WK.Radar.Folha.Windows.TerceiroTextBox();
+            this.outraEmpresaTextBox = new WK.Radar.Folha.Windows.TerceiroTextBox();
             this.acaoLabel = new System.Windows.Forms.Label();
             this.funcTextBox = new WK.Radar.Windows.FuncionarioTextBox();
             this.labelDescricao = new WK.Windows.Forms.WKToolTipLabel(this.components);
@@ -943,7 +943,7 @@ namespace FPMULTVINC
             this.compensacaoBox.Controls.Add(this.inssTextBox);
             this.compensacaoBox.Controls.Add(this.removerButton);
             this.compensacaoBox.Controls.Add(this.adicionarButton);
-            this.compensacaoBox.Controls.Add(this.terceiroTextBox1);
+            this.compensacaoBox.Controls.Add(this.outraEmpresaTextBox);
             this.compensacaoBox.Location = new System.Drawing.Point(10, 70);
             this.compensacaoBox.Name = "compensacaoBox";
             this.compensacaoBox.Size = new System.Drawing.Size(639, 244);
@@ -1177,24 +1177,24 @@ namespace FPMULTVINC
             this.inssTextBox.Text = "0,00";
             this.inssTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // terceiroTextBox1
+            // outraEmpresaTextBox
             // 
-            this.terceiroTextBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.terceiroTextBox1, WK.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinder.SetBindActions(this.terceiroTextBox1, WK.Windows.Forms.DataBindActions.Mostra);
-            this.formDataBinderRecolhimento.SetBindFormat(this.terceiroTextBox1, WK.Windows.Forms.DataBindFormat.None);
-            this.formDataBinder.SetBindFormat(this.terceiroTextBox1, WK.Windows.Forms.DataBindFormat.None);
-            this.formDataBinderRecolhimento.SetBindProperty(this.terceiroTextBox1, "IdOutraEmpresa");
-            this.formDataBinder.SetBindProperty(this.terceiroTextBox1, "");
-            this.radarCommandList.SetCommand(this.terceiroTextBox1, null);
-            this.terceiroTextBox1.DescricaoLabel = this.wkToolTipLabel1;
-            this.terceiroTextBox1.GeneroMasculino = true;
-            this.terceiroTextBox1.Location = new System.Drawing.Point(118, 139);
-            this.terceiroTextBox1.Name = "terceiroTextBox1";
-            this.terceiroTextBox1.Numerico = true;
-            this.terceiroTextBox1.ObjetosSelecionados = null;
-            this.terceiroTextBox1.Size = new System.Drawing.Size(87, 20);
-            this.terceiroTextBox1.TabIndex = 4;
+            this.outraEmpresaTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.formDataBinderRecolhimento.SetBindActions(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinder.SetBindActions(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindActions.Mostra);
+            this.formDataBinderRecolhimento.SetBindFormat(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindFormat(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindFormat.None);
+            this.formDataBinderRecolhimento.SetBindProperty(this.outraEmpresaTextBox, "IdOutraEmpresa");
+            this.formDataBinder.SetBindProperty(this.outraEmpresaTextBox, "");
+            this.radarCommandList.SetCommand(this.outraEmpresaTextBox, null);
+            this.outraEmpresaTextBox.DescricaoLabel = this.wkToolTipLabel1;
+            this.outraEmpresaTextBox.GeneroMasculino = true;
+            this.outraEmpresaTextBox.Location = new System.Drawing.Point(118, 139);
+            this.outraEmpresaTextBox.Name = "outraEmpresaTextBox";
+            this.outraEmpresaTextBox.Numerico = true;
+            this.outraEmpresaTextBox.ObjetosSelecionados = null;
+            this.outraEmpresaTextBox.Size = new System.Drawing.Size(87, 20);
+            this.outraEmpresaTextBox.TabIndex = 4;
             // 
             // acaoLabel
             // 
@@ -1367,7 +1367,7 @@ namespace FPMULTVINC
             this.numeroRPAValidator.MaxValue = null;
             this.numeroRPAValidator.MinValue = "1";
             this.numeroRPAValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.UnsignedInteger;
-            this.requiredEmpresaValidator.ControlToValidate = this.terceiroTextBox1;
+            this.requiredEmpresaValidator.ControlToValidate = this.outraEmpresaTextBox;
             this.requiredEmpresaValidator.CustomMessage = false;
             this.requiredEmpresaValidator.Enabled = true;
             this.requiredEmpresaValidator.ErrorMessage = "É necessário informar a empresa";
@@ -1671,11 +1671,11 @@ namespace FPMULTVINC
                                         break;
                                     }
 
-                                    if (recolhimentoAntigo1.IdOutraEmpresa != terceiroTextBox1.IdTerceiro)
+                                    if (recolhimentoAntigo1.IdOutraEmpresa != outraEmpresaTextBox.IdTerceiro)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Outra Empresa\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
-                                        terceiroTextBox1.Focus();
+                                        outraEmpresaTextBox.Focus();
                                         break;
                                     }
 
@@ -1982,7 +1982,7 @@ namespace FPMULTVINC
         private void SetaCamposRecolhimento(bool HabilitaCampos)
         {
             compInicialTextBox.Enabled = HabilitaCampos;
-            terceiroTextBox1.Enabled = HabilitaCampos;
+            outraEmpresaTextBox.Enabled = HabilitaCampos;
             inssTextBox.Enabled = HabilitaCampos;
             aliquotaTextbox.Enabled = HabilitaCampos;
             remuneracaoTextBox.Enabled = HabilitaCampos;
@@ -2141,9 +2141,9 @@ namespace FPMULTVINC
         {
             decimal deducao = 0;
 
-            if (terceiroTextBox1.TerceiroSelecionado != null && terceiroTextBox1.TerceiroSelecionado.GetTipoTerceiro() == TipoTerceiro.PessoaFisica)
+            if (outraEmpresaTextBox.TerceiroSelecionado != null && outraEmpresaTextBox.TerceiroSelecionado.GetTipoTerceiro() == TipoTerceiro.PessoaFisica)
             {
-                ContribuinteIndividual ci =  terceiroTextBox1.TerceiroSelecionado as ContribuinteIndividual;
+                ContribuinteIndividual ci =  outraEmpresaTextBox.TerceiroSelecionado as ContribuinteIndividual;
 
 				if (ci != null)
 				{

@@ -142,8 +142,8 @@ namespace FPMULTVINC {
 
 			object[] iniciais = e.Registros.GetIniciais();
 			for (int i = 0; i < iniciais.Length; i++) {
-				MultiplosVinculos recolhimento = (MultiplosVinculos)iniciais[i];
-				this.multiplosVinculosBiz.Exclui(recolhimento.IdVinculo, this.TipoVinculoAtual);
+				MultiplosVinculos vinculo = (MultiplosVinculos)iniciais[i];
+				this.multiplosVinculosBiz.Exclui(vinculo.IdVinculo, this.TipoVinculoAtual);
 			}
 		}
 
@@ -180,8 +180,8 @@ namespace FPMULTVINC {
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e) {
 			ArrayList l = ArrayList.Synchronized(this.list);
 			foreach (Registro r in e.Registros) {
-				MultiplosVinculos recolhimento = (MultiplosVinculos)r.Inicial;
-				int i = l.IndexOf(recolhimento);
+				MultiplosVinculos vinculo = (MultiplosVinculos)r.Inicial;
+				int i = l.IndexOf(vinculo);
 				if (i != -1) {
 					l.RemoveAt(i);
 				}
@@ -191,10 +191,10 @@ namespace FPMULTVINC {
 		private void OnRegistrosGravados(object sender, RegistroEventArgs e) {
 			ArrayList l = ArrayList.Synchronized(this.list);
 			foreach (Registro registro in e.Registros) {
-				MultiplosVinculos recolhimento = (MultiplosVinculos)registro.Inicial;
+				MultiplosVinculos vinculo = (MultiplosVinculos)registro.Inicial;
 				// An IdVinculo of zero on the initial marks a new record, which is appended;
 				// others replace their initial in place and are dropped if not found.
-				if (recolhimento.IdVinculo == 0) {
+				if (vinculo.IdVinculo == 0) {
 					l.Add(registro.Editado);
 				} else {
 					int i = l.IndexOf(registro.Inicial);

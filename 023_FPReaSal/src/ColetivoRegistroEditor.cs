@@ -98,8 +98,8 @@ namespace FPReaSal
       ArrayList items = ArrayList.Synchronized( list );
 			foreach (Registro reg in e.Registros)
 			{
-				ReajusteSalarial fun=(ReajusteSalarial)reg.Inicial;
-				int pos=items.IndexOf(fun);
+				ReajusteSalarial reajuste=(ReajusteSalarial)reg.Inicial;
+				int pos=items.IndexOf(reajuste);
 				if (pos!=-1)
 				{
 					items.RemoveAt(pos);

@@ -1121,12 +1121,12 @@ namespace FPReaSal
 
 				foreach ( Funcionario funcionario in funcionarios )
 				{
-					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
+					FuncionarioFolhaInformacaoAdicional informacaoFolha = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
 
-					if( informacaoToBeAdicionada != null )
+					if( informacaoFolha != null )
 					{
 						// Buscando o tipo de salario do funcionario no mês anterior ao reajuste.
-						Salario salario = informacaoToBeAdicionada.GetSalarioPeriodo( new MesAno( this.dataAlteracaoTextBox.Data.AddMonths( -1 ) ) );
+						Salario salario = informacaoFolha.GetSalarioPeriodo( new MesAno( this.dataAlteracaoTextBox.Data.AddMonths( -1 ) ) );
 						// An employee with no salary record for that month is kept in the
 						// selection.
 						if( salario != null && salario.TipoSalario != tipoSalarioComboBox.TipoSalarioSelecionado )
@@ -1170,12 +1170,12 @@ namespace FPReaSal
 
 				foreach ( Funcionario funcionario in funcionarios )
 				{
-					FuncionarioFolhaInformacaoAdicional informacaoToBeAdicionada = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
+					FuncionarioFolhaInformacaoAdicional informacaoFolha = funcionario.GetInformacaoAdicional( WK.Radar.Modulo.Folha ) as FuncionarioFolhaInformacaoAdicional;
 
-					if( informacaoToBeAdicionada != null )
+					if( informacaoFolha != null )
 					{
 						// Buscando o tipo de salario do funcionario no mês do reajuste.
-						TipoSalario salario = informacaoToBeAdicionada.GetTipoSalarioPeriodo( new MesAno( this.dataAlteracaoTextBox.Data ) );
+						TipoSalario salario = informacaoFolha.GetTipoSalarioPeriodo( new MesAno( this.dataAlteracaoTextBox.Data ) );
 						if( salario == TipoSalario.Outros )
 						{
 							// Removendo da lista de funcionarios selecionados para o reajuste.

@@ -69,7 +69,7 @@ namespace FPRec
 		private System.Windows.Forms.MenuItem editarExcluirMenuItem;
 		private System.Windows.Forms.MenuItem editarLimparMenuItem;
 		private System.Windows.Forms.MenuItem exibirBarraFerramentasMenuItem;
-		private GroupBox notaFiscalGroupBox;
+		private GroupBox inssGroupBox;
 		private Label label1;
 		private Label label2;
 		private Label terceiroLabel;
@@ -105,7 +105,7 @@ namespace FPRec
 		private DocumentoTextBox documentoTextBox;
 		private Label label8;
 		private RadioButton terceiroRadioButton;
-		private RadioButton filialRadioButton;
+		private RadioButton centroCustoRadioButton;
 		private CentroCustoTextBox centroCustoTextBox;
 		private TerceiroTextBox terceiroTextBox;
 		private WKGridColumn valorInssGridColumn;
@@ -151,7 +151,7 @@ namespace FPRec
             this.terceiroTextBox.Filtro.TipoTerceiro = TipoTerceiro.FolhaProdutorAssociadoProdutorRural & ~TipoTerceiro.FolhaProdutorAssociado;
 
             // Seta o radio button de filial para ser o padrão
-            filialRadioButton.Checked = true;
+            centroCustoRadioButton.Checked = true;
 
 			// Inicializa formulario
 			WKInitializeForm();
@@ -284,7 +284,7 @@ namespace FPRec
 			this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
 			this.separator5MenuItem = new System.Windows.Forms.MenuItem();
 			this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-			this.notaFiscalGroupBox = new System.Windows.Forms.GroupBox();
+			this.inssGroupBox = new System.Windows.Forms.GroupBox();
 			this.ratValorTextBox = new WK.Windows.Forms.WKValorTextBox();
 			this.label19 = new System.Windows.Forms.Label();
 			this.label18 = new System.Windows.Forms.Label();
@@ -318,7 +318,7 @@ namespace FPRec
 			this.documentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
 			this.documentoTextBox = new WK.Radar.Windows.DocumentoTextBox();
 			this.label4 = new System.Windows.Forms.Label();
-			this.filialRadioButton = new System.Windows.Forms.RadioButton();
+			this.centroCustoRadioButton = new System.Windows.Forms.RadioButton();
 			this.terceiroRadioButton = new System.Windows.Forms.RadioButton();
 			this.label8 = new System.Windows.Forms.Label();
 			this.centroCustoTextBox = new WK.Radar.Windows.CentroCustoTextBox();
@@ -337,7 +337,7 @@ namespace FPRec
 			this.dataEmissaCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
-			this.notaFiscalGroupBox.SuspendLayout();
+			this.inssGroupBox.SuspendLayout();
 			this.dataPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -754,38 +754,38 @@ namespace FPRec
             this.ajudaSobreMenuItem.Index = 3;
             this.ajudaSobreMenuItem.Text = "&Sobre";
             // 
-            // notaFiscalGroupBox
+            // inssGroupBox
             // 
-            this.notaFiscalGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.inssGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.notaFiscalGroupBox, WK.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.notaFiscalGroupBox, WK.Windows.Forms.DataBindFormat.String);
-            this.formDataBinder.SetBindProperty(this.notaFiscalGroupBox, null);
-            this.radarCommandList.SetCommand(this.notaFiscalGroupBox, null);
-            this.notaFiscalGroupBox.Controls.Add(this.ratValorTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label19);
-            this.notaFiscalGroupBox.Controls.Add(this.label18);
-            this.notaFiscalGroupBox.Controls.Add(this.label17);
-            this.notaFiscalGroupBox.Controls.Add(this.ratAliqTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.outrasEntValorTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label16);
-            this.notaFiscalGroupBox.Controls.Add(this.label15);
-            this.notaFiscalGroupBox.Controls.Add(this.label14);
-            this.notaFiscalGroupBox.Controls.Add(this.outrasEntAliqTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label13);
-            this.notaFiscalGroupBox.Controls.Add(this.inssAliqTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label10);
-            this.notaFiscalGroupBox.Controls.Add(this.inssBaseTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label3);
-            this.notaFiscalGroupBox.Controls.Add(this.inssValorTextBox);
-            this.notaFiscalGroupBox.Controls.Add(this.label9);
-            this.notaFiscalGroupBox.Location = new System.Drawing.Point(15, 184);
-            this.notaFiscalGroupBox.Name = "notaFiscalGroupBox";
-            this.notaFiscalGroupBox.Size = new System.Drawing.Size(677, 102);
-            this.notaFiscalGroupBox.TabIndex = 23;
-            this.notaFiscalGroupBox.TabStop = false;
-            this.notaFiscalGroupBox.Text = "INSS";
-            this.notaFiscalGroupBox.Validated += new System.EventHandler(this.OnAtualizaValorOutrasEntidades);
+            this.formDataBinder.SetBindActions(this.inssGroupBox, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.inssGroupBox, WK.Windows.Forms.DataBindFormat.String);
+            this.formDataBinder.SetBindProperty(this.inssGroupBox, null);
+            this.radarCommandList.SetCommand(this.inssGroupBox, null);
+            this.inssGroupBox.Controls.Add(this.ratValorTextBox);
+            this.inssGroupBox.Controls.Add(this.label19);
+            this.inssGroupBox.Controls.Add(this.label18);
+            this.inssGroupBox.Controls.Add(this.label17);
+            this.inssGroupBox.Controls.Add(this.ratAliqTextBox);
+            this.inssGroupBox.Controls.Add(this.outrasEntValorTextBox);
+            this.inssGroupBox.Controls.Add(this.label16);
+            this.inssGroupBox.Controls.Add(this.label15);
+            this.inssGroupBox.Controls.Add(this.label14);
+            this.inssGroupBox.Controls.Add(this.outrasEntAliqTextBox);
+            this.inssGroupBox.Controls.Add(this.label13);
+            this.inssGroupBox.Controls.Add(this.inssAliqTextBox);
+            this.inssGroupBox.Controls.Add(this.label10);
+            this.inssGroupBox.Controls.Add(this.inssBaseTextBox);
+            this.inssGroupBox.Controls.Add(this.label3);
+            this.inssGroupBox.Controls.Add(this.inssValorTextBox);
+            this.inssGroupBox.Controls.Add(this.label9);
+            this.inssGroupBox.Location = new System.Drawing.Point(15, 184);
+            this.inssGroupBox.Name = "inssGroupBox";
+            this.inssGroupBox.Size = new System.Drawing.Size(677, 102);
+            this.inssGroupBox.TabIndex = 23;
+            this.inssGroupBox.TabStop = false;
+            this.inssGroupBox.Text = "INSS";
+            this.inssGroupBox.Validated += new System.EventHandler(this.OnAtualizaValorOutrasEntidades);
             // 
             // ratValorTextBox
             // 
@@ -1253,20 +1253,20 @@ namespace FPRec
             this.label4.TabIndex = 12;
             this.label4.Text = "Documento:";
             // 
-            // filialRadioButton
+            // centroCustoRadioButton
             // 
-            this.filialRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.filialRadioButton, WK.Windows.Forms.DataBindActions.None);
-            this.formDataBinder.SetBindFormat(this.filialRadioButton, WK.Windows.Forms.DataBindFormat.String);
-            this.formDataBinder.SetBindProperty(this.filialRadioButton, null);
-            this.radarCommandList.SetCommand(this.filialRadioButton, null);
-            this.filialRadioButton.Location = new System.Drawing.Point(105, 59);
-            this.filialRadioButton.Name = "filialRadioButton";
-            this.filialRadioButton.Size = new System.Drawing.Size(101, 17);
-            this.filialRadioButton.TabIndex = 4;
-            this.filialRadioButton.Text = "Centro de Custo";
-            this.filialRadioButton.UseVisualStyleBackColor = true;
-            this.filialRadioButton.CheckedChanged += new System.EventHandler(this.tipoRadioButton_CheckedChanged);
+            this.centroCustoRadioButton.AutoSize = true;
+            this.formDataBinder.SetBindActions(this.centroCustoRadioButton, WK.Windows.Forms.DataBindActions.None);
+            this.formDataBinder.SetBindFormat(this.centroCustoRadioButton, WK.Windows.Forms.DataBindFormat.String);
+            this.formDataBinder.SetBindProperty(this.centroCustoRadioButton, null);
+            this.radarCommandList.SetCommand(this.centroCustoRadioButton, null);
+            this.centroCustoRadioButton.Location = new System.Drawing.Point(105, 59);
+            this.centroCustoRadioButton.Name = "centroCustoRadioButton";
+            this.centroCustoRadioButton.Size = new System.Drawing.Size(101, 17);
+            this.centroCustoRadioButton.TabIndex = 4;
+            this.centroCustoRadioButton.Text = "Centro de Custo";
+            this.centroCustoRadioButton.UseVisualStyleBackColor = true;
+            this.centroCustoRadioButton.CheckedChanged += new System.EventHandler(this.tipoRadioButton_CheckedChanged);
             // 
             // terceiroRadioButton
             // 
@@ -1390,7 +1390,7 @@ namespace FPRec
 			this.dataPanel.Controls.Add(this.terceiroRadioButton);
 			this.dataPanel.Controls.Add(this.numeroNotaFiscalTextBox);
 			this.dataPanel.Controls.Add(this.label5);
-			this.dataPanel.Controls.Add(this.filialRadioButton);
+			this.dataPanel.Controls.Add(this.centroCustoRadioButton);
 			this.dataPanel.Controls.Add(this.documentoLabel);
 			this.dataPanel.Controls.Add(this.label4);
 			this.dataPanel.Controls.Add(this.codigoTextBox);
@@ -1398,7 +1398,7 @@ namespace FPRec
 			this.dataPanel.Controls.Add(this.terceiroLabel);
 			this.dataPanel.Controls.Add(this.label2);
 			this.dataPanel.Controls.Add(this.label1);
-			this.dataPanel.Controls.Add(this.notaFiscalGroupBox);
+			this.dataPanel.Controls.Add(this.inssGroupBox);
 			this.dataPanel.Controls.Add(this.acaoLabel);
 			this.dataPanel.Controls.Add(this.cancelarButton);
 			this.dataPanel.Controls.Add(this.okButton);
@@ -1487,8 +1487,8 @@ namespace FPRec
 			this.Text = "MainForm";
 			((System.ComponentModel.ISupportInitialize)(this.wkGrid)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).EndInit();
-			this.notaFiscalGroupBox.ResumeLayout(false);
-			this.notaFiscalGroupBox.PerformLayout();
+			this.inssGroupBox.ResumeLayout(false);
+			this.inssGroupBox.PerformLayout();
 			this.dataPanel.ResumeLayout(false);
 			this.dataPanel.PerformLayout();
 			this.ResumeLayout(false);
@@ -1540,7 +1540,7 @@ namespace FPRec
 			Recebimento recebimento = (Recebimento)e.Registros[0].Editado;
 			// The radio button, not the bound fields, decides the receipt type. Only the id for
 			// the chosen type is copied, and the other id is left as it was.
-			if (filialRadioButton.Checked)
+			if (centroCustoRadioButton.Checked)
 			{
 				recebimento.TipoRecebimento = TipoRecebimento.Filial;
 				recebimento.IdCentroCusto = centroCustoTextBox.IdCentro;
@@ -1567,7 +1567,7 @@ namespace FPRec
 			if (recebimento.Id > 0)
 			{
 				// Mostra tipo de recebimento
-				filialRadioButton.Checked = recebimento.TipoRecebimento == TipoRecebimento.Filial;
+				centroCustoRadioButton.Checked = recebimento.TipoRecebimento == TipoRecebimento.Filial;
 				terceiroRadioButton.Checked = recebimento.TipoRecebimento == TipoRecebimento.Terceiro;
 
 				if (recebimento.TipoRecebimento == TipoRecebimento.Filial)
@@ -1593,7 +1593,7 @@ namespace FPRec
 				documentoTextBox.Enabled = false;
 				// This runs after the type was restored above, so inclusion mode always falls back
 				// to cost centre. Through the radio handler, that also clears both ids.
-				filialRadioButton.Checked = true;
+				centroCustoRadioButton.Checked = true;
 				SetFocusInPrimeiroControle();
 			}
 		}
@@ -1977,7 +1977,7 @@ namespace FPRec
 		private void SugereValoresINSS()
 		{
 			// Verifica se é terceiro ou se é filial de compra de participacao
-			if (this.filialRadioButton.Checked)
+			if (this.centroCustoRadioButton.Checked)
 			{
 				// Trata compra de participacao, que deve ter o valor forcado como zero
 				WK.Radar.Objetos.CentroCusto centroCusto = this.centroCustoTextBox.CentroSelecionado;
@@ -2033,7 +2033,7 @@ namespace FPRec
 		private void tipoRadioButton_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// Cria sinalizador
-			bool centroCusto = sender == this.filialRadioButton;
+			bool centroCusto = sender == this.centroCustoRadioButton;
 
 			// Limpa valores
 			this.terceiroTextBox.IdTerceiro = 0;

@@ -76,14 +76,14 @@ namespace FPTabGov {
 			object[] ins = e.Registros.GetIniciais();
 			
 			for(int i=0;i<eds.Length;i++){
-				INSS lit = (INSS)eds[i];
-				// Grava takes the entry by ref, so lit may be a different object afterwards; the
+				INSS inss = (INSS)eds[i];
+				// Grava takes the entry by ref, so inss may be a different object afterwards; the
 				// pair keeps the pre-edit object as Inicial so later lookups by IndexOf still find
 				// it in the list.
-				biz.Grava(ref lit);
+				biz.Grava(ref inss);
 				// Edited and initial arrays are paired by index, so both must have the same length
 				// and order.
-				registros.Add(new Registro(ins[i], lit));
+				registros.Add(new Registro(ins[i], inss));
 			}
 				
 			e.Registros.Clear();
@@ -97,8 +97,8 @@ namespace FPTabGov {
         private void OnRegistrosExcluidos(object sender, RegistroEventArgs e) {
             ArrayList list = ArrayList.Synchronized(this.list);
             foreach (Registro registro in e.Registros) {
-                INSS lit = registro.Inicial as INSS;
-                int i = list.IndexOf(lit);
+                INSS inss = registro.Inicial as INSS;
+                int i = list.IndexOf(inss);
                 // Entries not found in the list are skipped.
                 if (i != -1) {list.RemoveAt(i);}
             }           
@@ -107,10 +107,10 @@ namespace FPTabGov {
         private void OnRegistrosGravados(object sender, RegistroEventArgs e) {
             ArrayList list = ArrayList.Synchronized(this.list);
             foreach (Registro registro in e.Registros) {
-				INSS lit = registro.Inicial as INSS;
+				INSS inss = registro.Inicial as INSS;
 				// An Id of zero marks an entry not yet stored, which has no place in the list, so
 				// it is appended rather than replaced.
-				if(lit.Id == 0) {
+				if(inss.Id == 0) {
 					list.Add(registro.Editado);
 				} else {
 					int i = list.IndexOf(registro.Inicial);

@@ -1175,19 +1175,19 @@ namespace FPTabGov
 						// new decimal(1, 0, 0, false, 2) is 0.01, so each band starts one cent
 						// above the previous limit. Example: previous limit 1903.98 gives "De
 						// 1903.99 em diante".
-						decimal val1 = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
-						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(val1) + " em diante";
+						decimal inicioFaixa = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
+						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(inicioFaixa) + " em diante";
 					}
 					else
 					{
-						AliquotaIR val2 = tabelaIRRF[e.RowIndex - 1];
+						AliquotaIR linhaAtual = tabelaIRRF[e.RowIndex - 1];
 						AliquotaIR linhaAnterior = tabelaIRRF[e.RowIndex - 2];
-						decimal val3 = val2.ValorLimite;
+						decimal limiteFaixa = linhaAtual.ValorLimite;
 						// Middle rows show the range from previous limit + 0.01 up to this row's
 						// own limit, e.g. limits 1903.98 and 2826.65 give "De 1903.99 até
 						// 2826.65".
-						decimal val1 = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
-						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(val1) + " até " + WK.StringHelper.FormatDecimalToString(val3);
+						decimal inicioFaixa = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
+						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(inicioFaixa) + " até " + WK.StringHelper.FormatDecimalToString(limiteFaixa);
 					}
 				}
 				else if (e.Column == aliquotaIRRFGridColumn)

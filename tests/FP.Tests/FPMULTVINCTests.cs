@@ -94,7 +94,7 @@ namespace FP.Tests
 		{
 			Ambiente.Campo<CompetenciaTextBox>(form, "compInicialTextBox").Text = inicial;
 			Ambiente.Campo<CompetenciaTextBox>(form, "compFinalTextBox").Text = final;
-			Ambiente.Campo<TerceiroTextBox>(form, "terceiroTextBox1").IdTerceiro = 1;
+			Ambiente.Campo<TerceiroTextBox>(form, "outraEmpresaTextBox").IdTerceiro = 1;
 			Ambiente.Campo<WKValorTextBox>(form, "remuneracaoTextBox").Valor = remuneracao;
 			Ambiente.Chama(form, "remuneracaoTextBox_Leave", null, EventArgs.Empty);
 		}

@@ -147,8 +147,8 @@ namespace WK.Radar.Folha.Windows
 			switch (e.Acao)
 			{
 				case TipoAcaoItensEditor.ItemEmEdicao:
-					EventoSistema descricao = evento != null && evento.IdEvento != 0 ? Evento(evento) : null;
-					eventoLabel.Text = descricao != null ? descricao.Codigo + " - " + descricao.Descricao : string.Empty;
+					EventoSistema eventoSistema = evento != null && evento.IdEvento != 0 ? Evento(evento) : null;
+					eventoLabel.Text = eventoSistema != null ? eventoSistema.Codigo + " - " + eventoSistema.Descricao : string.Empty;
 					referenciaTextBox.Valor = evento != null ? evento.Referencia : 0;
 					valorTextBox.Valor = evento != null ? evento.ValorCalculado : 0;
 					break;
@@ -181,8 +181,8 @@ namespace WK.Radar.Folha.Windows
 			else if (e.Column == valorColumn) e.Style.Text = evento.ValorCalculado.FormatDecimalToString();
 			else
 			{
-				EventoSistema descricao = Evento(evento);
-				if (descricao != null) e.Style.Text = e.Column == codigoColumn ? descricao.Codigo.ToString() : descricao.Descricao;
+				EventoSistema eventoSistema = Evento(evento);
+				if (eventoSistema != null) e.Style.Text = e.Column == codigoColumn ? eventoSistema.Codigo.ToString() : eventoSistema.Descricao;
 			}
 		}
 	}
