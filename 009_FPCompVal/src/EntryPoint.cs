@@ -23,7 +23,7 @@ namespace FPCompVal
             app.Titulo = "Composição de Valores";
             app.Nome = "Composição de Valores";
 
-            // set the ModuleName
+            // set the Modulo
             RadarInstance.Modulo = WK.Radar.Modulo.Folha;
 
             // start running. we load MainForm first.

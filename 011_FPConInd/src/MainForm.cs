@@ -642,7 +642,7 @@ namespace FPConInd
 		}
 
 		/// <summary>
-		/// Processa o evento InicializouEmpresa, tarefa 2257.
+		/// Processa o evento InicializouEmpresa.
 		/// </summary>
 		private void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
 		{

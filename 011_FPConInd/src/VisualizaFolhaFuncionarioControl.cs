@@ -58,7 +58,7 @@ namespace FPConInd
 							folhas.AddRange(collection.GetFolhas());
 				}
 				
-				// Retorna o objeto "Registro" do VisualizaFolhaControlBase como o registro de edição.
+				// Retorna o objeto "Registro" do VisualizaFolhasControlBase como o registro de edição.
 				return new FolhasRegistro(folhaFuncionario, folhas.ToArray());
 			}
 		}

@@ -152,7 +152,7 @@ namespace FPGrupoEvtos
 			// Indica a CommandList que será utilizada.
 			this.radarCommandList.Grid = this.wkGrid;
 
-			// Atribui os comandos do Radar aos MenuItems, Botões da ToobBar e Controles que estão ligados a esses comandos.
+			// Atribui os comandos do Radar aos MenuItems, Botões da ToolBar e Controles que estão ligados a esses comandos.
 			this.radarCommandList.SetCommand(this.arquivoAbrirEmpresaMenuItem, this.radarCommandList.AbreEmpresaCommand);
 			this.radarCommandList.SetCommand(this.arquivoFecharEmpresaMenuItem, this.radarCommandList.FechaEmpresaCommand);
 			this.radarCommandList.SetCommand(this.exibirAtualizarMenuItem, this.radarCommandList.AtualizarCommand);
