@@ -19,7 +19,7 @@ namespace FPAltEvto
 		public AlteracaoBaseUserControl()
 		{
 			InitializeComponent();
-			this.eventoTextBox.IdTabelaEventos = 1;
+			this.eventoTextBox.IdTabelaEventos = WK.Radar.Folha.Biz.TabelaEventoBiz.IdTabelaSistema;
 		}
 
 		private void InitializeComponent()

@@ -24,7 +24,7 @@ namespace FPAltEvto
 			InitializeComponent();
 			// Set after InitializeComponent so the text box looks up items in table 1 from the
 			// start.
-			this.eventoTextBox.IdTabelaEventos = 1;
+			this.eventoTextBox.IdTabelaEventos = WK.Radar.Folha.Biz.TabelaEventoBiz.IdTabelaSistema;
 		}
 
 		#region Métodos da classe abstrata AlteracaoUserControl

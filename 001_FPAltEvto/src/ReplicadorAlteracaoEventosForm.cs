@@ -94,7 +94,7 @@ namespace FPAltEvto
             InitializeComponent();
             Alteracao_Mostra(new AlteracaoEvento());
             // IdTabelaEventos limits which event table the text box searches.
-            eventoTextBox.IdTabelaEventos = 1;
+            eventoTextBox.IdTabelaEventos = TabelaEventoBiz.IdTabelaSistema;
             eventosItensEditor.TipoDadoEdicao = typeof(Evento);
             eventosItensEditor.OnInclusao();
         }

@@ -69,8 +69,7 @@ namespace FPConInd
 			// being written.
 			Stream stream = new FileStream(fileIn.FullName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
 			// Text is written in the system's ANSI code page.
-			TextWriter retorno = new StreamWriter(stream, System.Text.Encoding.Default);
-			return retorno;
+			return new StreamWriter(stream, System.Text.Encoding.Default);
 		}
 
 		/// <summary>

@@ -149,7 +149,7 @@ namespace FPEvento
 
             // Table id 1 is read as the system's unified table for the left column header. The id
             // that was passed in names the user table column.
-            selecaoAcaoEventosGrid = new SelecaoAcaoEventosGrid(this.tabelaEventoBiz.Le((ushort)1).Descricao, this.tabelaEventoBiz.Le(idTabelaSinc).Descricao);
+            selecaoAcaoEventosGrid = new SelecaoAcaoEventosGrid(this.tabelaEventoBiz.Le(TabelaEventoBiz.IdTabelaSistema).Descricao, this.tabelaEventoBiz.Le(idTabelaSinc).Descricao);
             selecaoAcaoEventosGrid.SetTabelaSincronizar(idTabelaSinc);
 
             ((System.ComponentModel.ISupportInitialize)(this.selecaoAcaoEventosGrid)).BeginInit();

@@ -1648,11 +1648,9 @@ namespace FPMULTVINC
                             //verifica se altera campos de um lancamento cuja competencia esta bloqueada
                             if (compFinalTextBox.Competencia == Competencia.MinValue || compInicialTextBox.Competencia <= new Competencia(dadosPropriedadesFolha.BloquearAte.DataFinal))
                             {
-                                RecolhimentoINSS recolhimentoAntigo1 = edicaoRecolhimentoINSS.ObjetoEmEdicao as RecolhimentoINSS;
-
-                                if (recolhimentoAntigo1 != null)
+                                if (recolhimentoAntigo != null)
                                 {
-                                    if (recolhimentoAntigo1.CompetenciaInicial != compInicialTextBox.Competencia)
+                                    if (recolhimentoAntigo.CompetenciaInicial != compInicialTextBox.Competencia)
                                     {
                                         string mensagem = string.Format("Não é permitido alterar o campo \"Competência inicial\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
@@ -1663,7 +1661,7 @@ namespace FPMULTVINC
 
                                     // The text is converted with Conversao.ParaUint before it is
                                     // compared with the stored NumeroRPA.
-                                    if (Conversao.ParaUint(numeroReciboTextBox.Text) != recolhimentoAntigo1.NumeroRPA)
+                                    if (Conversao.ParaUint(numeroReciboTextBox.Text) != recolhimentoAntigo.NumeroRPA)
                                     {
                                         string mensagem = string.Format("Não é permitido alterar o campo \"Número\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", dadosPropriedadesFolha.BloquearAte.ToString());
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
@@ -1671,7 +1669,7 @@ namespace FPMULTVINC
                                         break;
                                     }
 
-                                    if (recolhimentoAntigo1.IdOutraEmpresa != outraEmpresaTextBox.IdTerceiro)
+                                    if (recolhimentoAntigo.IdOutraEmpresa != outraEmpresaTextBox.IdTerceiro)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Outra Empresa\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
@@ -1679,7 +1677,7 @@ namespace FPMULTVINC
                                         break;
                                     }
 
-                                    if (recolhimentoAntigo1.ValorRemuneracao != remuneracaoTextBox.Valor)
+                                    if (recolhimentoAntigo.ValorRemuneracao != remuneracaoTextBox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Valor Remuneração\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
@@ -1687,7 +1685,7 @@ namespace FPMULTVINC
                                         break;
                                     }
 
-                                    if (recolhimentoAntigo1.ValorAliquota != aliquotaTextbox.Valor)
+                                    if (recolhimentoAntigo.ValorAliquota != aliquotaTextbox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Alíquota\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
@@ -1695,7 +1693,7 @@ namespace FPMULTVINC
                                         break;
                                     }
 
-                                    if (recolhimentoAntigo1.ValorINSS != inssTextBox.Valor)
+                                    if (recolhimentoAntigo.ValorINSS != inssTextBox.Valor)
                                     {
                                         string mensagem = "Não é permitido alterar o campo \"Valor INSS\". A competência inicial é menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais (mm/aaaa).";
                                         MessageBox(mensagem, "Radar Folha", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);

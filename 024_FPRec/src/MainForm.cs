@@ -1984,7 +1984,7 @@ namespace FPRec
 				// A cost centre whose payment code is 2127 gets base, rates and computed values
 				// forced to zero, and no suggestion is applied. The check runs only in cost-centre
 				// mode; third parties always get suggestions.
-				if ((centroCusto != null) && (centroCusto.CodigoPagamento == (ushort)2127))
+				if ((centroCusto != null) && (centroCusto.CodigoPagamento == 2127))
 				{
 					this.inssBaseTextBox.Valor = 0;
 					this.inssAliqTextBox.Valor = 0;

@@ -2507,7 +2507,7 @@ namespace FPResc
 					if (filial.CodigoFPAS == 868)
 						motivoRescisaoTextBox.FiltroMotivos = new ushort[0];
 					else
-						motivoRescisaoTextBox.FiltroMotivos = new ushort[]{(ushort)25};
+						motivoRescisaoTextBox.FiltroMotivos = new ushort[]{25};
 				}
 			}
         }

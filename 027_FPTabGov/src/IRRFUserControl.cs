@@ -1172,10 +1172,9 @@ namespace FPTabGov
 						// last row therefore reads index RowCount - 2, which assumes at least two
 						// brackets once row 1 is excluded.
 						AliquotaIR linhaAnterior = tabelaIRRF[e.RowIndex - 2];
-						// new decimal(1, 0, 0, false, 2) is 0.01, so each band starts one cent
-						// above the previous limit. Example: previous limit 1903.98 gives "De
-						// 1903.99 em diante".
-						decimal inicioFaixa = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
+						// Each band starts one cent above the previous limit. Example: previous
+						// limit 1903.98 gives "De 1903.99 em diante".
+						decimal inicioFaixa = linhaAnterior.ValorLimite + 0.01m;
 						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(inicioFaixa) + " em diante";
 					}
 					else
@@ -1186,7 +1185,7 @@ namespace FPTabGov
 						// Middle rows show the range from previous limit + 0.01 up to this row's
 						// own limit, e.g. limits 1903.98 and 2826.65 give "De 1903.99 até
 						// 2826.65".
-						decimal inicioFaixa = linhaAnterior.ValorLimite + new decimal(1, 0, 0, false, 2);
+						decimal inicioFaixa = linhaAnterior.ValorLimite + 0.01m;
 						e.Style.Text = "De " + WK.StringHelper.FormatDecimalToString(inicioFaixa) + " até " + WK.StringHelper.FormatDecimalToString(limiteFaixa);
 					}
 				}

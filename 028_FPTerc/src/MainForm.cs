@@ -172,7 +172,7 @@ namespace FPTerc
             }
             // Runs in both branches; in inclusion the Id is whatever the new record carries before
             // saving.
-            camposExtra.LeDadosExtra( (uint) terceiro.Id );
+            camposExtra.LeDadosExtra( terceiro.Id );
         }
 
         /// <summary>

@@ -161,7 +161,7 @@ namespace FP.Tests
 				folhas[i].IdFuncionario = (uint)(2 - i);
 				EventoCalculado salario = new EventoCalculado();
 				salario.IdEvento = 1;
-				salario.IdTabelaEventos = 2;
+				salario.IdTabelaEventos = TabelaEventoBiz.IdTabelaEmpresa;
 				salario.ValorCalculado = 1000m * (i + 1);
 				folhas[i].AdicionaEventoCalculado(salario);
 			}
@@ -264,7 +264,7 @@ namespace FP.Tests
 			folha.IdFuncionario = 2;
 			EventoCalculado salario = new EventoCalculado();
 			salario.IdEvento = 1;
-			salario.IdTabelaEventos = 2;
+			salario.IdTabelaEventos = TabelaEventoBiz.IdTabelaEmpresa;
 			salario.ValorCalculado = 10000m;
 			folha.AdicionaEventoCalculado(salario);
 			FolhaFuncionarioCollection folhas = new FolhaFuncionarioCollection();
