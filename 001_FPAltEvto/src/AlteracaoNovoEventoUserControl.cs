@@ -31,10 +31,13 @@ namespace FPAltEvto
 
 		public override void Mostra(ref AlteracaoEvento alteracao)
 		{
-			// Shows IdPadrao but Recupera writes Evento; any other change type leaves the text box
-			// as it was.
+			// Shows the Evento that Recupera writes; any other change type leaves the text box as
+			// it was.
 			if (alteracao is AlteracaoEventoNovoEvento)
-				this.eventoTextBox.IdEvento = ((AlteracaoEventoNovoEvento)alteracao).IdPadrao;
+			{
+				Evento evento = ((AlteracaoEventoNovoEvento)alteracao).Evento;
+				this.eventoTextBox.IdEvento = evento != null ? evento.Id : (ushort)0;
+			}
 		}
 
 		/// <summary>

@@ -1096,6 +1096,7 @@ namespace FPComVal
 					this.Editor.Recupera();
 					this.Editor.Grava();
 					this.Editor.OnInclusao();
+					this.LimpaForm(true);
 				}
 				catch(WK.WKConsistenciaException err)
 				{
@@ -1109,9 +1110,6 @@ namespace FPComVal
 				}
 				finally
 				{
-					// This runs in finally, so the form and the employee field are cleared whether
-					// or not saving succeeded.
-					this.LimpaForm(true);
 					this.Cursor = Cursors.Arrow;
 				}
 			}

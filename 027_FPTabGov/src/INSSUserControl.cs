@@ -1855,6 +1855,7 @@ namespace FPTabGov
             this.customValidatorClasse.CustomMessage = false;
             this.customValidatorClasse.Enabled = true;
             this.customValidatorClasse.ErrorMessage = null;
+            this.customValidatorClasse.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorIntersticio_CustomValidation);
             // 
             // customValidatorIntersticio
             // 
@@ -1870,6 +1871,7 @@ namespace FPTabGov
             this.customValidatorSalarioBaseInicial.CustomMessage = false;
             this.customValidatorSalarioBaseInicial.Enabled = true;
             this.customValidatorSalarioBaseInicial.ErrorMessage = null;
+            this.customValidatorSalarioBaseInicial.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidation);
             // 
             // customValidatorSalarioBaseFinal
             // 
@@ -2401,8 +2403,8 @@ namespace FPTabGov
         {
             mensagem = "";
 
-            TextBox [] textBoxes = {recolhimentoMinimoINSSTextBox, salarioBaseINSSTextBox, salarioMinimoINSSTextBox, valorLimiteINSSTextBox, aliquotaINSSTextBox, tetoSalarialINSSTextBox, valorCotaFilhoINSSTextBox};
-            string [] campos = {"recolhimento mínimo", "salário base", "salário mínimo", "valor limite", "alíquota", "teto salarial", "valor cota filho"};
+            TextBox [] textBoxes = {recolhimentoMinimoINSSTextBox, salarioBaseINSSTextBox, salarioMinimoINSSTextBox, valorLimiteINSSTextBox, aliquotaINSSTextBox, tetoSalarialINSSTextBox, valorCotaFilhoINSSTextBox, salarioBaseInicialContribIndTextBox, salarioBaseFinalContribIndTextBox, aliquotaContribIndTextBox};
+            string [] campos = {"recolhimento mínimo", "salário base", "salário mínimo", "valor limite", "alíquota", "teto salarial", "valor cota filho", "salário base inicial", "salário base final", "alíquota"};
 
             WK.Windows.Forms.WKValorTextBox textBox = sender as WK.Windows.Forms.WKValorTextBox;
             if(textBox != null)

@@ -77,7 +77,7 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void Incluir_ConjuntoComAlteracoesDeVariosTiposEConjuntoVazioRecusado()
+		public void Incluir_ConjuntoComAlteracoesDeVariosTiposNovoEventoReabertoIgualEConjuntoVazioRecusado()
 		{
 			using (MainForm form = new MainForm())
 			{
@@ -103,6 +103,12 @@ namespace FP.Tests
 				});
 				Adiciona(form, 1, TipoAlteracao.AlterarInativoDesdeEvento, "alteracaoDataUserControl",
 					delegate(AlteracaoUserControl p) { Ambiente.Campo<DataTextBox>(p, "dataTextBox").Data = new DateTime(2027, 1, 1); });
+				Adiciona(form, 2, TipoAlteracao.SubstituirPorNovoEvento, "alteracaoNovoEventoUserControl",
+					delegate(AlteracaoUserControl p) { Ambiente.Campo<EventoTextBox>(p, "eventoTextBox").IdEvento = 3; });
+				WKGrid alteracoes = Ambiente.Campo<WKGrid>(form, "alteracoesGrid");
+				Ambiente.ClicaLinha(alteracoes, 5);
+				Assert.Equal((ushort)3, Ambiente.Campo<EventoTextBox>(Ambiente.Campo<AlteracaoUserControl>(form, "alteracaoNovoEventoUserControl"), "eventoTextBox").IdEvento);
+				Ambiente.Clica(Ambiente.Campo<Button>(form, "alterarButton"));
 				Assert.Equal(new string[] { "Valor: 60.00", "Código: 33", "Acumulador: FGTS - Operação: Soma", "Inativo Desde: 01/01/2027" },
 					Ambiente.Campo<WKGrid>(form, "alteracoesGrid").Textos().GetRange(1, 4).ConvertAll(delegate(string[] l) { return l[2].Replace(',', '.'); }).ToArray());
 				Ambiente.Chama(form, "okButton_Click", null, EventArgs.Empty);
@@ -111,8 +117,9 @@ namespace FP.Tests
 			Assert.Equal("O evento padrão da alteração deve ser informado.", ambiente.Mensagens[1]);
 			Assert.Equal(2, ambiente.Mensagens.Count);
 			AlteracoesEvento salvo = Assert.Single(new AlteracoesEvtoBiz(RadarInstance.EmpresaAtual).Busca());
-			Assert.Equal(4, salvo.GetAlteracoesEvento().Length);
+			Assert.Equal(5, salvo.GetAlteracoesEvento().Length);
 			Assert.Equal((ushort)33, ((AlteracaoEventoCodigo)salvo.GetAlteracoesEvento()[1]).Codigo);
+			Assert.Equal((ushort)3, ((AlteracaoEventoNovoEvento)salvo.GetAlteracoesEvento()[4]).Evento.Id);
 		}
 
 		[Fact]

@@ -107,7 +107,7 @@ namespace FP.Tests
 		}
 
 		[Fact]
-		public void INSS_FaixaInconsistenteEDiaForaDe1a31SaoRecusados()
+		public void INSS_FaixaInconsistenteDiaForaDe1a31EEscalaSemClasseOuSalarioFinalSaoRecusados()
 		{
 			Ambiente.Grava(null, Inss(1, 1, 2025, 1518m));
 			using (MainForm form = new MainForm())
@@ -124,10 +124,17 @@ namespace FP.Tests
 				Ambiente.Chama(inss, "okINSSButton_Click", null, EventArgs.Empty);
 				Dias(inss, "20", "20", "15");
 				Ambiente.Chama(inss, "okINSSButton_Click", null, EventArgs.Empty);
+				Texto(inss, "intersticiosContribIndTextBox", "12");
+				Ambiente.Clica(Ambiente.Campo<Button>(inss, "adicionarContribIndButton"));
+				Texto(inss, "classeContribIndTextBox", "1");
+				Texto(inss, "salarioBaseInicialContribIndTextBox", "1518");
+				Ambiente.Clica(Ambiente.Campo<Button>(inss, "adicionarContribIndButton"));
 
-				Assert.Equal(2, ambiente.Mensagens.Count);
+				Assert.Equal(4, ambiente.Mensagens.Count);
 				Assert.StartsWith("O valor limite deve ser maior", ambiente.Mensagens[0]);
 				Assert.Equal("O dia do campo gps excede o tamanho permitido", ambiente.Mensagens[1]);
+				Assert.Equal("O valor do campo classe inicial não pode ser zero", ambiente.Mensagens[2]);
+				Assert.Equal("O valor do campo salário base final não pode ser zero", ambiente.Mensagens[3]);
 				INSS gravado = new INSSBiz().Busca(null)[0];
 				Assert.Equal(new decimal[] { 1518m, 3000m }, Array.ConvertAll(gravado.GetAliquotas(), delegate(AliquotaINSS a) { return a.ValorLimite; }));
 				Assert.Equal(20, gravado.DiaVencimentoGPS);
